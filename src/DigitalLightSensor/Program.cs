@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using AOT_mg3;
-using lanvoVel.Interfaces;
 using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor

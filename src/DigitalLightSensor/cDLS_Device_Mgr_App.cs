@@ -1,4 +1,3 @@
-using lanvoVel.Datapool;
 using lanvoVel.APIStructures;
 using System;
 using System.Linq;

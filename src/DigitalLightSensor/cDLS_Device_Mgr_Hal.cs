@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using lanvoVel.Interfaces;
 using lanvoVel.APIStructures;
 using System.IO.Ports;
 

@@ -10,5 +10,8 @@ namespace melbeLix
         Normal,
         Warning,
         Error,
+        // Other names the callers use for the same levels.
+        Verbose = Trace,
+        Informational = Normal,
     }
 }
