@@ -18,6 +18,9 @@ namespace DigitalLightSensor
         public bool InvertPowerLED = false;
         public bool NewConfigMsgFmt = false;
         public bool NeedToCheckVersion = true;
+        // A/D configuration parameter numbers (command 0x44), reached through the object.
+        public class cAtoD_Config_Params { public readonly uint DigitalRes = 0, TAD_Count = 1, Tcy_Count = 2, SampleTime = 3; }
+        public readonly cAtoD_Config_Params AtoD_Config_Params = new cAtoD_Config_Params();
         //***************************************************************************
         //***************************************************************************
         //***************************************************************************
@@ -861,7 +864,7 @@ namespace DigitalLightSensor
             }
         }
         //****************************************************************************
-        public bool Set_AtoD_Param(int PNum, uint PVal)
+        public bool Set_AtoD_Param(uint PNum, uint PVal)
         {
             txmsg[0] = 0x00;
             txmsg[1] = 0x01;
@@ -880,7 +883,7 @@ namespace DigitalLightSensor
         }
         //****************************************************************************
         //****************************************************************************
-        public bool Get_AtoD_Param(int PNum, ref uint PVal)
+        public bool Get_AtoD_Param(uint PNum, ref uint PVal)
         {
             txmsg[0] = 0x00;
             txmsg[1] = 0x01;

@@ -26,6 +26,7 @@ namespace DigitalLightSensor
 			// mask.
 			resetval = resetValue & mask;
 		}
+		public cRegParser(int value, ulong bitmask, int resetValue) : this(value, (int)bitmask, resetValue) { }
 
 		/// <summary>
 		/// The value of the register

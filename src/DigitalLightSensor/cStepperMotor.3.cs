@@ -2,11 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LabJack;
-using LabJack.LabJackUD;
 using System.IO.Ports;
 
-using AxMG17MotorLib;
 
 
 namespace DigitalLightSensor  

@@ -1,4 +1,3 @@
-using LabjackTools;
 
 namespace DigitalLightSensor 
 {
@@ -6,7 +5,6 @@ namespace DigitalLightSensor
 	using System.Linq;
 	using System.Windows.Forms;
 	using System.IO.Ports;
-	using LJUD_LJM;
 
     public partial class cStepperMotor : Form
     {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
+using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
-using LJUD_DN = LabJack.LabJackUD.LJUD;
 
 namespace DigitalLightSensor {
     public partial class cTSL2771_FORM : System.Windows.Forms.Form, IChildClosing {

@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using MonkeyWrench;
-using MonkeyWrench.DataClasses.Logic;
-using LabJack;
-using LabJack.LabJackUD;
 
 namespace DigitalLightSensor
 {

@@ -3,13 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using lanvoVel;
-using lanvoVel.APIEnum;
 using lanvoVel.APIStructures;
-using lanvoVel.Utilities;
-using lanvoVel.Histo;
-using lanvoVel.GraphDisplay;
-using AsmuthLight;
-using Demo_Flags;
 
 
 namespace DigitalLightSensor

@@ -1,8 +1,4 @@
-using lanvoVel.ErrorCodes;
-using lanvoVel.FuncLib;
-using lanvoVel.APIConstants;
 using lanvoVel.APIStructures;
-using lanvoVel.Safety;
 using System;
 using System.CodeDom.Compiler;
 

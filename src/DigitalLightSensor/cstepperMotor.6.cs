@@ -39,7 +39,7 @@ namespace DigitalLightSensor
         private double stepperMotor_getCurrentPosition(bool DEGREES_steps, int totalNumStepsInREV)
         {  
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.StepperMotor0;
+            TxBuffer64[0] = StepperMotor0;
             TxBuffer64[1] = "09";
             string[] RxBuffer64 = send_recieve_HID_Messsage64(ref this.IsValid, TxBuffer64);
             // The reply holds the step count low byte first, so byte 1 goes in front to form a
@@ -247,7 +247,7 @@ namespace DigitalLightSensor
 
 
             //
-            TxBuffer64[0] = this.StepperMotor0;
+            TxBuffer64[0] = StepperMotor0;
             // Command byte 1 is "00", the full parameter write. The recipient goes in byte 0 and
             // is filled in last, after all the fields.
             TxBuffer64[1] = "00";  
@@ -285,7 +285,7 @@ namespace DigitalLightSensor
         {
 
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "01";
             string[] RxBuffer64 = send_recieve_HID_Messsage64(ref this.IsValid, TxBuffer64);
             if (!IsValid)
@@ -391,7 +391,7 @@ namespace DigitalLightSensor
         private int LinearStage_getCurrentPosition_steps()
         {
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "02";
             string[] RxBuffer64 = send_recieve_HID_Messsage64(ref this.IsValid, TxBuffer64);
             // Unlike the slide length, which is read as unsigned, the position is read as a signed
@@ -515,7 +515,7 @@ namespace DigitalLightSensor
 
 
             //
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "00";  
             string[] RxBuffer64 = send_recieve_HID_Messsage64(ref this.IsValid, TxBuffer64);
 
@@ -528,7 +528,7 @@ namespace DigitalLightSensor
         private void LinearStageSetNumberOfSteps(int numberOfSteps)
         {
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "07";
 
             // The UInt16 cast keeps only the low 16 bits, so a count outside 0 to 65535 wraps. The
@@ -575,7 +575,7 @@ namespace DigitalLightSensor
         {
            
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "08";
 
             //validate the steps are woithin range
@@ -632,7 +632,7 @@ namespace DigitalLightSensor
                 
 
             }
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "06";
             string [] RxBuffer64 = send_recieve_HID_Messsage64(ref this.IsValid, TxBuffer64);
 
@@ -791,7 +791,7 @@ namespace DigitalLightSensor
         private void LinearStage_setMotorSpeed(double stepTime_us)
         {
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "05";
 
             //
@@ -812,7 +812,7 @@ namespace DigitalLightSensor
             CheckForInitialization();
             LinearStageEnableControls(false);
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "03";
 
             // Only the mode and the target position are filled in, in bytes 11 and 12. The command
@@ -853,7 +853,7 @@ namespace DigitalLightSensor
         private bool LinarStage_doneMoving()
         {
             string[] TxBuffer64 = ctools.createUSBCommandStringArray();
-            TxBuffer64[0] = this.LinearStage0;
+            TxBuffer64[0] = LinearStage0;
             TxBuffer64[1] = "04";
             string[] RxBuffer64 = send_recieve_HID_Messsage64(ref this.IsValid, TxBuffer64);
             ctools.timeDelay(30, "ms");

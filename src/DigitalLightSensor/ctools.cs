@@ -58,6 +58,10 @@ namespace DigitalLightSensor
             return result;
         }
 
+        public static double string_to_double(string input) { return string_to_double(input, 10); }
+
+        public static int string_to_int(ref bool IsValid, string input) { return string_to_int(ref IsValid, input, 10); }
+
         public static float string_to_single(ref bool IsValid, string input)
         {
             IsValid = false;
