@@ -86,8 +86,8 @@ namespace DigitalLightSensor
             float a = 0f;
             float b = 0f;
             this.AxCtrl.GetVelParamLimits(0, ref a, ref b);
-            accn = Math.Max(accn, a);
-            maxVel = Math.Max(maxVel, b);
+            accn = Math.Min(accn, a);
+            maxVel = Math.Min(maxVel, b);
             this.AxCtrl.SetVelParams(0, minVel, accn, maxVel);
         }
 

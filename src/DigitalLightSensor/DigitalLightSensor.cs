@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using draderex;
 using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor
 {
-    public delegate void ChildClosingNotifier(object child);
     public partial class cTMD2972_FORM : Form, IChildClosing
     {
         private System.ComponentModel.IContainer components = null;
@@ -72,7 +70,6 @@ namespace DigitalLightSensor
         private int SkipCount = 0;
 
         // ==== SCANNER SETTINGS BEGIN ====
-        enum scanner { ready, start, scanning, complete, notfound, inactive };
         private bool m_Scanner_doTestStateMachine = false;
         // ==== SCANNER SETTINGS END ========
 

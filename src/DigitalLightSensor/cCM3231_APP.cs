@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using draderex.EvalSW;
 using lanvoVel.APIStructures;
 using System.Collections;
 

@@ -1,5 +1,4 @@
 using System;
-using LabJackUD;
 using System.Windows.Forms;
 
 namespace DigitalLightSensor {

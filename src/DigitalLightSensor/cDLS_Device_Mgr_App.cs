@@ -213,6 +213,7 @@ namespace DigitalLightSensor
             // Takes a copy of every entry before erasing, because the erase would otherwise lose
             // the lot number and the HW= codes.
             LinkedList_Get_EVM_Passwords(ref entries, ref pw);
+            if (entries == 0) return Erase_EVM_LinkedList(); //empty list: no lot number or codes to keep
             // Entry 0 holds the device lot number and is read again here into pw[0].
             Read_EVM_LinkedList(ref index, ref entries, ref pw[0]); //read device lot number
             // The entry count is saved before the erase, since the writes below pass entries by

@@ -1,4 +1,3 @@
-using LabJackUD;
 using System.Windows.Forms;
 
 namespace DigitalLightSensor {

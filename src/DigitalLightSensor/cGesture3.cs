@@ -1,11 +1,8 @@
 namespace DigitalLightSensor {
     using System;
-    using Manners;
     using Microsoft.Win32;
     using System.Windows.Forms;
-    using draderex;
     using lanvoVel;
-    using LJUDDotNet;
     using System.Windows.Forms.DataVisualization.Charting;
 
     using Microsoft.VisualBasic;

@@ -1,6 +1,5 @@
 using System.Threading;
 using lanvoVel.APIStructures;
-using draderex.EvalSW;
 
 namespace DigitalLightSensor
 {

@@ -282,7 +282,7 @@ namespace DigitalLightSensor
                             input = ctools.string_to_double(ref IsValid, txBx_worm_Time_s.Text);
                         else if (radioB_wiper.Checked)
                             input = ctools.string_to_double(ref IsValid, txBx_wiper_Time_s.Text);
-                        else if (radioB_wiper.Checked)
+                        else if (radioB_rotation.Checked)
                             input = ctools.string_to_double(ref IsValid, txBx_rotation_Time_s.Text);
 
                         // If no radio button matched, 0.0 is passed as the speed.

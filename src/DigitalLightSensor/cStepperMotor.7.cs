@@ -270,7 +270,7 @@ namespace DigitalLightSensor
             if (radioB_original.Checked) usbMotorControlCommand = "F4";
             else if (radioB_worm.Checked) usbMotorControlCommand = "F4";
             else if (radioB_wiper.Checked) usbMotorControlCommand = "F3";
-            else if (radioB_wiper.Checked) usbMotorControlCommand = "F2";
+            else if (radioB_rotation.Checked) usbMotorControlCommand = "F2";
 
 
 
@@ -278,7 +278,7 @@ namespace DigitalLightSensor
             if (radioB_original.Checked) motorSpeed_s = ctools.string_to_double(ref IsValid, txBx_worm_stepTime_s.Text);
             else if (radioB_worm.Checked) motorSpeed_s = ctools.string_to_double(ref IsValid, txBx_worm_Time_s.Text);
             else if (radioB_wiper.Checked) motorSpeed_s = ctools.string_to_double(ref IsValid, txBx_wiper_Time_s.Text);
-            else if (radioB_wiper.Checked) motorSpeed_s = ctools.string_to_double(ref IsValid, txBx_rotation_Time_s.Text);
+            else if (radioB_rotation.Checked) motorSpeed_s = ctools.string_to_double(ref IsValid, txBx_rotation_Time_s.Text);
 
             // Each parse overwrites IsValid, so after this block it reflects only the last parse.
             // The final assignment from WORM_initialize replaces it anyway.

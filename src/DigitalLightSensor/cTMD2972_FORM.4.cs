@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LabJack.LabJackUD;
-using m_Util;
 
 namespace DigitalLightSensor
 {

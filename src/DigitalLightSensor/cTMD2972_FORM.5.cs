@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using lanvoVel.APIStructures;
-using lanvoVel.TMD2972;
 
 namespace DigitalLightSensor
 {

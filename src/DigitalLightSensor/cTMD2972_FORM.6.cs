@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LabJack.LabJackUD;
 using DigitalLightSensor;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO.Ports;

@@ -8,8 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using lanvoVel.APIStructures;
 using System.Threading;
 
-using lanvoVel.Tools;
-using AxMG17MotorLib;
 
 namespace DigitalLightSensor
 {

@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using lanvoVel.ASAL2;
 using lanvoVel.APIStructures;
 
 #endregion

@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using draderexDevice.Firmware;
-using draderexDevice;
 using System.Resources;
 
-using draderex;
 using System.Xml.Linq;
 using melbeLix;
 using System.Windows.Forms.DataVisualization.Charting;
-using draderex.LabJack;
 
 namespace DigitalLightSensor
 {

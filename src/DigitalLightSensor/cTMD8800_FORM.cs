@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Media;		//to support Sound class
 using System.Diagnostics;	//to support Debug
 
-using LJUD_DOTNET; 		//user generated lib to support LabJack interface
-using TMD8800_I2C;		//user generated lib to support TMD8800 in I2C interface
 using melbeLix;		//user generated lib for advanced controls
-using static lanvoVel.APIStructures;
+using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor
 {

@@ -1,5 +1,4 @@
 using lanvoVel.APIStructures;
-using draderex.LJUD.APIStructures;
 using System;
 using System.IO;
 using System.Linq;

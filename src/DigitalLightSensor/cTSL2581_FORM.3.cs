@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Collections;
 
 using lanvoVel.APIStructures;
-using lanvoVel.APIDefinitions;
 using melbeLix;
-using LJUDDotNet;
 
 namespace DigitalLightSensor
 {
@@ -463,8 +461,8 @@ namespace DigitalLightSensor
         #endregion
         private void cTSL2581_FORM_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (bp != null)
-                bp(this);
+            if (CloseNotifier != null)
+                CloseNotifier(this);
         }
 
         private void bSaveScriptLog_Click(object sender, EventArgs e)

@@ -2263,4 +2263,16 @@ namespace DigitalLightSensor
 
 
     }
+
+    /// <summary>
+    /// Event types passed to Event_Handler: ALS interrupt, prox interrupt, prox saturation.
+    /// </summary>
+    public static class sEvent
+    {
+        public const int Aint = 0;
+        public const int Prox = 1;
+        public const int ProxSat = 2;
+    }
+
+    public enum eProxStatus { Good = 0, Saturated = 1, Low = 2, High = 3, Stdev0 = 4 }
 }

@@ -312,6 +312,21 @@ namespace DigitalLightSensor
             }
         }
 
+        private void bLAAutoTest_Click(object sender, EventArgs e)
+        {
+            bDistTest_Click(sender, e);
+        }
+
+        private void bLAStop_Click(object sender, EventArgs e)
+        {
+            Clear_All_Tests();
+        }
+
+        private void bManualStep_Click(object sender, EventArgs e)
+        {
+            LinAct.StepLinearActuator();
+        }
+
         private void bProxPulseTest_Click(object sender, EventArgs e)
         {
             if (m_Prox_ManyPulse_Test)

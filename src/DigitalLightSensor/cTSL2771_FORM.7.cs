@@ -254,6 +254,7 @@ namespace DigitalLightSensor
         private void Init_Gesture()
         {
             mGesture3_Display = new cGestureDisplay(pbGesture_Canvas);
+            mGesture3_Display.InitMonitors();
             mGesture3_Process = new cGesture3();
             // If both flags are set, Set_Gmap4s runs last and its mapping wins.
             if(mDemo_Flags.Gesture4_Enabled)
@@ -973,6 +974,12 @@ namespace DigitalLightSensor
             m_Offset_Cal_Baseline = true;
             m_offset_cal_high = true;
             SetProxOffset(m_offset_value);
+        }
+
+        private void b8P_OffsetCal_Click(object sender, System.EventArgs e)
+        {
+            m_Offset_Cal_8P = true;
+            bLD_OffsetCal_Click(sender, e);
         }
 
         private void bInputLongDist_SetStdev_Click(object sender, System.EventArgs e)

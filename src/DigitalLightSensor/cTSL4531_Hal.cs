@@ -7,11 +7,11 @@ namespace DigitalLightSensor
     {
         /// <summary>
         /// Register addresses are written as even values and shifted right one bit before use, so
-        /// each field holds half the listed value, for example 0x18 &gt;&gt; 1 = 0x0C.
+        /// each field holds half the listed value, for example 0x08 &gt;&gt; 1 = 0x04.
         /// </summary>
         static byte rCONTROL = 0x00 >> 1;
         static byte rCONFIG = 0x02 >> 1;
-        static byte rDATA = 0x18 >> 1;
+        static byte rDATA = 0x08 >> 1;
         static byte rDATAH = 0x0A >> 1;
         static byte rID = 0x14 >> 1;
 

@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lanvoVel.APIStructures;
+using Stubs.Board;
+
+namespace DigitalLightSensor.Tests
+{
+    /// <summary>Opens a sensor screen on the emulated board the way the main window does: scan, pick
+    /// the part, hand its sensor ID and the EVM session to the form; then drives it as a user would.</summary>
+    static class Screens
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Open<T>(string setting, Func<sSensor_ID, sEVM_ID, Demo_sFlags, T> make, bool tests = false, bool debug = false) where T : Form
+        {
+            MB2Board.Configure(setting);
+            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
+            mgr.Open_HID_EVM(IntPtr.Zero);
+            mgr.Find_HID_Devices();
+            Demo_sFlags flags = new Demo_sFlags();
+            flags.Test_Tabs_Enabled = tests;
+            flags.Debug_Msg_Enabled = debug;
+            T form = make(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, flags);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Runs the form's poll timer handler once, as a tick would.</summary>
+        public static void Tick(Form form, string handler = "timer1_Tick")
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        public static TC Get<TC>(Form form, string name) where TC : class
+        {
+            return form.GetType().GetField(name, Any).GetValue(form) as TC;
+        }
+
+        /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
+        public static TC Show<TC>(Form form, string name) where TC : Control
+        {
+            TC c = Get<TC>(form, name);
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Application.DoEvents();
+            return c;
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Show<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
+                    {
+                        FileDialog d = fi.GetValue(f) as FileDialog;
+                        if (d == null) continue;
+                        t.Stop();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+        }
+    }
+}
