@@ -946,7 +946,7 @@ namespace DigitalLightSensor
                 UpdateInputRegIRBeamTab();
 
   
-            if (tabSolvilixTest.Visible)
+            if (tabMobeamTest.Visible)
             {
                 UpdateInputPatternTab();
                 UpdateInputBarcodeTab();

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
-using lanvoVel.Constants;
 using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor

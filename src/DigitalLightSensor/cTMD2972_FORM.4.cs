@@ -119,7 +119,7 @@ namespace DigitalLightSensor
         private void nAGainX_SelectedIndexChanged(object sender, EventArgs e)
         {
             int x;
-            x = m_Util.m_Util.Convert2Int32(nRegAGAIN_X.Text);
+            x = m_Util.Convert2Int32(nRegAGAIN_X.Text);
             // Takes the gain from the register-tab selector, not from the functional-tab control.
             mTMD2972_sensor.HAL_Dev_Set_ALS_xGain(ref Chip.mDevice, (byte)x);
             Reg_ALSGain_Changed();
@@ -546,7 +546,7 @@ namespace DigitalLightSensor
                 nFcnStdev.Text = "Stdev = " + mTMD2972_sensor.m_Last_ProxStats.Stdev.ToString("F1");
                 // The truncation shift is 10 minus the selected bit count. Selecting 8 shifts the
                 // average right by 2, so 1000 shows as 250.
-                int trunc = 10 - m_Util.m_Util.Convert2Int32(cbProxTrunc.Text);
+                int trunc = 10 - m_Util.Convert2Int32(cbProxTrunc.Text);
                 nFcnProxTrunc.Text = ((int)avg >> trunc).ToString();
 
                 double nadc = mTMD2972_sensor.m_Last_ProxStats.Avg;
@@ -582,7 +582,7 @@ namespace DigitalLightSensor
             // mLux is in thousandths of a lux, so it is divided by 1000.
             double lux = Chip.mAPP_ALS_Data.mLux / 1000.0;
 
-            double GA = m_Util.m_Util.Convert2Double(tGA.Text);
+            double GA = m_Util.Convert2Double(tGA.Text);
             // The shown lux is multiplied by the GA factor from the text box.
             double fLux = lux * GA;
             nFcnLUX1.Text = lux.ToString("F4");
@@ -626,7 +626,7 @@ namespace DigitalLightSensor
 
             percent = percent * 255 / 100;
 
-            bBacklight.BackColor = m_Util.m_Util.Set_Gray(percent);
+            bBacklight.BackColor = m_Util.Set_Gray(percent);
 
         }
 
@@ -638,7 +638,7 @@ namespace DigitalLightSensor
         private void ALSGain_Changed_Functional()
         {
             int g;
-            g = m_Util.m_Util.Convert2Int32(nFcnALSGain.Text);
+            g = m_Util.Convert2Int32(nFcnALSGain.Text);
             mTMD2972_sensor.HAL_Dev_Set_ALS_xGain(ref Chip.mDevice, (byte)g);
             Check_AGL_Warning();
         }
@@ -650,7 +650,7 @@ namespace DigitalLightSensor
 
         private void ALSTime_Changed_Functional()
         {
-            double time = m_Util.m_Util.Convert2Double(nFcnALSTime.Text);
+            double time = m_Util.Convert2Double(nFcnALSTime.Text);
             // The text box is in milliseconds and the device call takes microseconds. A value of
             // 2.8 ms becomes 2800 us.
             UInt32 itime = (UInt32)(1000 * time);
@@ -671,7 +671,7 @@ namespace DigitalLightSensor
 
         private void WaitTime_Changed_Functional()
         {
-            double time = m_Util.m_Util.Convert2Double(nFcnWaitTime.Text);
+            double time = m_Util.Convert2Double(nFcnWaitTime.Text);
             UInt32 itime = (UInt32)(1000 * time);
             mTMD2972_sensor.APP_Dev_Set_Wait_Time_us(ref Chip, (UInt32)(itime));
             nFcnWTime.Text = (mTMD2972_sensor.APP_Dev_Get_Wait_Time_us(ref Chip) / 1000.0).ToString() + " ms";
@@ -781,10 +781,10 @@ namespace DigitalLightSensor
         {
             try
             {
-                double dgf = m_Util.m_Util.Convert2Double(tLuxEq_DGF.Text);
-                double coefb = m_Util.m_Util.Convert2Double(tLuxEq_CoefB.Text);
-                double coefc = m_Util.m_Util.Convert2Double(tLuxEq_CoefC.Text);
-                double coefd = m_Util.m_Util.Convert2Double(tLuxEq_CoefD.Text);
+                double dgf = m_Util.Convert2Double(tLuxEq_DGF.Text);
+                double coefb = m_Util.Convert2Double(tLuxEq_CoefB.Text);
+                double coefc = m_Util.Convert2Double(tLuxEq_CoefC.Text);
+                double coefd = m_Util.Convert2Double(tLuxEq_CoefD.Text);
 
                 UInt16 c0 = Chip.mDevice.C0DATA;
                 UInt16 c1 = Chip.mDevice.C1DATA;
@@ -886,12 +886,12 @@ namespace DigitalLightSensor
         private void LuxEq_Set()
         {
 
-            int dgf = (int)m_Util.m_Util.Convert2Double(tLuxEq_DGF.Text);
+            int dgf = (int)m_Util.Convert2Double(tLuxEq_DGF.Text);
             // The coefficients are passed as whole thousandths, truncated. An entry of 1.234
             // becomes 1234. The DGF is truncated to an integer.
-            int cb = (int)(m_Util.m_Util.Convert2Double(tLuxEq_CoefB.Text) * 1000);
-            int cc = (int)(m_Util.m_Util.Convert2Double(tLuxEq_CoefC.Text) * 1000);
-            int cd = (int)(m_Util.m_Util.Convert2Double(tLuxEq_CoefD.Text) * 1000);
+            int cb = (int)(m_Util.Convert2Double(tLuxEq_CoefB.Text) * 1000);
+            int cc = (int)(m_Util.Convert2Double(tLuxEq_CoefC.Text) * 1000);
+            int cd = (int)(m_Util.Convert2Double(tLuxEq_CoefD.Text) * 1000);
             mTMD2972_sensor.API_APP_Set_LUX_Coef(ref Chip, dgf, cb, cc, cd);
             Set_LuxEq2_Plot(cb, cc, cd);
             // From this point the custom coefficients are in use, until the next check or reset
@@ -901,9 +901,9 @@ namespace DigitalLightSensor
 
         private void LuxEq_FScale()
         {
-            double flux = m_Util.m_Util.Convert2Double(tF_Lux.Text);
-            UInt16 c0 = m_Util.m_Util.Convert2UInt16(tF_C0DATA.Text);
-            UInt16 c1 = m_Util.m_Util.Convert2UInt16(tF_C1DATA.Text);
+            double flux = m_Util.Convert2Double(tF_Lux.Text);
+            UInt16 c0 = m_Util.Convert2UInt16(tF_C0DATA.Text);
+            UInt16 c1 = m_Util.Convert2UInt16(tF_C1DATA.Text);
             double mlux = mTMD2972_sensor.API_APP_Get_mLUX(ref Chip, c0, c1) / 1000.0;
             // The scale is the reference lux divided by the computed lux. The DGF and the GA
             // display are both multiplied by it. A computed lux of zero makes the scale infinite.
@@ -918,9 +918,9 @@ namespace DigitalLightSensor
 
         private void LuxEq_IScale()
         {
-            double ilux = m_Util.m_Util.Convert2Double(tI_Lux.Text);
-            UInt16 c0 = m_Util.m_Util.Convert2UInt16(tI_C0DATA.Text);
-            UInt16 c1 = m_Util.m_Util.Convert2UInt16(tI_C1DATA.Text);
+            double ilux = m_Util.Convert2Double(tI_Lux.Text);
+            UInt16 c0 = m_Util.Convert2UInt16(tI_C0DATA.Text);
+            UInt16 c1 = m_Util.Convert2UInt16(tI_C1DATA.Text);
             double mlux = mTMD2972_sensor.API_APP_Get_mLUX(ref Chip, c0, c1) / 1000.0;
             double scale = ilux / mlux;
             double dgf = Chip.mAPP_ALS_Setup.DGF;
@@ -1023,12 +1023,12 @@ namespace DigitalLightSensor
         /// </summary>
         private double Calculate_Seg1(ref double DGF, ref double CoefB)
         {
-            double fLux = m_Util.m_Util.Convert2Double(tF_Lux.Text);
-            double iLux = m_Util.m_Util.Convert2Double(tI_Lux.Text);
-            double fC0 = m_Util.m_Util.Convert2Double(tF_C0DATA.Text);
-            double fC1 = m_Util.m_Util.Convert2Double(tF_C1DATA.Text);
-            double iC0 = m_Util.m_Util.Convert2Double(tI_C0DATA.Text);
-            double iC1 = m_Util.m_Util.Convert2Double(tI_C1DATA.Text);
+            double fLux = m_Util.Convert2Double(tF_Lux.Text);
+            double iLux = m_Util.Convert2Double(tI_Lux.Text);
+            double fC0 = m_Util.Convert2Double(tF_C0DATA.Text);
+            double fC1 = m_Util.Convert2Double(tF_C1DATA.Text);
+            double iC0 = m_Util.Convert2Double(tI_C0DATA.Text);
+            double iC1 = m_Util.Convert2Double(tI_C1DATA.Text);
 
             // The denominator is zero when both points have the same C1/C0 ratio, and then the fit
             // has no unique solution.

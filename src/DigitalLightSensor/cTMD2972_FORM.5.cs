@@ -877,6 +877,7 @@ namespace DigitalLightSensor
         private void Init_Gesture()
         {
             mGesture3_Display = new cGestureDisplay(pbGesture_Canvas);
+            mGesture3_Display.InitMonitors();
 
             mGesture3_Process = new cGesture3();
             // If both flags are set, the Gesture3 map is applied last and wins.

@@ -608,7 +608,7 @@ namespace DigitalLightSensor
                     beamInProgress = true;
 
                     setCursorToWait(true);
-                    mTMD2972_sensor.Driver_mobeam_Open(ref Chip);
+                    mTMD2972_sensor.Driver_solvilix_Open(ref Chip);
                     setCursorToWait(false);
 
                     // The buffer sent to the mobeam driver is a 4-byte prefix followed by 128 RAM
@@ -621,14 +621,14 @@ namespace DigitalLightSensor
                     RamRAMdata[1] = 0;                                                                   // start ptr
                     RamRAMdata[2] = 0;
                     RamRAMdata[3] = 0;
-                    mTMD2972_sensor.Driver_mobeam_SetPatternRamPlusLen(ref Chip, RamRAMdata);              // set RAM within IRBeam APP
+                    mTMD2972_sensor.Driver_solvilix_SetPatternRamPlusLen(ref Chip, RamRAMdata);              // set RAM within IRBeam APP
 
 
                     // The last column of every hop row is overwritten with ISLEN from the barcode,
                     // so any ISLEN typed into the table is ignored on this path. Row 0, the
                     // header, is skipped.
                     replaceISLENinHopTable(ref hopTable, (byte)ISLEN);                                      // Replace preset ISLEN with ISLEN from barcode values
-                    mTMD2972_sensor.Driver_mobeam_loadHopTablePlusLen(hopTable);                           // load HOP table
+                    mTMD2972_sensor.Driver_solvilix_loadHopTablePlusLen(hopTable);                           // load HOP table
 
 
                     // HOPS must parse as a decimal byte. 0 aborts, 255 repeats without end, and 1
@@ -638,7 +638,7 @@ namespace DigitalLightSensor
                     // burst.
                     timer_mobeam.Interval = 20;
                     timer_mobeam.Enabled = true;
-                    mTMD2972_sensor.Driver_mobeam_Write(ref Chip, times2xmit);                            // Send the low level burst command
+                    mTMD2972_sensor.Driver_solvilix_Write(ref Chip, times2xmit);                            // Send the low level burst command
 
                     setIrbeamLablesButtonText(true);
                     updateTimingLabels(false, (byte)ISLEN);
@@ -658,7 +658,7 @@ namespace DigitalLightSensor
                     // ISLEN column.
                     timer1.Enabled = true;
                     setCursorToWait(true);
-                    mTMD2972_sensor.Driver_mobeam_Open(ref Chip);
+                    mTMD2972_sensor.Driver_solvilix_Open(ref Chip);
                     setCursorToWait(false);
 
                     // The RAM text is written to the chip first and then read back from the same
@@ -666,12 +666,12 @@ namespace DigitalLightSensor
                     writeRAMfromMultilineRichTextbox(rtbRam);
                     byte[] ramRAMdata = getRAMfromMultilineRichTextBox(rtbRam);
                     byte[] RamRAMdata = addPrefixDataToRAMDataForIrbeamAPP(ramRAMdata);
-                    mTMD2972_sensor.Driver_mobeam_SetPatternRamPlusLen(ref Chip, RamRAMdata);              // set RAM within IRBeam APP
-                    mTMD2972_sensor.Driver_mobeam_loadHopTablePlusLen(hopTable);                           // load HOP table
+                    mTMD2972_sensor.Driver_solvilix_SetPatternRamPlusLen(ref Chip, RamRAMdata);              // set RAM within IRBeam APP
+                    mTMD2972_sensor.Driver_solvilix_loadHopTablePlusLen(hopTable);                           // load HOP table
                     byte times2xmit = ctools.string_to_byte(txtBx_mobeamTab_NumHops.Text, 10);           // Get Hops from text box
                     timer_mobeam.Interval = 20;
                     timer_mobeam.Enabled = true;
-                    mTMD2972_sensor.Driver_mobeam_Write(ref Chip, times2xmit);                            // Send the low level burst command
+                    mTMD2972_sensor.Driver_solvilix_Write(ref Chip, times2xmit);                            // Send the low level burst command
 
    
                     setIrbeamLablesButtonText(true);
@@ -719,7 +719,7 @@ namespace DigitalLightSensor
         private void b_mobeamTabAbort_Click(object sender, EventArgs e)
         {
             // Writing a repeat count of 0 aborts the hop sequence.
-            mTMD2972_sensor.Driver_mobeam_Write(ref Chip, 0);
+            mTMD2972_sensor.Driver_solvilix_Write(ref Chip, 0);
         }       
         private void tabControl_irbeam_functional_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -750,17 +750,17 @@ namespace DigitalLightSensor
 
             //setup the bit slots "hop table"
             byte[,] example_HopTablePlusLen = GenerateExampleHopTablePlusLen();
-            mTMD2972_sensor.Driver_mobeam_loadHopTablePlusLen(example_HopTablePlusLen);
+            mTMD2972_sensor.Driver_solvilix_loadHopTablePlusLen(example_HopTablePlusLen);
 
             byte[] exampleRAMdata = new byte[128 + 4];
             isValid = generateExamplePatternRamPlusLen(ref exampleRAMdata);
-            mTMD2972_sensor.Driver_mobeam_SetPatternRamPlusLen(ref Chip, exampleRAMdata);
+            mTMD2972_sensor.Driver_solvilix_SetPatternRamPlusLen(ref Chip, exampleRAMdata);
 
             //get how many times the bit slot "hop table" will be repeated
             byte times2xmit = ctools.string_to_byte(txtBx_mobeam_times2xmit.Text, 10);
 
             //run the complete process
-            mTMD2972_sensor.Driver_mobeam_Write(ref Chip, times2xmit);
+            mTMD2972_sensor.Driver_solvilix_Write(ref Chip, times2xmit);
 
             timer_mobeam.Interval = 20;
             timer_mobeam.Enabled = true;
@@ -852,7 +852,7 @@ namespace DigitalLightSensor
             
             // The driver status is read and the verify tab updated on every tick, even when no
             // beam is in progress.
-            mTMD2972_sensor.Driver_mobeam_Read(ref Chip);
+            mTMD2972_sensor.Driver_solvilix_Read(ref Chip);
 
             Do_mobeamVerifyTab();
 
@@ -872,12 +872,12 @@ namespace DigitalLightSensor
                 panel_mobeam.Visible = true;
                 // If the probe fails, the panel stays visible and the box stays checked, with no
                 // message.
-                bool isValid = mTMD2972_sensor.Driver_mobeam_Probe(ref Chip, 0xb3);
+                bool isValid = mTMD2972_sensor.Driver_solvilix_Probe(ref Chip, 0xb3);
 
                 if (!isValid)
                     return;
                 setCursorToWait(true);
-                isValid = mTMD2972_sensor.Driver_mobeam_Open(ref Chip);
+                isValid = mTMD2972_sensor.Driver_solvilix_Open(ref Chip);
                 setCursorToWait(false);
               
                 if (!isValid)
@@ -894,7 +894,7 @@ namespace DigitalLightSensor
             }
             else
             {
-                mTMD2972_sensor.Driver_mobeam_Close(ref Chip);
+                mTMD2972_sensor.Driver_solvilix_Close(ref Chip);
                 panel_mobeam.Visible = false;
             }
 
@@ -902,7 +902,7 @@ namespace DigitalLightSensor
         private void tabPage_irbeam_validation_Leave(object sender, EventArgs e)
         {
             // Leaving the validation tab always aborts the hop sequence by writing 0 repeats.
-            mTMD2972_sensor.Driver_mobeam_Write(ref Chip, 0);      // validate tab closed so run 0 bursts of HOP table
+            mTMD2972_sensor.Driver_solvilix_Write(ref Chip, 0);      // validate tab closed so run 0 bursts of HOP table
             setIrbeamLables2(false);
         }
         private void radioBn_irbeam_usb_keyboard_CheckedChanged(object sender, EventArgs e)
@@ -930,7 +930,7 @@ namespace DigitalLightSensor
         }
         private void Do_mobeamVerifyTab()
         {
-            byte status = mTMD2972_sensor.Driver_mobeam_getStatus(ref Chip);
+            byte status = mTMD2972_sensor.Driver_solvilix_getStatus(ref Chip);
             if (status != 0)
             {
                 // The labels are only redrawn when the shown state differs from the status, so
@@ -991,7 +991,7 @@ namespace DigitalLightSensor
             else if (strArg == "RPINS=1,RINTPOL=0") val = 10;
             else if (strArg == "RPINS=1,RINTPOL=1") val = 11;
 
-            mTMD2972_sensor.Driver_mobeam_setLEDcurrent(ref Chip, val);
+            mTMD2972_sensor.Driver_solvilix_setLEDcurrent(ref Chip, val);
         }
         private byte[,] GenerateExampleHopTable()
         {

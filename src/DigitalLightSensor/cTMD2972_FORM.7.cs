@@ -63,7 +63,7 @@ namespace DigitalLightSensor
             // Return
             return success;
         }
-        private void Driver_mobeam_SetPatternRam(byte[] ram)
+        private void Driver_solvilix_SetPatternRam(byte[] ram)
         {
         }
         private bool convertBarcodeTabTo_ISLEN_RAM(ref int ISLEN, ref byte[] ram)

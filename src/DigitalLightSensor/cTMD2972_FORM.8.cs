@@ -488,21 +488,21 @@ namespace DigitalLightSensor
         {
             if (isBusy)
             {
-                l_solvilixTab_busyIdle.Text = "BUSY";
-                l_solvilixTab_busyIdle.ForeColor = Color.Red;
+                l_mobeamTab_busyIdle.Text = "BUSY";
+                l_mobeamTab_busyIdle.ForeColor = Color.Red;
             }
             else
             {
-                l_solvilixTab_busyIdle.Text = "IDLE";
-                l_solvilixTab_busyIdle.ForeColor = Color.Green;
+                l_mobeamTab_busyIdle.Text = "IDLE";
+                l_mobeamTab_busyIdle.ForeColor = Color.Green;
             }
         }
 
-        private void timerSolvilixScanner_Tick(object sender, EventArgs e)
+        private void timerMobeamScanner_Tick(object sender, EventArgs e)
         {
             // Turning the timer off and on again restarts its interval.
-            timerSolvilixScanner.Enabled = false;
-            timerSolvilixScanner.Enabled = true;
+            timerMobeamScanner.Enabled = false;
+            timerMobeamScanner.Enabled = true;
         }
     }
 }

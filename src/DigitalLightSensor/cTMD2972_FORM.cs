@@ -807,7 +807,7 @@ namespace DigitalLightSensor
         /// These gesture objects are created when the form is constructed, so they exist before any
         /// tab is shown.
         /// </summary>
-        cGestureDisplay mGesture3_Display = new cGestureDisplay();
+        cGestureDisplay mGesture3_Display;
         cGesture3 mGesture3_Process = new cGesture3();
         sGesture3_Events m_Gesture3_Events = new sGesture3_Events();
         sGesData Gmap4 = new sGesData();

@@ -10,7 +10,6 @@ using lanvoVel;
 
 using GestureTesterModule;
 
-using ClaWMod_Example1;
 
 using LabJack.LabJackUD;
 

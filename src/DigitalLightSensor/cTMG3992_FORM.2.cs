@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO.Ports;
 using System.Xml.Serialization;
-using LJUDDotNet;
 using AxMG17MotorLib;
 using System.IO;
 using System.Drawing.Drawing2D;

@@ -5,10 +5,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
-using draderex.Sensor.Common;
-using draderex.Sensor.Common.FileIO;
-using draderex.Sensor.Common.Chart;
-using draderex.Sensor.Common.Numerical;
 
 
 namespace DigitalLightSensor

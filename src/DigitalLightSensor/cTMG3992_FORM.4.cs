@@ -8,15 +8,9 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.VisualStyles;
 using System.Xml.Serialization;
-using draderex.Comm;
 using melbeLix;
-using draderex.Utils;
-using DLSUtils;
-using LJTickDAC;
-using LJUDDotNet;
 using Microsoft.CSharp;
 using Microsoft.VisualBasic;
-using MulticastClient;
 
 namespace DigitalLightSensor
 {

@@ -1,11 +1,5 @@
 using System;
 using System.Windows.Forms;
-using draderex.Sensor.Common;
-using draderex.Sensor.Common.FileIO;
-using draderex.Sensor.Common.Chart;
-using draderex.Sensor.Common.Numerical;
-using LJUDEASY;
-using MG17MotorLib;
 
 namespace DigitalLightSensor
 {

@@ -7,15 +7,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using lanvoVel;
-using lanvoVel.i2c;
 using lanvoVel.APIStructures;
-using MB2_Dot_Net;
 
-using LJUDDotNet;
 using AxMG17MotorLib;
-using draderex_OctusApp;
-using draderex_Utilities;
-using draderex_FileUtilities;
 
 namespace DigitalLightSensor
 {

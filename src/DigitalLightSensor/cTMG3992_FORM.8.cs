@@ -2,13 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using DigitalLightSensor.LabJackUota;
-using DigitalLightSensor.General_Device_Comm;
-using DigitalLightSensor.LightSensorOps;
-using LJTCPServer;
 using System.Windows.Forms.DataVisualization.Charting;
-using DRADEREX_TMG3992.TMG3992_Opt3_HAL_Methods;
-using gestureSW;
 
 namespace DigitalLightSensor
 {

@@ -3,14 +3,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
-using draderex.HUB;
-using draderex.Gesture.Display;
-using draderex.Gesture.Vector;
-using draderex.Gesture.Event;
-using draderex.Gesture.ImageForm;
 using GestureTesterModule;
-using draderex.Gesture.Data;
-using draderex.I2CInterface;
 
 namespace DigitalLightSensor
 {

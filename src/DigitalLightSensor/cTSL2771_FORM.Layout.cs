@@ -655,7 +655,7 @@ namespace DigitalLightSensor
             this.gFunctALSSensor.Controls.Add(this.nFcnATime);
             this.gFunctALSSensor.Controls.Add(this.cbAutoGain);
             this.gFunctALSSensor.Location = new System.Drawing.Point(14, 9);
-            this.gFunctALSSensor.Size = new System.Drawing.Size(151, 83);
+            this.gFunctALSSensor.Size = new System.Drawing.Size(151, 99);
             this.gFunctALSSensor.Text = "ALS Sensor";
             this.gFunctALSSensor.Name = "gFunctALSSensor";
             this.gFunctALSSensor.TabStop = false;

@@ -9,10 +9,6 @@ using System.Xml.Linq;
 
 using lanvoVel;
 using lanvoVel.APIStructures;
-using lanvoVel.CommonModbusAPI;
-using lanvoVel.CommonModbusAPI.APIStructures;
-
-using DRADEREX.Profile;
 
 namespace DigitalLightSensor
 {
@@ -25,7 +21,7 @@ namespace DigitalLightSensor
     {
     #region Form Support
 
-        private event ChildClosingNotifier CloseNotifier;
+        private event ChildClosingNotifier CloseNotifier { add { bf += value; } remove { bf -= value; } }
         public void SetChildClosingNotifier(ChildClosingNotifier notifier)
         {
             CloseNotifier += notifier;
@@ -35,7 +31,6 @@ namespace DigitalLightSensor
 
         #region local Variables
 
-        private System.ComponentModel.IContainer components = null;
         private DateTime m_Last_Time = DateTime.Now;
         public int m_Log_Index = 0;
         bool m_Log_Enable = false;
@@ -47,8 +42,6 @@ namespace DigitalLightSensor
         bool Sensor1_Ref = false;
 
         // Auto test defs
-        enum AutoStates { OPEN_DOOR, CLOSE_DOOR, LIGHT_10LUX, LIGHT_50LUX,
-            LIGHT_100LUX, LIGHT_300LUX, LIGHT_500LUX, LIGHT_1000LUX, LIGHT_3000LUX, LIGHT_5000LUX };
         AutoStates AutoState = AutoStates.OPEN_DOOR;
 
         /// <summary>
@@ -61,8 +54,6 @@ namespace DigitalLightSensor
 
         cTwoPortLuxColorTest_FORM mLuxTestForm = null;
 
-        enum LuxTestStates { NONE, LIGHT1_STACK, LIGHT1_STACK_RADIAL, LIGHT1_PINHOLE, LIGHT2_STACK,
-            LIGHT2_STACK_RADIAL, LIGHT2_PINHOLE };
         LuxTestStates mLuxTestState = LuxTestStates.NONE;
 
         int[] mLuxList = new int[0];
@@ -150,7 +141,7 @@ namespace DigitalLightSensor
             if( mTCS3772_Sensor1.MB2_API.Active_Device.Flags.TMD3782 ) {
                 name = "TMD3782";
             }
-            if( mTCS3772_Sensor1.MB2_API.Active_Device.Flags.TMD3782) {
+            if( mTCS3772_Sensor2.MB2_API.Active_Device.Flags.TMD3782) {
                 name += ", TMD3782";
             }
             Text = name;

@@ -9,30 +9,6 @@ namespace DigitalLightSensor
 {
 	public partial class cTwoPortLuxColor_FORM : Form, IChildClosing
 	{
-		/// <summary>
-		/// Stages of the guided light test, advanced one step per call to Do_LightTest.
-		/// </summary>
-		private enum AutoStates
-		{
-			OPEN_DOOR,
-			REPLACE_DUT,
-			CLOSE_DOOR,
-			TESTING
-		}
-
-		/// <summary>
-		/// Stages of the lux-level test; StartLuxTest enters at NEED_DUT and StopLuxTest or
-		/// LuxTestClosing return to NONE.
-		/// </summary>
-		private enum LuxTestStates
-		{
-			NONE,
-			READY,
-			POWER_SET,
-			NEED_MASK,
-			NEED_DUT
-		}
-
 		private void nRegAIHTH_ValueChanged(object sender, EventArgs e)
 		{
 			mTCS3772_Sensor1.HAL_Dev_Set_AIHTH(ref Chip1.Device, (byte)this.nRegAIHTH.Value);

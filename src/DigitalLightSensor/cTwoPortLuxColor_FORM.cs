@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
-using MD;
 using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor

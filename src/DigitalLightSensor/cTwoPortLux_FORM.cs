@@ -66,9 +66,7 @@ namespace DigitalLightSensor
 			if (mTSL2771_Sensor1.MB2_API.Active_Device.Flags.TMD2772)
 				Type = "TMD2772";
 
-			// This tests the same sensor-1 flag as above, so a TMD2772 title comes out as
-			// "TMD2772, TMD2772".
-			if (mTSL2771_Sensor1.MB2_API.Active_Device.Flags.TMD2772)
+			if (mTSL2771_Sensor2.MB2_API.Active_Device.Flags.TMD2772)
 				Type += ", TMD2772";
 			this.Text = Type;
 

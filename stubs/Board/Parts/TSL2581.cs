@@ -22,7 +22,8 @@ namespace Stubs.Board.Parts
         {
             if ((Regs[0x00] & 0x03) != 0x03) return;
             int steps = 256 - Regs[0x01];
-            ushort c0 = Counts(Lux, gains[Regs[0x07] & 0x03], steps * 2.7, 0.5, Math.Min(65535, 1024 * steps));
+            // 0.0357 counts per lux-ms: with CH1 = CH0 / 4 the screen's lux equation reads the board's level back.
+            ushort c0 = Counts(Lux, gains[Regs[0x07] & 0x03], steps * 2.72, 0.0357, Math.Min(65535, 1024 * steps));
             SetWord(0x14, c0);
             SetWord(0x16, (ushort)(c0 / 4));
             Regs[0x00] |= 0x10;     // ADC_VALID
