@@ -160,9 +160,7 @@ namespace DigitalLightSensor
         // same as above except only the specified test name
         public void Data_to_Text(string test, int count, ref ArrayList Out)
         {
-            // This header names LuxR, LuxG, LuxB and LuxW where the rows hold Lux and CT, so it
-            // has two more column names than each row has fields.
-            string tmp = "Sample,PartName,Time,DeltaTime,CS_SD,ALS_INT_EN,ALS_PERS,CS_Mode,CS_CH,ALS_WH,ALS_WL,R_IT,ALS_IT,B_IT,W_IT,PS_DR,PS_IT,PS_PERS,PS_INT_EN,PS_SD,PS_TH,PS_CAN,PS_MS,PS_DIR_INT,PS_SMART_PERS,PS_HYS,DataR,DataG,DataB,DataW,LuxR,LuxG,LuxB,LuxW,DataPS,Text1,Text2,TestName";
+            string tmp = "Sample,PartName,Time,DeltaTime,CS_SD,ALS_INT_EN,ALS_PERS,CS_Mode,CS_CH,ALS_WH,ALS_WL,R_IT,ALS_IT,B_IT,W_IT,PS_DR,PS_IT,PS_PERS,PS_INT_EN,PS_SD,PS_TH,PS_CAN,PS_MS,PS_DIR_INT,PS_SMART_PERS,PS_HYS,DataR,DataG,DataB,DataW,Lux,CT,DataPS,Text1,Text2,TestName";
             tmp += ",LogDate=" + System.DateTime.Now.ToString("o");
             Out.Add(tmp);
 

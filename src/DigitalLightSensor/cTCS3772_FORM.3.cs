@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using lanvoVel.API2;
 using System.Xml.Serialization;
 using System.Collections;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml;
 using System.Xml.Linq;
 
-using Interop.MG17MotorLib;
 
 using LabJack.LabJackUD;
 

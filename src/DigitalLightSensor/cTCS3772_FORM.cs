@@ -7,14 +7,10 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using LJUDDotNet;
-using MG17MotorLib;
 using AxMG17MotorLib;
 using Microsoft.Win32;
 using System.IO.Ports;
 
-using lanvoVel.APIMacros;
-using lanvoVel.APIFunctions;
 using lanvoVel.APIStructures;
 
 namespace DigitalLightSensor
@@ -31,7 +27,7 @@ namespace DigitalLightSensor
         /// Each form constructs its own sensor application object, so two open instances of this
         /// form do not share sensor state through this field.
         /// </summary>
-        cTCS3772_APP mTCS3772_Sensor = new cTCS3772_APP();
+        cTCS3772_APP mTCS3772_Sensor;
         cUtilities m_Util = new cUtilities();
         /// <summary>
         /// A value created at field initialisation exists before any control is built. Code run
@@ -81,13 +77,13 @@ namespace DigitalLightSensor
         int m_Plot_ProxStdev_Wave;
         int m_Plot_Lux_Wave;
         // Linear Actuator Variables and Structures
-        cLinearActuator_APP LinAct = new cLinearActuator_APP();
+        cLinearActuator_APP LinAct;
 
         /// <summary>
         /// A single notifier per form instance serves the form's closing event for the light source
         /// application.
         /// </summary>
-        ChildClosingNotifier av = new ChildClosingNotifier();   // This Form Closing Event for Light Source App
+        ChildClosingNotifier av;   // This Form Closing Event for Light Source App
         /// <summary>
         /// Each form instance constructs its own monitor object, so monitors are never shared
         /// across forms through this field.

@@ -1,11 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DigitalLightSensor.Common;
-using DigitalLightSensor.CommonGraphs;
 using System.Threading;
 using lanvoVel.APIStructures;
-using lanvoVel.AD7173;
 using System.Reflection;
 
 namespace DigitalLightSensor

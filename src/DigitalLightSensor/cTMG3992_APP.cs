@@ -315,6 +315,9 @@ namespace DigitalLightSensor
 // Interrupt Functions
 //====================================
 
+        // Event codes handed to Event_Callback
+        enum Event_Index { AINT = 0, PINT = 1, Sat = 2 }
+
         // look for and process color (als/rgbc) Prox interrupts
   	    public void APP_DEV_Process_Status(ref s_draderex_Color_Prox_Gesture_Chip Chip)
         {

@@ -10,18 +10,11 @@ namespace DigitalLightSensor
     public partial class cTMG3992_FORM : Form, IChildClosing
     {
         //////////// Installed //////////////////
-        private cGestureMessageEventDisplay cMessageEventDisplay;
-        private cGestureData cGesture_Data;
-        private cGestureEvent cGesture_Event;
-        private cGestureVector cGesture_Vector;
-        private cGestureDisplay cGesture_Display;
-        public sGesture_Event Last_Gesture_Event0, Last_Gesture_Event1, Last_Gesture_Event2, Last_Gesture_Event3, Last_Gesture_Event;
-        public sGesture_Vector Last_Gesture_Vector0, Last_Gesture_Vector1, Last_Gesture_Vector2, Last_Gesture_Vector3, Last_Gesture_Vector;
+        public sGesture_Event Last_Gesture_Event;
         /// <summary>
         /// These fields hold the results for the most recent gesture, with one vector and one event
         /// for each of channels 0 to 3.
         /// </summary>
-        public sRawDataArray Last_Gesture_Data;
         ////////////////////////////
 
         #region Form functions

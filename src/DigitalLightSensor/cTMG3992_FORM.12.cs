@@ -514,18 +514,6 @@ namespace DigitalLightSensor
             Save_Gesture_Test_Log();
         }
 
-        enum GestureTestState
-        {
-            NONE,
-            NEXT_ORIENTATION,
-            NEXT_VERTICAL,
-            MOVING_ORIENTATION,
-            MOVING_VERTICAL,
-            MOVING_ARM,
-            WAIT_FOR_ARM_HOME,
-            WAIT_FOR_DUT_HOME,
-            WAIT_FOR_VERTICAL_HOME
-        }
 
         /// <summary>
         /// Steps one state per call and returns at once; test order is every orientation at each
@@ -818,7 +806,6 @@ namespace DigitalLightSensor
             bPTHome.Enabled = false;
         }
 
-        private enum ProxTestState { NONE, WAIT_FOR_TOP_HOME, WAIT_FOR_ARM_HOME, WAIT_FOR_DUT_HOME, WAIT_FOR_VERTICAL_HOME}
 
 
         

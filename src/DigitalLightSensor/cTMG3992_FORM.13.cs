@@ -22,6 +22,8 @@ namespace DigitalLightSensor
         public struct sGLogEntry { public DateTime time; public byte[] data; }
 
         enum SysMode { NONE, GAP, IRBEAM, REMOTE }
+        enum apiAddressFIFOAddresses { byFIFO_DATA0 = 0xFC }  // GNFIFO, first of the N/S/W/E gesture FIFO registers
+        enum apiAddressColorRGain { ewAGAIN_1X = 0 }  // CONTROL[1:0] ALS gain code for 1x
         struct sGestureRegs { public byte GPENTH, GEXTH, GCNFG1, GCNFG2, GOFFSET_N, GOFFSET_S, GPULSE, GOFFSET_W, Gunused1, GOFFSET_E, GCNFG3, GCNFG4; }
         struct sIRBeamRegs { public byte ICONFG, Iunused1, ISNL, ISOFF, IPNL, IPOFF, IBT, ISLEN, ISTATUS; }
         struct sRemoteRegs { public byte RCONFIG1, RCAR, RNSPL, RDLY2T, RNCLP, RCPOFF, RBT, RPLEN, RSTATUS; }

@@ -131,8 +131,6 @@ namespace DigitalLightSensor
         private int Last_Mil = 0;
         private bool Print_Start = false;
         public int Gesture_Count = 0;
-        private double last_east = 0;
-        private double last_north = 0;
         private double Max_Avg = 0;
         private int GamePoint = 0;
         private int GameCount = 0;

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Collections;
 using lanvoVel;
+using APIStructures = lanvoVel.APIStructures;
 
 namespace DigitalLightSensor
 {

@@ -955,7 +955,7 @@ namespace DigitalLightSensor
                 return true;
                 }
 
-            uint current = Get_ALS_Time_us(ref Chip);
+            uint current = Get_ALS_Time_us(ref Chip) / 1000;   // in ms, as the steps below
             if (current < 10)
             {
                 Set_ALS_Time_us(ref Chip, 10000);

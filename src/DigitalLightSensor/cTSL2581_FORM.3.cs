@@ -209,8 +209,8 @@ namespace DigitalLightSensor
             // This works like an odometer. The integration time advances on every state, and only
             // when Next_ATime reports a wrap is the gain advanced. The sweep stops when the gain
             // wraps too.
-            if (mTSL2581_Sensor.Next_ATime(ref Chip, false))
-                if (mTSL2581_Sensor.Next_AGain(ref Chip, false))
+            if (!mTSL2581_Sensor.Next_ATime(ref Chip, false))
+                if (!mTSL2581_Sensor.Next_AGain(ref Chip, false))
                 {
                     nAllStates.Text = "Do All States";
                     m_Inc_All_States = false;
@@ -348,6 +348,7 @@ namespace DigitalLightSensor
 
         private void timer2_Tick(object sender, EventArgs e)
         {
+            if (m_Blink_Test) Next_Blink_Test();
         }
 
         /// <summary>

@@ -279,8 +279,8 @@ namespace DigitalLightSensor
                 lID.Text = "ID (0x92)";
                 lC0DATAL.Text = "C0DATAL   (0x94)";
                 lC0DATAH.Text = "C0DATAH   (0x95)";
-                lC1DATAL.Text = "C0DATAL   (0x96)";
-                lC1DATAH.Text = "C0DATAH   (0x97)";
+                lC1DATAL.Text = "C1DATAL   (0x96)";
+                lC1DATAH.Text = "C1DATAH   (0x97)";
             }
             // LoadingData stays true while the time and gain lists are rebuilt and preselected,
             // and is cleared before the rest of startup runs.

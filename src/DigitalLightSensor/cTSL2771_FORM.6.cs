@@ -294,7 +294,7 @@ namespace DigitalLightSensor
                 txtProx_Test2.Text = "Automation commencing...";
                 // The form is repainted before the blocking 6 s wait below, so the status text
                 // shows during the wait.
-                Form.ActiveForm.Update();//Update the Text immediatlely
+                Update();//Update the Text immediatlely
                 // The actuator is zeroed only once per session. ZeroFlag stays set after that.
                 if (!ZeroFlag)
                 {

@@ -1060,6 +1060,7 @@ namespace DigitalLightSensor
         private void cbProxOffsetCalSamples_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             m_offset_array_length = m_Util.Convert2Int32(cbProxOffsetCalSamples.Text);
+            m_offset_cal_array = new int[m_offset_array_length];
         }
 
 

@@ -752,8 +752,8 @@ namespace DigitalLightSensor
             //
             // nFcnATime
             //
-            this.nFcnATime.Location = new System.Drawing.Point(71, 77);
-            this.nFcnATime.Size = new System.Drawing.Size(70, 17);
+            this.nFcnATime.Location = new System.Drawing.Point(80, 77);
+            this.nFcnATime.Size = new System.Drawing.Size(66, 17);
             this.nFcnATime.Text = "2.72 ms";
             this.nFcnATime.Name = "nFcnATime";
             this.nFcnATime.Font = new System.Drawing.Font("Arial", 8.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
@@ -762,7 +762,7 @@ namespace DigitalLightSensor
             // cbAutoGain
             //
             this.cbAutoGain.Location = new System.Drawing.Point(4, 76);
-            this.cbAutoGain.Size = new System.Drawing.Size(66, 17);
+            this.cbAutoGain.Size = new System.Drawing.Size(75, 17);
             this.cbAutoGain.Text = "Auto Gain";
             this.cbAutoGain.Name = "cbAutoGain";
             this.cbAutoGain.AutoSize = true;
@@ -934,10 +934,11 @@ namespace DigitalLightSensor
             //
             // lProxDetectThreshLabel
             //
-            this.lProxDetectThreshLabel.Location = new System.Drawing.Point(2, 122);
-            this.lProxDetectThreshLabel.Size = new System.Drawing.Size(140, 14);
+            this.lProxDetectThreshLabel.Location = new System.Drawing.Point(2, 124);
+            this.lProxDetectThreshLabel.Size = new System.Drawing.Size(140, 13);
             this.lProxDetectThreshLabel.Text = "Prox Detect Threshold";
             this.lProxDetectThreshLabel.Name = "lProxDetectThreshLabel";
+            this.lProxDetectThreshLabel.AutoSize = true;
             //
             // sldrProxDetect
             //
@@ -1006,6 +1007,7 @@ namespace DigitalLightSensor
             this.tMux_Data.Size = new System.Drawing.Size(40, 13);
             this.tMux_Data.Text = "";
             this.tMux_Data.Name = "tMux_Data";
+            this.tMux_Data.AutoSize = true;
         }
 
         private void InitializeComponentPart3()
@@ -1779,6 +1781,7 @@ namespace DigitalLightSensor
             this.l_nFcnProxValue1.Size = new System.Drawing.Size(84, 13);
             this.l_nFcnProxValue1.Text = "Raw Prox Count";
             this.l_nFcnProxValue1.Name = "l_nFcnProxValue1";
+            this.l_nFcnProxValue1.AutoSize = true;
             //
             // nFcnProxAvg1
             //
@@ -1786,6 +1789,7 @@ namespace DigitalLightSensor
             this.nFcnProxAvg1.Size = new System.Drawing.Size(80, 13);
             this.nFcnProxAvg1.Text = "ProxAvg";
             this.nFcnProxAvg1.Name = "nFcnProxAvg1";
+            this.nFcnProxAvg1.AutoSize = true;
             //
             // nFcnStdev1
             //
@@ -1793,6 +1797,7 @@ namespace DigitalLightSensor
             this.nFcnStdev1.Size = new System.Drawing.Size(70, 13);
             this.nFcnStdev1.Text = "Stdev";
             this.nFcnStdev1.Name = "nFcnStdev1";
+            this.nFcnStdev1.AutoSize = true;
             //
             // l_nSampleCount1
             //
@@ -1800,6 +1805,7 @@ namespace DigitalLightSensor
             this.l_nSampleCount1.Size = new System.Drawing.Size(71, 13);
             this.l_nSampleCount1.Text = "Prox Samples";
             this.l_nSampleCount1.Name = "l_nSampleCount1";
+            this.l_nSampleCount1.AutoSize = true;
             //
             // nSampleCount1
             //
@@ -1807,6 +1813,7 @@ namespace DigitalLightSensor
             this.nSampleCount1.Size = new System.Drawing.Size(40, 13);
             this.nSampleCount1.Text = "0";
             this.nSampleCount1.Name = "nSampleCount1";
+            this.nSampleCount1.AutoSize = true;
             //
             // nFcnProxDetect2
             //
@@ -1828,6 +1835,7 @@ namespace DigitalLightSensor
             this.l_nRegProxOffset1.Size = new System.Drawing.Size(100, 13);
             this.l_nRegProxOffset1.Text = "POFFSET";
             this.l_nRegProxOffset1.Name = "l_nRegProxOffset1";
+            this.l_nRegProxOffset1.AutoSize = true;
             //
             // lPOffsetcal_Open
             //
@@ -1835,6 +1843,7 @@ namespace DigitalLightSensor
             this.lPOffsetcal_Open.Size = new System.Drawing.Size(150, 13);
             this.lPOffsetcal_Open.Text = "0";
             this.lPOffsetcal_Open.Name = "lPOffsetcal_Open";
+            this.lPOffsetcal_Open.AutoSize = true;
             //
             // lPOffsetcal_Cal
             //
@@ -1842,6 +1851,7 @@ namespace DigitalLightSensor
             this.lPOffsetcal_Cal.Size = new System.Drawing.Size(150, 13);
             this.lPOffsetcal_Cal.Text = "0";
             this.lPOffsetcal_Cal.Name = "lPOffsetcal_Cal";
+            this.lPOffsetcal_Cal.AutoSize = true;
             //
             // tGA
             //
@@ -2023,6 +2033,8 @@ namespace DigitalLightSensor
             //
             // cTSL2771_FORM
             //
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(790, 339);
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.cbLogSamples);

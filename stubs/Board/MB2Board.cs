@@ -51,6 +51,7 @@ namespace Stubs.Board
             { "TSL2580", () => new TSL2581(0x80, 0x00) },
             { "TSL4531", () => new TSL4531() },
             { "TMD8800", () => new TMD8800(0x70) },
+            { "CM3231", () => new Libs_CM3231() }, { "CM36651", () => new Libs_CM36651() }, { "CM36653", () => new Libs_CM36653() }, { "STK3311", () => new Libs_STK3311() }, { "TSL2591", () => new Libs_TSL2591() }, { "TCS3414", () => new Libs_TCS3414() },
         };
 
         private static MB2Board current;

@@ -1,7 +1,8 @@
 // Stand-in for the Thorlabs APT motor ActiveX control (AxMG17MotorLib.AxMG17Motor, the interop wrapper
 // of MG17Motor.ocx), which needs Windows, COM and the vendor's controller. It keeps one stage's
 // position per channel and raises MoveComplete / HomeComplete when a move it was given ends.
-// Only the members that LinearStage (src/DigitalLightSensor/DiagitalLightSensor.cs) calls are here.
+// Only the members that LinearStage (src/DigitalLightSensor/DiagitalLightSensor.cs) calls are here, plus
+// GetPosition/GetVelParams, which let a test see what the stage holds.
 using System.Collections.Generic;
 
 namespace AxMG17MotorLib
@@ -84,7 +85,7 @@ namespace AxMG17MotorLib
             return 0;
         }
 
-        // Not called by the program: lets a test see what the stage holds.
+        // Not called by the program (see the top of this file).
         public float GetPosition(int lChanID)
         {
             float p;

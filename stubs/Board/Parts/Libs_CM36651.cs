@@ -27,10 +27,9 @@ namespace Stubs.Board.Parts
         protected internal override void WriteAt(int role, byte[] data, int len)
         {
             if (len == 0 || role == 2) return;
-            pointer = data[0];
-            if (len < 2) return;
-            if (role == 0) cs[data[0] & 0x07] = data[1];
-            else ps[data[0] & 0x03] = data[1];
+            if (role == 0) pointer = data[0];
+            if (len > 1 && role == 0) cs[data[0] & 0x07] = data[1];
+            else if (len > 1) ps[data[0] & 0x03] = data[1];
         }
 
         protected internal override void ReadAt(int role, byte[] data, int len)

@@ -33,7 +33,7 @@ namespace Stubs.Board.Parts
         {
             Regs[0x13] &= 0xFE;
             if ((Regs[0x00] & 0x03) != 0x03) return;
-            ushort c0 = Counts(Lux, gains[(Regs[0x01] >> 4) & 0x03], ((Regs[0x01] & 0x07) + 1) * 100, 0.005, 65535);
+            ushort c0 = Counts(Lux, gains[(Regs[0x01] >> 4) & 0x03], ((Regs[0x01] & 0x07) + 1) * 100, 0.05, 65535);
             SetWord(0x14, c0);
             SetWord(0x16, (ushort)(c0 / 4));
             Regs[0x13] |= 0x01;

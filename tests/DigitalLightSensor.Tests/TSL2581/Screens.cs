@@ -1,6 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
 using Stubs.Board;
@@ -56,10 +60,21 @@ namespace DigitalLightSensor.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Starts the CL-200 lux meter stand-in behind the link (stubs/Serial) reading lux.</summary>
+        public static Process StartMeter(string link, int lux, [CallerFilePath] string self = "")
+        {
+            string script = Path.Combine(Path.GetDirectoryName(self), "..", "..", "..", "stubs", "Serial", "start-instrument.sh");
+            var psi = new ProcessStartInfo("sh", script + " " + link + " cl200") { UseShellExecute = false };
+            psi.EnvironmentVariables["LUX"] = lux.ToString();
+            Process p = Process.Start(psi);
+            for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(50);
+            return p;
+        }
+
         /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
         public static void AnswerFileDialog(string path)
         {
-            Timer t = new Timer();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 50;
             t.Tick += (s, e) =>
             {

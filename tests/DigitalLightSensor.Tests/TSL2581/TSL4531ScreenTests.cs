@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Windows.Forms;
 using Stubs.Board;
 using Xunit;
@@ -30,7 +28,6 @@ namespace DigitalLightSensor.Tests
                 Screens.Tick(form);
                 Assert.Equal("1200Lux", Screens.Get<Label>(form, "n4531_Lux").Text);
                 Assert.Equal("1200", Screens.Get<Label>(form, "n4531Data").Text);
-                Shot.Take(form, "tsl4531");
             }
         }
 
@@ -91,7 +88,7 @@ namespace DigitalLightSensor.Tests
             {
                 using (cTSL4531_FORM form = Open(true))
                 {
-                    meter = StartMeter(Path.Combine(dir, "COM16"));
+                    meter = Screens.StartMeter(Path.Combine(dir, "COM16"), 250);
                     Screens.Get<cLux_Meter>(form, "m_Lux_Meter").ComPortName = Path.Combine(dir, "COM16");
                     Screens.Click(form, "nAllStates");
                     for (int i = 0; i < 16; i++) Screens.Tick(form);
@@ -112,16 +109,6 @@ namespace DigitalLightSensor.Tests
                 if (meter != null) { meter.Kill(); meter.WaitForExit(); }
                 Directory.Delete(dir, true);
             }
-        }
-
-        static Process StartMeter(string link, [CallerFilePath] string self = "")
-        {
-            string script = Path.Combine(Path.GetDirectoryName(self), "..", "..", "..", "stubs", "Serial", "start-instrument.sh");
-            var psi = new ProcessStartInfo("sh", script + " " + link + " cl200") { UseShellExecute = false };
-            psi.EnvironmentVariables["LUX"] = "250";
-            Process p = Process.Start(psi);
-            for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(50);
-            return p;
         }
     }
 }

@@ -1,0 +1,245 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lanvoVel.APIStructures;
+using Stubs.Board;
+using Xunit;
+
+namespace DigitalLightSensor.Tests
+{
+    /// <summary>The TSL2771 family screen with its APP on the emulated board, opened with the device
+    /// the scan finds, as the main window opens it.</summary>
+    [Collection("Board")]
+    public class TSL2771ScreenTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "tsl2771-" + Guid.NewGuid().ToString("N"));
+
+        public TSL2771ScreenTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose()
+        {
+            MB2Board.Configure(null);
+            Directory.Delete(dir, true);
+        }
+
+        static cTSL2771_FORM Open(string setting, bool tests = false, bool opsw8 = false)
+        {
+            MB2Board.Configure(setting);
+            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
+            Assert.True(mgr.Open_HID_EVM(IntPtr.Zero));
+            mgr.Find_HID_Devices();
+            Demo_sFlags flags = new Demo_sFlags();
+            flags.Test_Tabs_Enabled = tests;
+            flags.OpticalSwitch8_Enabled = opsw8;
+            cTSL2771_FORM form = new cTSL2771_FORM(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, 0, flags);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Get<T>(Form form, string name) where T : class
+        {
+            return form.GetType().GetField(name, Any).GetValue(form) as T;
+        }
+
+        /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
+        static T Show<T>(Form form, string name) where T : Control
+        {
+            T c = Get<T>(form, name);
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Application.DoEvents();
+            return c;
+        }
+
+        static void Click(Form form, string button)
+        {
+            Show<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>One poll, as a tick of the form's timer runs it.</summary>
+        static void Tick(Form form, int n = 1)
+        {
+            for (int i = 0; i < n; i++)
+                form.GetType().GetMethod("timer1_Tick", Any).Invoke(form, new object[] { form, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        static double Num(Form form, string label)
+        {
+            return double.Parse(new string(Get<Control>(form, label).Text.Where(ch => char.IsDigit(ch) || ch == '.').ToArray()));
+        }
+
+        [Fact]
+        public void PollFollowsTheBoardsLightAndDistance()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=200;distance=40"))
+            {
+                Show<TabPage>(form, "tabOutputFunctional");
+                Tick(form);
+                double lux200 = Num(form, "nFcnLUX1"), prox40 = Num(form, "nFcnProxValue");
+                Assert.True(lux200 > 0);
+                MB2Board.Current.Lux = 20;
+                MB2Board.Current.DistanceMm = 15;
+                Tick(form);
+                Assert.InRange(Num(form, "nFcnLUX1"), lux200 / 10 * 0.9, lux200 / 10 * 1.1);
+                Assert.True(Num(form, "nFcnProxValue") > prox40);
+                // The register tab shows the part's own data words.
+                Show<TabPage>(form, "tabOutputRegister");
+                Tick(form);
+                EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
+                Assert.Equal(part.Regs[0x14] + 256 * part.Regs[0x15], (int)Num(form, "nRegCDATA"));
+            }
+        }
+
+        [Fact]
+        public void RegisterTabsWriteThePart()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2772@39;lux=100"))
+            {
+                EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
+                Show<NumericUpDown>(form, "nRegATIME").Value = 0xDB;
+                Assert.Equal(0xDB, part.Regs[0x01]);
+                Show<NumericUpDown>(form, "nRegAILTL").Value = 0x34;
+                Assert.Equal(0x34, part.Regs[0x04]);
+                Show<NumericUpDown>(form, "nRegPPULSE").Value = 16;
+                Assert.Equal(16, part.Regs[0x0E]);
+                Show<ComboBox>(form, "nRegPDRIVE_mA").SelectedIndex = 2;     // 25 mA
+                Assert.Equal(2, part.Regs[0x0F] >> 6);
+                Assert.Equal("25 mA", Get<Label>(form, "tRegPDRIVE_mA").Text);
+                Show<ComboBox>(form, "nRegPDIODE_X").Text = "CH0";
+                Assert.Equal(1, (part.Regs[0x0F] >> 4) & 3);
+                Show<ComboBox>(form, "nRegProxGainX").SelectedIndex = 3;     // 8 X
+                Assert.Equal(3, (part.Regs[0x0F] >> 2) & 3);
+                Show<NumericUpDown>(form, "nRegPILTL").Value = 0x55;
+                Assert.Equal(0x55, part.Regs[0x08]);
+                Show<NumericUpDown>(form, "nRegPPERS").Value = 3;
+                Assert.Equal(3, part.Regs[0x0C] >> 4);
+                Click(form, "bRegReadRaw");
+                Assert.StartsWith(part.Regs[0].ToString("X2") + " DB ", Get<Label>(form, "tRegReadRaw").Text);
+            }
+        }
+
+        [Fact]
+        public void FunctionalTabSetsTimeGainPowerAndThresholds()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=100;distance=40"))
+            {
+                EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
+                Show<ComboBox>(form, "nFcnALSTime").Text = "100";
+                Assert.Equal(256 - 37, part.Regs[0x01]);
+                Show<ComboBox>(form, "nFcnALSGain").Text = "16";
+                Assert.Equal(2, part.Regs[0x0F] & 3);
+                Show<ComboBox>(form, "nFcnProxPower").SelectedIndex = 0;      // 12 mA, 1 pulse
+                Assert.Equal(1, part.Regs[0x0E]);
+                Assert.Equal(3, part.Regs[0x0F] >> 6);
+                Click(form, "bFcnPowerUp");
+                Assert.Equal(1, Get<ComboBox>(form, "nFcnProxPower").SelectedIndex);
+                Assert.Equal(2, part.Regs[0x0F] >> 6);
+                // Thresholds at +/- n stdev around the prox average.
+                Tick(form, 40);
+                Get<ComboBox>(form, "cbStdevSelect").SelectedIndex = 2;
+                Click(form, "nFcnProxSet6Stdev");
+                double avg = Num(form, "nFcnProxValue");
+                Assert.InRange(Num(form, "lProxDetectThresh"), avg, avg + 50);
+                Assert.InRange(Num(form, "lProxReleaseThresh"), avg - 50, avg);
+            }
+        }
+
+        [Fact]
+        public void LogSavesTheSamplesToCsv()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=150"))
+            {
+                Click(form, "bStartStopLog");
+                Tick(form, 3);
+                Click(form, "bStartStopLog");
+                Assert.Equal("3", Get<Label>(form, "nLogCount").Text);
+                string path = Path.Combine(dir, "log.csv");
+                AnswerFileDialog(path);
+                Click(form, "bLog");
+                string[] lines = File.ReadAllLines(path);
+                Assert.Equal(4, lines.Length);
+                Assert.Contains("Lux", lines[0]);
+                Click(form, "bClearLog");
+                Assert.Equal("0", Get<Label>(form, "nLogCount").Text);
+            }
+        }
+
+        [Fact]
+        public void LinearActuatorMovesTheTargetAndTheDistanceTestStarts()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=0;distance=160", tests: true))
+            {
+                Carriage carriage = Carriage.Current;
+                Show<TabPage>(form, "tabOutputFunctional");
+                Tick(form);
+                double far = Num(form, "nFcnProxValue");
+                Click(form, "bManualStep");                                // homes the carriage
+                Click(form, "bManualStep");
+                Assert.Equal(2, carriage.Steps);
+                Assert.Equal(5, MB2Board.Current.DistanceMm);
+                Tick(form);
+                Assert.True(Num(form, "nFcnProxValue") > far);
+                form.ZeroFlag = true;                                       // already homed above
+                Click(form, "bLAAutoTest");
+                Assert.Equal("0mm", Get<TextBox>(form, "txtProx_Test").Text);
+                Click(form, "bLAStop");
+                Assert.Equal(".....", Get<Label>(form, "nRunning").Text);
+                Tick(form, 40);
+                Assert.Equal(2, carriage.Steps);
+            }
+        }
+
+        [Fact]
+        public void OffsetCalibrationSearchesThePartsOffset()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2772@39;lux=0;distance=30", tests: true))
+            {
+                EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
+                Show<ComboBox>(form, "cbProxOffsetCalSamples").Text = "16";
+                Click(form, "b8P_OffsetCal");
+                Assert.Equal(0x3F, part.Regs[0x1E] & 0x7F);
+                Tick(form, 7 * 16);
+                Assert.Equal("0x" + part.Regs[0x1E].ToString("x"), Get<Label>(form, "nOffsetCal").Text);
+                Assert.NotEqual(0x3F, part.Regs[0x1E] & 0x7F);
+            }
+        }
+
+        [Fact]
+        public void OpticalSwitchDemoReadsEveryMuxChannel()
+        {
+            using (cTSL2771_FORM form = Open("evm=OpticalSwitch8;distance=30", opsw8: true))
+            {
+                Tick(form, 3);
+                for (int i = 0; i < 8; i++)
+                    Assert.True(Num(form, "nProx" + i) > 0);
+            }
+        }
+
+        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
+        static void AnswerFileDialog(string path)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
+                    {
+                        FileDialog d = fi.GetValue(f) as FileDialog;
+                        if (d == null) continue;
+                        t.Stop();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+        }
+    }
+}
