@@ -92,8 +92,9 @@ namespace DigitalLightSensor
         /// </summary>
         private Form Create_Sensor_Form(sSensor_ID dev, sEVM_ID evm, int off, Demo_sFlags flags)
         {
-            // Rows go here as each screen comes into the build, e.g.
-            // if (dev.Flags.TSL4531) return new cTSL4531_FORM(dev, evm, off, flags);
+            if (dev.Flags.TSL2581 || dev.Flags.CT821) return new cTSL2581_FORM(dev, evm, off, flags);
+            if (dev.Flags.TSL4531) return new cTSL4531_FORM(dev, evm, off, flags);
+            if (dev.Flags.TMD8800) return new cTMD8800_FORM(dev, evm, off, flags);
             return null;
         }
 

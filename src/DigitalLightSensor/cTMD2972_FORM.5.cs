@@ -762,10 +762,10 @@ namespace DigitalLightSensor
         {
             ushort[] cdat = new ushort[8];
             ushort[] irdat = new ushort[8];
-            // Word reads at 0x14 and 0x16 give one clear value and one IR value per gang position
+            // Word reads at 0x94 and 0x96 give one clear value and one IR value per gang position
             // for the chips in mask.
-            mTMD2972_sensor.GangReadI2C_Word_Mask((Byte)0x14, cdat, mask);
-            mTMD2972_sensor.GangReadI2C_Word_Mask((Byte)0x16, irdat, mask);
+            mTMD2972_sensor.GangReadI2C_Word_Mask((Byte)0x94, cdat, mask);
+            mTMD2972_sensor.GangReadI2C_Word_Mask((Byte)0x96, irdat, mask);
 
             // Gang positions 1..5 fill lux[0..4]; positions 0, 6 and 7 are read but not used.
             for (int i = 1; i < 6; i++)

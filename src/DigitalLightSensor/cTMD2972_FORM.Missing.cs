@@ -261,7 +261,7 @@ namespace DigitalLightSensor
 
         private void Read_Gang_Prox(UInt16[] prox, byte mask)
         {
-            mTMD2972_sensor.GangReadI2C_Word_Mask(0x18, prox, mask);
+            mTMD2972_sensor.GangReadI2C_Word_Mask(0x98, prox, mask);
             Update_TrackBar(prox);
             Update_Prox4(prox);
         }

@@ -1,0 +1,58 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using lanvoVel.APIStructures;
+using Stubs.Board;
+
+namespace DigitalLightSensor.Tests.TCS
+{
+    /// <summary>Opens a TCS screen on the emulated board the way the main window does (scan, pick the
+    /// part, hand its sensor ID and the EVM session to the form) and drives it as a user would.</summary>
+    static class TcsScreen
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Open<T>(string setting, Func<sSensor_ID, sEVM_ID, Demo_sFlags, T> make, bool tests = false, bool debug = false) where T : Form
+        {
+            MB2Board.Configure(setting);
+            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
+            mgr.Open_HID_EVM(IntPtr.Zero);
+            mgr.Find_HID_Devices();
+            Demo_sFlags flags = new Demo_sFlags();
+            flags.Test_Tabs_Enabled = tests;
+            flags.Debug_Msg_Enabled = debug;
+            T form = make(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, flags);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Runs a handler of the form once, as its timer or control would.</summary>
+        public static void Call(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        public static TC Get<TC>(Form form, string name) where TC : class
+        {
+            return form.GetType().GetField(name, Any).GetValue(form) as TC;
+        }
+
+        /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
+        public static TC Show<TC>(Form form, string name) where TC : Control
+        {
+            TC c = Get<TC>(form, name);
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Application.DoEvents();
+            return c;
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Show<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+    }
+}

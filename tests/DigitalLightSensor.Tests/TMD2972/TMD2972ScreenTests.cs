@@ -1,0 +1,195 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lanvoVel.APIStructures;
+using Stubs.Board;
+using Xunit;
+
+namespace DigitalLightSensor.Tests
+{
+    /// <summary>The TMD2972 screen with its APP on the emulated board, opened with the device the
+    /// scan finds, as the main window opens it; then driven as a user would.</summary>
+    [Collection("Board")]
+    public class TMD2972ScreenTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        // The daughter board's EEPROM list already holds the module's ID and name, so the screen
+        // does not ask whether it is a wide-angle module.
+        const string Part = "1=TMD2972@39;eeprom1=1234,TMD29721x";
+        readonly string dir = Path.Combine(Path.GetTempPath(), "tmd2972-" + Guid.NewGuid().ToString("N"));
+
+        public TMD2972ScreenTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            MB2Board.Configure(null);
+            Directory.Delete(dir, true);
+        }
+
+        static cTMD2972_FORM Open(string setting, Action<Demo_sFlags> flagsOf = null)
+        {
+            MB2Board.Configure(setting);
+            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
+            Assert.True(mgr.Open_HID_EVM(IntPtr.Zero));
+            mgr.Find_HID_Devices();
+            Demo_sFlags flags = new Demo_sFlags();
+            flags.Test_Tabs_Enabled = true;
+            if (mgr.Devices[0].PartName == "OpticalSwitch8")
+                flags.OpticalSwitch8_Enabled = true;
+            cTMD2972_FORM form = new cTMD2972_FORM(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, 0, flags);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static EmulatedSensor Chip { get { return MB2Board.Current.GetSensor(1, 0x39); } }
+
+        static T Get<T>(Form form, string name) where T : class
+        {
+            return form.GetType().GetField(name, Any).GetValue(form) as T;
+        }
+
+        /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
+        static T Show<T>(Form form, string name) where T : Control
+        {
+            T c = Get<T>(form, name);
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Application.DoEvents();
+            return c;
+        }
+
+        static void Click(Form form, string button)
+        {
+            Show<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        static void Select(Form form, string combo, string item)
+        {
+            ComboBox cb = Show<ComboBox>(form, combo);
+            cb.SelectedIndex = cb.Items.IndexOf(item);
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs the poll timer's handler n times, as its ticks would.</summary>
+        static void Tick(Form form, int n = 1)
+        {
+            MethodInfo tick = form.GetType().GetMethod("timer1_Tick", Any);
+            for (int i = 0; i < n; i++)
+            {
+                tick.Invoke(form, new object[] { form, EventArgs.Empty });
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
+        static void AnswerFileDialog(string path)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
+                    {
+                        FileDialog d = fi.GetValue(f) as FileDialog;
+                        if (d == null) continue;
+                        t.Stop();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void PollShowsLuxAndProxThatFollowTheBoard()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";lux=300;distance=40"))
+            {
+                Tick(form, 3);
+                Label lux = Get<Label>(form, "nFcnLUX1");
+                Label prox = Get<Label>(form, "nFcnProxValue");
+                Assert.InRange(double.Parse(lux.Text), 270, 330);
+                int near = int.Parse(prox.Text);
+
+                MB2Board.Current.Lux = 100;
+                MB2Board.Current.DistanceMm = 120;
+                Tick(form, 3);
+                Assert.InRange(double.Parse(lux.Text), 90, 110);
+                Assert.True(int.Parse(prox.Text) < near);
+            }
+        }
+
+        [Fact]
+        public void RegisterTabWritesReachThePart()
+        {
+            using (cTMD2972_FORM form = Open(Part))
+            {
+                Show<NumericUpDown>(form, "nRegATIME").Value = 0xC0;
+                Show<NumericUpDown>(form, "nRegPPULSE").Value = 16;
+                Show<CheckBox>(form, "chRegPBEN").Checked = true;
+                Show<NumericUpDown>(form, "nud_irbeam_config_A2").Value = 7;
+                Assert.Equal(0xC0, Chip.Regs[0x81]);
+                Assert.Equal(16, Chip.Regs[0x8E]);
+                Assert.Equal(0x80, Chip.Regs[0x80] & 0x80);
+                Assert.Equal(7, Chip.Regs[0xA2]);
+            }
+        }
+
+        [Fact]
+        public void FunctionalTabSetsGainTimeAndProxPower()
+        {
+            using (cTMD2972_FORM form = Open(Part))
+            {
+                Select(form, "nFcnALSGain", "16");
+                Assert.Equal(2, Chip.Regs[0x8F] & 0x03);
+                Select(form, "nFcnALSTime", "100");
+                Assert.Equal(256 - 37, Chip.Regs[0x81]);
+                Select(form, "nFcnProxPower", "100 mA, 16 Pulses");
+                Assert.Equal(16, Chip.Regs[0x8E]);
+            }
+        }
+
+        [Fact]
+        public void LogSavesTheSamplesToCsv()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";lux=200"))
+            {
+                Click(form, "bStartStopLog");
+                Tick(form, 5);
+                Click(form, "bStartStopLog");
+                Assert.Equal("5", Get<Label>(form, "nLogCount").Text);
+
+                string file = Path.Combine(dir, "log.csv");
+                AnswerFileDialog(file);
+                Click(form, "bLog");
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(6, lines.Length);
+                Assert.Contains("Lux", lines[0]);
+            }
+        }
+
+        [Fact]
+        public void EepromTabReadsAndClearsTheModuleList()
+        {
+            using (cTMD2972_FORM form = Open(Part + ",pass1,pass2"))
+            {
+                Click(form, "bRead_EEPROM");
+                string shown = Get<Control>(form, "tDevicePasswords").Text;
+                Assert.Contains("pass1", shown);
+                Assert.Contains("pass2", shown);
+
+                Click(form, "bClearAll");
+                Click(form, "bRead_EEPROM");
+                Assert.DoesNotContain("pass1", Get<Control>(form, "tDevicePasswords").Text);
+            }
+        }
+    }
+}
