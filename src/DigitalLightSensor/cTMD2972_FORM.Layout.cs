@@ -1151,6 +1151,7 @@ namespace DigitalLightSensor
             b_ram_readRAM.Size = new Size(75, 23);
             b_ram_readRAM.Name = "b_ram_readRAM";
             b_ram_readRAM.Text = "Read RAM";
+            b_ram_readRAM.Click += new EventHandler(b_ram_readRAM_Click);
             // 
             // b_ram_writeRAM
             // 
@@ -1158,6 +1159,7 @@ namespace DigitalLightSensor
             b_ram_writeRAM.Size = new Size(77, 23);
             b_ram_writeRAM.Name = "b_ram_writeRAM";
             b_ram_writeRAM.Text = "Write RAM";
+            b_ram_writeRAM.Click += new EventHandler(b_ram_writeRAM_Click);
             // 
             // tabInputsRegisterams
             // 
@@ -1576,6 +1578,7 @@ namespace DigitalLightSensor
             bFcnPowerDown.Name = "bFcnPowerDown";
             bFcnPowerDown.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)(0));
             bFcnPowerDown.UseVisualStyleBackColor = true;
+            bFcnPowerDown.Click += new EventHandler(bFcnPowerDown_Click);
             // 
             // bFcnPowerUp
             // 
@@ -1585,6 +1588,7 @@ namespace DigitalLightSensor
             bFcnPowerUp.Name = "bFcnPowerUp";
             bFcnPowerUp.Font = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)(0));
             bFcnPowerUp.UseVisualStyleBackColor = true;
+            bFcnPowerUp.Click += new EventHandler(bFcnPowerUp_Click);
             // 
             // nFcnProxSet6Stdev
             // 
@@ -1824,6 +1828,7 @@ namespace DigitalLightSensor
             cbEmbeddedPoll.Text = "Poll";
             cbEmbeddedPoll.Name = "cbEmbeddedPoll";
             cbEmbeddedPoll.AutoSize = true;
+            cbEmbeddedPoll.CheckedChanged += new EventHandler(cbEmbeddedPoll_CheckedChanged);
             // 
             // cbGangEnable
             // 
@@ -1832,6 +1837,7 @@ namespace DigitalLightSensor
             cbGangEnable.Text = "En";
             cbGangEnable.Name = "cbGangEnable";
             cbGangEnable.AutoSize = true;
+            cbGangEnable.CheckedChanged += new EventHandler(cbGangEnable_CheckedChanged);
             // 
             // bGesture_ReadMux
             // 
@@ -1839,6 +1845,7 @@ namespace DigitalLightSensor
             bGesture_ReadMux.Size = new Size(26, 23);
             bGesture_ReadMux.Text = "R";
             bGesture_ReadMux.Name = "bGesture_ReadMux";
+            bGesture_ReadMux.Click += new EventHandler(bGesture_ReadMux_Click);
             // 
             // tMux_Data
             // 
@@ -1854,6 +1861,7 @@ namespace DigitalLightSensor
             cbGangSelect.Location = new Point(3, 14);
             cbGangSelect.Size = new Size(36, 21);
             cbGangSelect.Name = "cbGangSelect";
+            cbGangSelect.SelectedIndexChanged += new EventHandler(cbGangSelect_SelectedIndexChanged);
             // 
             // tabInputDriver
             // 
@@ -1901,6 +1909,7 @@ namespace DigitalLightSensor
             cbDriver_Extend_Lux.Text = "Extend Lux";
             cbDriver_Extend_Lux.Name = "cbDriver_Extend_Lux";
             cbDriver_Extend_Lux.AutoSize = true;
+            cbDriver_Extend_Lux.CheckedChanged += new EventHandler(cbDriver_Extend_Lux_CheckedChanged);
             // 
             // tDriver_Gain
             // 
@@ -1916,6 +1925,7 @@ namespace DigitalLightSensor
             cbDriver_Autogain.Text = "Auto Gain";
             cbDriver_Autogain.Name = "cbDriver_Autogain";
             cbDriver_Autogain.AutoSize = true;
+            cbDriver_Autogain.CheckedChanged += new EventHandler(cbDriver_Autogain_CheckedChanged);
             // 
             // tDriver_Lux_Extended
             // 
@@ -1951,6 +1961,7 @@ namespace DigitalLightSensor
             bCellDemoInit.Size = new Size(100, 25);
             bCellDemoInit.Text = "Cell Demo Init";
             bCellDemoInit.Name = "bCellDemoInit";
+            bCellDemoInit.Click += new EventHandler(bCellDemoInit_Click);
             // 
             // tProx_Detect_Release
             // 
@@ -2688,6 +2699,7 @@ namespace DigitalLightSensor
             bStopCaliper.TabIndex = 295;
             bStopCaliper.Text = "Stop Caliper";
             bStopCaliper.UseVisualStyleBackColor = true;
+            bStopCaliper.Click += new EventHandler(bStopCaliper_Click);
             // 
             // cbCaliperPortSelect
             // 
@@ -2698,6 +2710,7 @@ namespace DigitalLightSensor
             cbCaliperPortSelect.Size = new Size(61, 21);
             cbCaliperPortSelect.TabIndex = 292;
             cbCaliperPortSelect.Text = "Port2";
+            cbCaliperPortSelect.SelectedIndexChanged += new EventHandler(cbCaliperPortSelect_SelectedIndexChanged);
             // 
             // bStartCaliper
             // 
@@ -2708,6 +2721,7 @@ namespace DigitalLightSensor
             bStartCaliper.TabIndex = 294;
             bStartCaliper.Text = "Start Caliper";
             bStartCaliper.UseVisualStyleBackColor = true;
+            bStartCaliper.Click += new EventHandler(bStartCaliper_Click);
             // 
             // nCaliper
             // 
@@ -2796,6 +2810,7 @@ namespace DigitalLightSensor
             bLAStop.TabIndex = 297;
             bLAStop.Text = "Stop";
             bLAStop.UseVisualStyleBackColor = true;
+            bLAStop.Click += new EventHandler(bLAStop_Click);
             // 
             // nLATestText
             // 
@@ -2824,6 +2839,7 @@ namespace DigitalLightSensor
             bLAAutoTest.TabIndex = 295;
             bLAAutoTest.Text = "Auto Test";
             bLAAutoTest.UseVisualStyleBackColor = false;
+            bLAAutoTest.Click += new EventHandler(bLAAutoTest_Click);
             // 
             // txtProx_Test2
             // 
@@ -2843,6 +2859,7 @@ namespace DigitalLightSensor
             bManualStep.TabIndex = 292;
             bManualStep.Text = "Manual Step";
             bManualStep.UseVisualStyleBackColor = true;
+            bManualStep.Click += new EventHandler(bManualStep_Click);
             // 
             // txtProx_Test
             // 
@@ -3286,6 +3303,7 @@ namespace DigitalLightSensor
             cbProxOffsetCalSamples.Size = new Size(47, 21);
             cbProxOffsetCalSamples.TabIndex = 380;
             cbProxOffsetCalSamples.Text = "4";
+            cbProxOffsetCalSamples.SelectedIndexChanged += new EventHandler(cbProxOffsetCalSamples_SelectedIndexChanged);
             // 
             // b8P_OffsetCal
             // 
@@ -3295,6 +3313,7 @@ namespace DigitalLightSensor
             b8P_OffsetCal.TabIndex = 379;
             b8P_OffsetCal.Text = "8P Offset Cal";
             b8P_OffsetCal.UseVisualStyleBackColor = true;
+            b8P_OffsetCal.Click += new EventHandler(b8P_OffsetCal_Click);
             // 
             // b8P_OptimizeInit
             // 
@@ -3304,6 +3323,7 @@ namespace DigitalLightSensor
             b8P_OptimizeInit.TabIndex = 378;
             b8P_OptimizeInit.Text = "8P Optimize";
             b8P_OptimizeInit.UseVisualStyleBackColor = true;
+            b8P_OptimizeInit.Click += new EventHandler(b8P_OptimizeInit_Click);
             // 
             // bInputLongDist_SetStdev
             // 
@@ -3313,6 +3333,7 @@ namespace DigitalLightSensor
             bInputLongDist_SetStdev.TabIndex = 377;
             bInputLongDist_SetStdev.Text = "Set stdev";
             bInputLongDist_SetStdev.UseVisualStyleBackColor = true;
+            bInputLongDist_SetStdev.Click += new EventHandler(bInputLongDist_SetStdev_Click);
             // 
             // bLD_OptimizeInit
             // 
@@ -3322,6 +3343,7 @@ namespace DigitalLightSensor
             bLD_OptimizeInit.TabIndex = 376;
             bLD_OptimizeInit.Text = "LD Optimize";
             bLD_OptimizeInit.UseVisualStyleBackColor = true;
+            bLD_OptimizeInit.Click += new EventHandler(bLD_OptimizeInit_Click);
             // 
             // lAccuracyBits
             // 
@@ -3393,6 +3415,7 @@ namespace DigitalLightSensor
             bLD_OffsetCal.TabIndex = 370;
             bLD_OffsetCal.Text = "LD Offset Cal";
             bLD_OffsetCal.UseVisualStyleBackColor = true;
+            bLD_OffsetCal.Click += new EventHandler(bLD_OffsetCal_Click);
             // 
             // cbProxPrefilterIIR
             // 
@@ -5425,6 +5448,7 @@ namespace DigitalLightSensor
             bPause.Name = "bPause";
             bPause.Font = new Font("Arial", 8.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
             bPause.UseVisualStyleBackColor = false;
+            bPause.Click += new EventHandler(bPause_Click);
             // 
             // settingsToolStripMenuItem
             // 
@@ -5438,12 +5462,14 @@ namespace DigitalLightSensor
             saveRegistersToolStripMenuItem.Name = "saveRegistersToolStripMenuItem";
             saveRegistersToolStripMenuItem.Size = new Size(153, 22);
             saveRegistersToolStripMenuItem.Text = "Save Registers";
+            saveRegistersToolStripMenuItem.Click += new EventHandler(saveRegistersToolStripMenuItem_Click);
             // 
             // loadRegistersToolStripMenuItem
             // 
             loadRegistersToolStripMenuItem.Name = "loadRegistersToolStripMenuItem";
             loadRegistersToolStripMenuItem.Size = new Size(153, 22);
             loadRegistersToolStripMenuItem.Text = "Load Registers";
+            loadRegistersToolStripMenuItem.Click += new EventHandler(loadRegistersToolStripMenuItem_Click);
             // 
             // timer3
             // 
@@ -5512,6 +5538,7 @@ namespace DigitalLightSensor
             this.Controls.Add(cbLogSamples);
             this.Controls.Add(menuStrip1);
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
+            this.Location = new Point(0, 160);
             this.MainMenuStrip = menuStrip1;
             this.Name = "cTMD2972_FORM";
             this.StartPosition = FormStartPosition.Manual;

@@ -261,6 +261,7 @@ namespace DigitalLightSensor
 
         private void Read_Gang_Prox(UInt16[] prox, byte mask)
         {
+            // PDATA word of every gang member (the form's register addresses carry 0x80).
             mTMD2972_sensor.GangReadI2C_Word_Mask(0x98, prox, mask);
             Update_TrackBar(prox);
             Update_Prox4(prox);
@@ -340,6 +341,199 @@ namespace DigitalLightSensor
             for (int i = 0; i < m_offset_array_length; i++)
                 avg += m_offset_cal_array[i];
             return avg / m_offset_array_length;
+        }
+        #endregion
+
+        #region "Handlers"
+        private void cbEmbeddedPoll_CheckedChanged(object sender, EventArgs e)
+        {
+            Check_EmbeddedPoll();
+        }
+
+        private void cbGangSelect_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mTMD2972_sensor.Select_Gang(cbGangSelect.SelectedIndex);
+        }
+
+        private void cbGangEnable_CheckedChanged(object sender, EventArgs e)
+        {
+            mTMD2972_sensor.Gang_Enable = cbGangEnable.Checked;
+        }
+
+        private void bGesture_ReadMux_Click(object sender, EventArgs e)
+        {
+            byte mux_data = mTMD2972_sensor.Read_Gang();
+            tMux_Data.Text = mux_data.ToString("x");
+        }
+
+        private void cbCaliperPortSelect_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            StartCaliper((byte)(cbCaliperPortSelect.SelectedIndex + 1));
+        }
+
+        private void bStartCaliper_Click(object sender, EventArgs e)
+        {
+            StartCaliper((byte)(cbCaliperPortSelect.SelectedIndex + 1));
+        }
+
+        private void StartCaliper(byte port)
+        {
+            mTMD2972_sensor.MB2_API.Set_Caliper_HID(port);
+            mTMD2972_sensor.MB2_API.Start_Caliper_HID(port);
+            m_Caliper_On = true;
+        }
+
+        private void bStopCaliper_Click(object sender, EventArgs e)
+        {
+            byte port = (byte)(cbCaliperPortSelect.SelectedIndex + 1);
+            // Nothing selected gives port 0, which is taken as port 1.
+            if (port == 0)
+                port = 1;
+            mTMD2972_sensor.MB2_API.Stop_Caliper_HID(port);
+            m_Caliper_On = false;
+            nCaliper.Text = "Stopped";
+        }
+
+        private void bPause_Click(object sender, EventArgs e)
+        {
+            timer1.Enabled = !timer1.Enabled;
+        }
+
+        private void bFcnPowerDown_Click(object sender, EventArgs e)
+        {
+            byte pindex = (byte)nFcnProxPower.SelectedIndex;
+            // One entry down, never below 0; index 1 also goes to 0.
+            if (pindex > 1) pindex--;
+            else pindex = 0;
+            nFcnProxPower.SelectedIndex = pindex;
+            ProxPower_Changed_Functional();
+        }
+
+        private void bFcnPowerUp_Click(object sender, EventArgs e)
+        {
+            byte pindex = (byte)nFcnProxPower.SelectedIndex;
+            pindex++;
+            // One entry up, capped at index 11.
+            if (pindex > 11) pindex = 11;
+            nFcnProxPower.SelectedIndex = pindex;
+            ProxPower_Changed_Functional();
+        }
+
+        private void bLD_OptimizeInit_Click(object sender, EventArgs e)
+        {
+            mTMD2972_sensor.HAL_Dev_Set_Prox_Pulse(ref Chip.mDevice, 64);
+            mTMD2972_sensor.Set_ALS_EnableB(ref Chip, false);
+            mTMD2972_sensor.Set_Wait_EnableB(ref Chip, false);
+            m_Histo.Set_Histo_Buckets(128);
+            cbProxPrefilterIIR.Checked = true;
+            mTMD2972_sensor.m_Prox_PrefilterIIR = cbProxPrefilterIIR.Checked;
+            cbProxPrefilterFIR.Checked = false;
+            Reset_Timer();
+        }
+
+        private void b8P_OptimizeInit_Click(object sender, EventArgs e)
+        {
+            mTMD2972_sensor.HAL_Dev_Set_Prox_Pulse(ref Chip.mDevice, 8);
+            mTMD2972_sensor.HAL_Dev_Set_Prox_xGain(ref Chip.mDevice, 4);
+            mTMD2972_sensor.Set_ALS_EnableB(ref Chip, false);
+            mTMD2972_sensor.Set_Wait_EnableB(ref Chip, false);
+            m_Histo.Set_Histo_Buckets(128);
+            cbProxPrefilterIIR.Checked = false;
+            mTMD2972_sensor.m_Prox_PrefilterIIR = cbProxPrefilterIIR.Checked;
+            cbProxPrefilterFIR.Checked = false;
+            Reset_Timer();
+        }
+
+        private void bLD_OffsetCal_Click(object sender, EventArgs e)
+        {
+            // The search starts at 0x3F with a step of 0x20, halved each round down to 1.
+            m_offset_value = 0x3F;
+            m_offset_change = 0x20;
+            m_offset_count = 0;
+            m_offset_iter = 0;
+            mTMD2972_sensor.HAL_Dev_Set_Prox_Offset(ref Chip.mDevice, 0);
+            m_Offset_Cal_LD = true;
+            m_Offset_Cal_Baseline = true;
+            m_offset_cal_high = true;
+            SetProxOffset(m_offset_value);
+        }
+
+        private void b8P_OffsetCal_Click(object sender, EventArgs e)
+        {
+            m_Offset_Cal_8P = true;
+            bLD_OffsetCal_Click(sender, e);
+        }
+
+        private void bInputLongDist_SetStdev_Click(object sender, EventArgs e)
+        {
+            ProxSet_Stdev(cbStdevSelect.SelectedIndex + 1);
+        }
+
+        private void cbProxOffsetCalSamples_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            m_offset_array_length = m_Util.Convert2Int32(cbProxOffsetCalSamples.Text);
+            m_offset_cal_array = new int[m_offset_array_length];
+        }
+
+        private void cbDriver_Autogain_CheckedChanged(object sender, EventArgs e)
+        {
+            Chip.mAPP_ALS_Setup.Auto_Gain_Enable = cbDriver_Autogain.Checked;
+        }
+
+        private void cbDriver_Extend_Lux_CheckedChanged(object sender, EventArgs e)
+        {
+            Chip.mAPP_ALS_Setup.Lux_Extend_Enable = cbDriver_Extend_Lux.Checked;
+        }
+
+        private void bCellDemoInit_Click(object sender, EventArgs e)
+        {
+            mTMD2972_sensor.API_APP_Init_Sensor(ref Chip, true, true);
+        }
+
+        private void bLAAutoTest_Click(object sender, EventArgs e)
+        {
+            bDistTest_Click(sender, e);
+        }
+
+        private void bLAStop_Click(object sender, EventArgs e)
+        {
+            Clear_All_Tests();
+        }
+
+        private void bManualStep_Click(object sender, EventArgs e)
+        {
+            LinAct.StepLinearActuator();
+        }
+
+        private void b_ram_readRAM_Click(object sender, EventArgs e)
+        {
+            ReadRamData(rtbRam);
+        }
+
+        private void b_ram_writeRAM_Click(object sender, EventArgs e)
+        {
+            writeRAMfromMultilineRichTextbox(rtbRam);
+        }
+
+        private void saveRegistersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "XML (*.xml)|*.xml";
+            saveFileDialog1.FileName = mTMD2972_sensor.Get_PartName() + "_Registers.xml";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                mTMD2972_sensor.GetRegDump(ref Chip, mTMD2972_sensor.Get_PartName()).Save(saveFileDialog1.FileName);
+        }
+
+        private void loadRegistersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "XML (*.xml)|*.xml";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                mTMD2972_sensor.LoadRegsFromDump(ref Chip, System.Xml.Linq.XElement.Load(openFileDialog1.FileName));
+                Update_Registers();
+                Reset_Timer();
+            }
         }
         #endregion
     }

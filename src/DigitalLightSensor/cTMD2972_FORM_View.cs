@@ -1028,7 +1028,7 @@ namespace DigitalLightSensor
                 m_Distance_Set = 0;
                 txtProx_Test.Text = "0mm";
                 txtProx_Test2.Text = "Automation commencing...";
-                Form.ActiveForm.Update();
+                this.Update();
                 // Homing takes 6 s, which blocks the UI thread; it is skipped when the carriage is
                 // already at zero.
                 if (!ZeroFlag)

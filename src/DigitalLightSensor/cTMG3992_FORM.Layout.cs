@@ -21,9 +21,9 @@ namespace DigitalLightSensor
             this.grpBx_control_interrupt.Controls.Add(this.chRegPIEN);
             this.grpBx_control_interrupt.Controls.Add(this.chRegIIEN);
             this.grpBx_control_interrupt.Controls.Add(this.chRegAIEN);
-            this.grpBx_control_interrupt.Location = new System.Drawing.Point(6, 8);
+            this.grpBx_control_interrupt.Location = new System.Drawing.Point(6, 10);
             this.grpBx_control_interrupt.Name = "grpBx_control_interrupt";
-            this.grpBx_control_interrupt.Size = new System.Drawing.Size(180, 110);
+            this.grpBx_control_interrupt.Size = new System.Drawing.Size(180, 111);
             this.grpBx_control_interrupt.TabIndex = 600;
             this.grpBx_control_interrupt.TabStop = false;
             this.grpBx_control_interrupt.Text = "INTERRUPT ENABLE";
@@ -31,7 +31,7 @@ namespace DigitalLightSensor
             // chRegCPSIEN
             // 
             this.chRegCPSIEN.AutoSize = true;
-            this.chRegCPSIEN.Location = new System.Drawing.Point(6, 18);
+            this.chRegCPSIEN.Location = new System.Drawing.Point(6, 16);
             this.chRegCPSIEN.Name = "chRegCPSIEN";
             this.chRegCPSIEN.Size = new System.Drawing.Size(80, 17);
             this.chRegCPSIEN.TabIndex = 601;
@@ -42,7 +42,7 @@ namespace DigitalLightSensor
             // chRegPSIEN
             // 
             this.chRegPSIEN.AutoSize = true;
-            this.chRegPSIEN.Location = new System.Drawing.Point(92, 18);
+            this.chRegPSIEN.Location = new System.Drawing.Point(92, 16);
             this.chRegPSIEN.Name = "chRegPSIEN";
             this.chRegPSIEN.Size = new System.Drawing.Size(80, 17);
             this.chRegPSIEN.TabIndex = 602;
@@ -53,9 +53,9 @@ namespace DigitalLightSensor
             // chRegGIEN
             // 
             this.chRegGIEN.AutoSize = true;
-            this.chRegGIEN.Location = new System.Drawing.Point(6, 41);
+            this.chRegGIEN.Location = new System.Drawing.Point(6, 40);
             this.chRegGIEN.Name = "chRegGIEN";
-            this.chRegGIEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegGIEN.Size = new System.Drawing.Size(58, 17);
             this.chRegGIEN.TabIndex = 603;
             this.chRegGIEN.Text = "GIEN";
             this.chRegGIEN.UseVisualStyleBackColor = true;
@@ -64,9 +64,9 @@ namespace DigitalLightSensor
             // chRegRIEN
             // 
             this.chRegRIEN.AutoSize = true;
-            this.chRegRIEN.Location = new System.Drawing.Point(92, 41);
+            this.chRegRIEN.Location = new System.Drawing.Point(92, 40);
             this.chRegRIEN.Name = "chRegRIEN";
-            this.chRegRIEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegRIEN.Size = new System.Drawing.Size(58, 17);
             this.chRegRIEN.TabIndex = 604;
             this.chRegRIEN.Text = "RIEN";
             this.chRegRIEN.UseVisualStyleBackColor = true;
@@ -77,7 +77,7 @@ namespace DigitalLightSensor
             this.chRegPIEN.AutoSize = true;
             this.chRegPIEN.Location = new System.Drawing.Point(6, 64);
             this.chRegPIEN.Name = "chRegPIEN";
-            this.chRegPIEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegPIEN.Size = new System.Drawing.Size(58, 17);
             this.chRegPIEN.TabIndex = 605;
             this.chRegPIEN.Text = "PIEN";
             this.chRegPIEN.UseVisualStyleBackColor = true;
@@ -88,7 +88,7 @@ namespace DigitalLightSensor
             this.chRegIIEN.AutoSize = true;
             this.chRegIIEN.Location = new System.Drawing.Point(92, 64);
             this.chRegIIEN.Name = "chRegIIEN";
-            this.chRegIIEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegIIEN.Size = new System.Drawing.Size(58, 17);
             this.chRegIIEN.TabIndex = 606;
             this.chRegIIEN.Text = "IIEN";
             this.chRegIIEN.UseVisualStyleBackColor = true;
@@ -97,9 +97,9 @@ namespace DigitalLightSensor
             // chRegAIEN
             // 
             this.chRegAIEN.AutoSize = true;
-            this.chRegAIEN.Location = new System.Drawing.Point(6, 87);
+            this.chRegAIEN.Location = new System.Drawing.Point(6, 88);
             this.chRegAIEN.Name = "chRegAIEN";
-            this.chRegAIEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegAIEN.Size = new System.Drawing.Size(58, 17);
             this.chRegAIEN.TabIndex = 607;
             this.chRegAIEN.Text = "AIEN";
             this.chRegAIEN.UseVisualStyleBackColor = true;
@@ -115,9 +115,9 @@ namespace DigitalLightSensor
             this.grpBx_control_enable.Controls.Add(this.chRegPEN);
             this.grpBx_control_enable.Controls.Add(this.chRegSAI);
             this.grpBx_control_enable.Controls.Add(this.chRegWEN);
-            this.grpBx_control_enable.Location = new System.Drawing.Point(190, 8);
+            this.grpBx_control_enable.Location = new System.Drawing.Point(190, 10);
             this.grpBx_control_enable.Name = "grpBx_control_enable";
-            this.grpBx_control_enable.Size = new System.Drawing.Size(180, 137);
+            this.grpBx_control_enable.Size = new System.Drawing.Size(134, 139);
             this.grpBx_control_enable.TabIndex = 608;
             this.grpBx_control_enable.TabStop = false;
             this.grpBx_control_enable.Text = "ENABLE";
@@ -125,9 +125,9 @@ namespace DigitalLightSensor
             // chRegIBEN
             // 
             this.chRegIBEN.AutoSize = true;
-            this.chRegIBEN.Location = new System.Drawing.Point(6, 18);
+            this.chRegIBEN.Location = new System.Drawing.Point(6, 16);
             this.chRegIBEN.Name = "chRegIBEN";
-            this.chRegIBEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegIBEN.Size = new System.Drawing.Size(58, 17);
             this.chRegIBEN.TabIndex = 609;
             this.chRegIBEN.Text = "IBEN";
             this.toolTip1.SetToolTip(this.chRegIBEN, "IBEN 0x80(7) RW\r\nIR Beam Enable");
@@ -137,9 +137,9 @@ namespace DigitalLightSensor
             // chRegGEN
             // 
             this.chRegGEN.AutoSize = true;
-            this.chRegGEN.Location = new System.Drawing.Point(92, 18);
+            this.chRegGEN.Location = new System.Drawing.Point(70, 16);
             this.chRegGEN.Name = "chRegGEN";
-            this.chRegGEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegGEN.Size = new System.Drawing.Size(51, 17);
             this.chRegGEN.TabIndex = 610;
             this.chRegGEN.Text = "GEN";
             this.toolTip1.SetToolTip(this.chRegGEN, "GEN 0x80(6) RW\r\nGesture Enable");
@@ -149,9 +149,9 @@ namespace DigitalLightSensor
             // chRegPON
             // 
             this.chRegPON.AutoSize = true;
-            this.chRegPON.Location = new System.Drawing.Point(6, 41);
+            this.chRegPON.Location = new System.Drawing.Point(6, 40);
             this.chRegPON.Name = "chRegPON";
-            this.chRegPON.Size = new System.Drawing.Size(80, 17);
+            this.chRegPON.Size = new System.Drawing.Size(51, 17);
             this.chRegPON.TabIndex = 611;
             this.chRegPON.Text = "PON";
             this.toolTip1.SetToolTip(this.chRegPON, "PON 0x80(0) RW\r\nPower ON");
@@ -161,9 +161,9 @@ namespace DigitalLightSensor
             // chRegAEN
             // 
             this.chRegAEN.AutoSize = true;
-            this.chRegAEN.Location = new System.Drawing.Point(92, 41);
+            this.chRegAEN.Location = new System.Drawing.Point(70, 40);
             this.chRegAEN.Name = "chRegAEN";
-            this.chRegAEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegAEN.Size = new System.Drawing.Size(51, 17);
             this.chRegAEN.TabIndex = 612;
             this.chRegAEN.Text = "AEN";
             this.toolTip1.SetToolTip(this.chRegAEN, "AEN 0x80(1) RW\r\nALS Enable");
@@ -187,7 +187,7 @@ namespace DigitalLightSensor
             "ALS+Gesture",
             "IRBeam",
             "Remote"});
-            this.cbRegEnable.Location = new System.Drawing.Point(6, 64);
+            this.cbRegEnable.Location = new System.Drawing.Point(6, 112);
             this.cbRegEnable.Name = "cbRegEnable";
             this.cbRegEnable.Size = new System.Drawing.Size(120, 21);
             this.cbRegEnable.TabIndex = 613;
@@ -196,9 +196,9 @@ namespace DigitalLightSensor
             // chRegPEN
             // 
             this.chRegPEN.AutoSize = true;
-            this.chRegPEN.Location = new System.Drawing.Point(6, 91);
+            this.chRegPEN.Location = new System.Drawing.Point(6, 64);
             this.chRegPEN.Name = "chRegPEN";
-            this.chRegPEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegPEN.Size = new System.Drawing.Size(51, 17);
             this.chRegPEN.TabIndex = 614;
             this.chRegPEN.Text = "PEN";
             this.toolTip1.SetToolTip(this.chRegPEN, "PEN 0x80(2) RW\r\nProximity Enable");
@@ -208,9 +208,9 @@ namespace DigitalLightSensor
             // chRegSAI
             // 
             this.chRegSAI.AutoSize = true;
-            this.chRegSAI.Location = new System.Drawing.Point(92, 91);
+            this.chRegSAI.Location = new System.Drawing.Point(70, 64);
             this.chRegSAI.Name = "chRegSAI";
-            this.chRegSAI.Size = new System.Drawing.Size(80, 17);
+            this.chRegSAI.Size = new System.Drawing.Size(51, 17);
             this.chRegSAI.TabIndex = 615;
             this.chRegSAI.Text = "SAI";
             this.chRegSAI.UseVisualStyleBackColor = true;
@@ -219,9 +219,9 @@ namespace DigitalLightSensor
             // chRegWEN
             // 
             this.chRegWEN.AutoSize = true;
-            this.chRegWEN.Location = new System.Drawing.Point(6, 114);
+            this.chRegWEN.Location = new System.Drawing.Point(6, 88);
             this.chRegWEN.Name = "chRegWEN";
-            this.chRegWEN.Size = new System.Drawing.Size(80, 17);
+            this.chRegWEN.Size = new System.Drawing.Size(51, 17);
             this.chRegWEN.TabIndex = 616;
             this.chRegWEN.Text = "WEN";
             this.toolTip1.SetToolTip(this.chRegWEN, "WEN 0x80(3) RW\r\nWait Enable");
@@ -245,16 +245,16 @@ namespace DigitalLightSensor
             // 
             this.grpBx_als_atime.Controls.Add(this.nRegATIME);
             this.grpBx_als_atime.Controls.Add(this.tRegATIME_ms);
-            this.grpBx_als_atime.Location = new System.Drawing.Point(6, 8);
+            this.grpBx_als_atime.Location = new System.Drawing.Point(6, 10);
             this.grpBx_als_atime.Name = "grpBx_als_atime";
-            this.grpBx_als_atime.Size = new System.Drawing.Size(135, 44);
+            this.grpBx_als_atime.Size = new System.Drawing.Size(88, 64);
             this.grpBx_als_atime.TabIndex = 618;
             this.grpBx_als_atime.TabStop = false;
             this.grpBx_als_atime.Text = "ATIME";
             // 
             // nRegATIME
             // 
-            this.nRegATIME.Location = new System.Drawing.Point(6, 18);
+            this.nRegATIME.Location = new System.Drawing.Point(6, 16);
             this.nRegATIME.Maximum = new decimal(new int[] {
             255,
             0,
@@ -268,7 +268,7 @@ namespace DigitalLightSensor
             // tRegATIME_ms
             // 
             this.tRegATIME_ms.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tRegATIME_ms.Location = new System.Drawing.Point(67, 21);
+            this.tRegATIME_ms.Location = new System.Drawing.Point(6, 45);
             this.tRegATIME_ms.Name = "tRegATIME_ms";
             this.tRegATIME_ms.Size = new System.Drawing.Size(60, 13);
             this.tRegATIME_ms.TabIndex = 620;
@@ -280,9 +280,9 @@ namespace DigitalLightSensor
             this.grpBx_als_again.Controls.Add(this.tRegAGAIN);
             this.grpBx_als_again.Controls.Add(this.lab_AGAIN);
             this.grpBx_als_again.Controls.Add(this.nRegAGAIN);
-            this.grpBx_als_again.Location = new System.Drawing.Point(145, 8);
+            this.grpBx_als_again.Location = new System.Drawing.Point(98, 10);
             this.grpBx_als_again.Name = "grpBx_als_again";
-            this.grpBx_als_again.Size = new System.Drawing.Size(126, 63);
+            this.grpBx_als_again.Size = new System.Drawing.Size(183, 42);
             this.grpBx_als_again.TabIndex = 621;
             this.grpBx_als_again.TabStop = false;
             this.grpBx_als_again.Text = "AGAIN";
@@ -290,7 +290,7 @@ namespace DigitalLightSensor
             // tRegAGAIN
             // 
             this.tRegAGAIN.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tRegAGAIN.Location = new System.Drawing.Point(6, 21);
+            this.tRegAGAIN.Location = new System.Drawing.Point(115, 19);
             this.tRegAGAIN.Name = "tRegAGAIN";
             this.tRegAGAIN.Size = new System.Drawing.Size(60, 13);
             this.tRegAGAIN.TabIndex = 622;
@@ -299,7 +299,7 @@ namespace DigitalLightSensor
             // 
             // lab_AGAIN
             // 
-            this.lab_AGAIN.Location = new System.Drawing.Point(72, 21);
+            this.lab_AGAIN.Location = new System.Drawing.Point(6, 19);
             this.lab_AGAIN.Name = "lab_AGAIN";
             this.lab_AGAIN.Size = new System.Drawing.Size(46, 13);
             this.lab_AGAIN.TabIndex = 623;
@@ -307,7 +307,7 @@ namespace DigitalLightSensor
             // 
             // nRegAGAIN
             // 
-            this.nRegAGAIN.Location = new System.Drawing.Point(6, 37);
+            this.nRegAGAIN.Location = new System.Drawing.Point(56, 16);
             this.nRegAGAIN.Maximum = new decimal(new int[] {
             3,
             0,
@@ -323,9 +323,9 @@ namespace DigitalLightSensor
             this.grpBx_als_wtime.Controls.Add(this.chALSWLong);
             this.grpBx_als_wtime.Controls.Add(this.tRegWTIME_ms);
             this.grpBx_als_wtime.Controls.Add(this.nRegWTIME);
-            this.grpBx_als_wtime.Location = new System.Drawing.Point(6, 75);
+            this.grpBx_als_wtime.Location = new System.Drawing.Point(6, 78);
             this.grpBx_als_wtime.Name = "grpBx_als_wtime";
-            this.grpBx_als_wtime.Size = new System.Drawing.Size(160, 67);
+            this.grpBx_als_wtime.Size = new System.Drawing.Size(94, 88);
             this.grpBx_als_wtime.TabIndex = 625;
             this.grpBx_als_wtime.TabStop = false;
             this.grpBx_als_wtime.Text = "WTIME";
@@ -333,7 +333,7 @@ namespace DigitalLightSensor
             // chALSWLong
             // 
             this.chALSWLong.AutoSize = true;
-            this.chALSWLong.Location = new System.Drawing.Point(6, 18);
+            this.chALSWLong.Location = new System.Drawing.Point(6, 16);
             this.chALSWLong.Name = "chALSWLong";
             this.chALSWLong.Size = new System.Drawing.Size(80, 17);
             this.chALSWLong.TabIndex = 626;
@@ -344,7 +344,7 @@ namespace DigitalLightSensor
             // tRegWTIME_ms
             // 
             this.tRegWTIME_ms.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tRegWTIME_ms.Location = new System.Drawing.Point(92, 21);
+            this.tRegWTIME_ms.Location = new System.Drawing.Point(6, 69);
             this.tRegWTIME_ms.Name = "tRegWTIME_ms";
             this.tRegWTIME_ms.Size = new System.Drawing.Size(60, 13);
             this.tRegWTIME_ms.TabIndex = 627;
@@ -353,7 +353,7 @@ namespace DigitalLightSensor
             // 
             // nRegWTIME
             // 
-            this.nRegWTIME.Location = new System.Drawing.Point(6, 41);
+            this.nRegWTIME.Location = new System.Drawing.Point(6, 40);
             this.nRegWTIME.Maximum = new decimal(new int[] {
             255,
             0,
@@ -385,9 +385,9 @@ namespace DigitalLightSensor
             this.grpBx_prox_mask.Controls.Add(this.chkBx_prox_pmskW);
             this.grpBx_prox_mask.Controls.Add(this.chkBx_prox_pmskS);
             this.grpBx_prox_mask.Controls.Add(this.chkBx_prox_pmskN);
-            this.grpBx_prox_mask.Location = new System.Drawing.Point(6, 8);
+            this.grpBx_prox_mask.Location = new System.Drawing.Point(6, 4);
             this.grpBx_prox_mask.Name = "grpBx_prox_mask";
-            this.grpBx_prox_mask.Size = new System.Drawing.Size(180, 64);
+            this.grpBx_prox_mask.Size = new System.Drawing.Size(180, 39);
             this.grpBx_prox_mask.TabIndex = 630;
             this.grpBx_prox_mask.TabStop = false;
             this.grpBx_prox_mask.Text = "PMASK";
@@ -395,9 +395,9 @@ namespace DigitalLightSensor
             // chkBx_prox_pmskE
             // 
             this.chkBx_prox_pmskE.AutoSize = true;
-            this.chkBx_prox_pmskE.Location = new System.Drawing.Point(6, 18);
+            this.chkBx_prox_pmskE.Location = new System.Drawing.Point(6, 16);
             this.chkBx_prox_pmskE.Name = "chkBx_prox_pmskE";
-            this.chkBx_prox_pmskE.Size = new System.Drawing.Size(80, 17);
+            this.chkBx_prox_pmskE.Size = new System.Drawing.Size(37, 17);
             this.chkBx_prox_pmskE.TabIndex = 631;
             this.chkBx_prox_pmskE.Text = "E";
             this.chkBx_prox_pmskE.UseVisualStyleBackColor = true;
@@ -406,9 +406,9 @@ namespace DigitalLightSensor
             // chkBx_prox_pmskW
             // 
             this.chkBx_prox_pmskW.AutoSize = true;
-            this.chkBx_prox_pmskW.Location = new System.Drawing.Point(92, 18);
+            this.chkBx_prox_pmskW.Location = new System.Drawing.Point(49, 16);
             this.chkBx_prox_pmskW.Name = "chkBx_prox_pmskW";
-            this.chkBx_prox_pmskW.Size = new System.Drawing.Size(80, 17);
+            this.chkBx_prox_pmskW.Size = new System.Drawing.Size(37, 17);
             this.chkBx_prox_pmskW.TabIndex = 632;
             this.chkBx_prox_pmskW.Text = "W";
             this.chkBx_prox_pmskW.UseVisualStyleBackColor = true;
@@ -417,9 +417,9 @@ namespace DigitalLightSensor
             // chkBx_prox_pmskS
             // 
             this.chkBx_prox_pmskS.AutoSize = true;
-            this.chkBx_prox_pmskS.Location = new System.Drawing.Point(6, 41);
+            this.chkBx_prox_pmskS.Location = new System.Drawing.Point(92, 16);
             this.chkBx_prox_pmskS.Name = "chkBx_prox_pmskS";
-            this.chkBx_prox_pmskS.Size = new System.Drawing.Size(80, 17);
+            this.chkBx_prox_pmskS.Size = new System.Drawing.Size(37, 17);
             this.chkBx_prox_pmskS.TabIndex = 633;
             this.chkBx_prox_pmskS.Text = "S";
             this.chkBx_prox_pmskS.UseVisualStyleBackColor = true;
@@ -428,9 +428,9 @@ namespace DigitalLightSensor
             // chkBx_prox_pmskN
             // 
             this.chkBx_prox_pmskN.AutoSize = true;
-            this.chkBx_prox_pmskN.Location = new System.Drawing.Point(92, 41);
+            this.chkBx_prox_pmskN.Location = new System.Drawing.Point(6, 40);
             this.chkBx_prox_pmskN.Name = "chkBx_prox_pmskN";
-            this.chkBx_prox_pmskN.Size = new System.Drawing.Size(80, 17);
+            this.chkBx_prox_pmskN.Size = new System.Drawing.Size(37, 17);
             this.chkBx_prox_pmskN.TabIndex = 634;
             this.chkBx_prox_pmskN.Text = "N";
             this.chkBx_prox_pmskN.UseVisualStyleBackColor = true;
@@ -442,16 +442,16 @@ namespace DigitalLightSensor
             this.grpBx_prox_offset.Controls.Add(this.l_prox_SW);
             this.grpBx_prox_offset.Controls.Add(this.nud_prox_offsetNE);
             this.grpBx_prox_offset.Controls.Add(this.l_prox_NE);
-            this.grpBx_prox_offset.Location = new System.Drawing.Point(190, 8);
+            this.grpBx_prox_offset.Location = new System.Drawing.Point(200, 4);
             this.grpBx_prox_offset.Name = "grpBx_prox_offset";
-            this.grpBx_prox_offset.Size = new System.Drawing.Size(176, 66);
+            this.grpBx_prox_offset.Size = new System.Drawing.Size(103, 68);
             this.grpBx_prox_offset.TabIndex = 635;
             this.grpBx_prox_offset.TabStop = false;
             this.grpBx_prox_offset.Text = "POFFSET";
             // 
             // nud_prox_offsetSW
             // 
-            this.nud_prox_offsetSW.Location = new System.Drawing.Point(6, 18);
+            this.nud_prox_offsetSW.Location = new System.Drawing.Point(40, 16);
             this.nud_prox_offsetSW.Maximum = new decimal(new int[] {
             127,
             0,
@@ -469,15 +469,15 @@ namespace DigitalLightSensor
             // 
             // l_prox_SW
             // 
-            this.l_prox_SW.Location = new System.Drawing.Point(67, 21);
+            this.l_prox_SW.Location = new System.Drawing.Point(6, 19);
             this.l_prox_SW.Name = "l_prox_SW";
-            this.l_prox_SW.Size = new System.Drawing.Size(40, 13);
+            this.l_prox_SW.Size = new System.Drawing.Size(30, 13);
             this.l_prox_SW.TabIndex = 637;
             this.l_prox_SW.Text = "SW:";
             // 
             // nud_prox_offsetNE
             // 
-            this.nud_prox_offsetNE.Location = new System.Drawing.Point(113, 18);
+            this.nud_prox_offsetNE.Location = new System.Drawing.Point(40, 42);
             this.nud_prox_offsetNE.Maximum = new decimal(new int[] {
             127,
             0,
@@ -495,9 +495,9 @@ namespace DigitalLightSensor
             // 
             // l_prox_NE
             // 
-            this.l_prox_NE.Location = new System.Drawing.Point(6, 47);
+            this.l_prox_NE.Location = new System.Drawing.Point(6, 45);
             this.l_prox_NE.Name = "l_prox_NE";
-            this.l_prox_NE.Size = new System.Drawing.Size(40, 13);
+            this.l_prox_NE.Size = new System.Drawing.Size(30, 13);
             this.l_prox_NE.TabIndex = 639;
             this.l_prox_NE.Text = "NE:";
             // 
@@ -507,16 +507,16 @@ namespace DigitalLightSensor
             this.grpBx_prox_led.Controls.Add(this.cbProxLEDBoost);
             this.grpBx_prox_led.Controls.Add(this.cmboBox_prox_ldrive);
             this.grpBx_prox_led.Controls.Add(this.l_prox_ldrive);
-            this.grpBx_prox_led.Location = new System.Drawing.Point(6, 78);
+            this.grpBx_prox_led.Location = new System.Drawing.Point(6, 45);
             this.grpBx_prox_led.Name = "grpBx_prox_led";
-            this.grpBx_prox_led.Size = new System.Drawing.Size(162, 72);
+            this.grpBx_prox_led.Size = new System.Drawing.Size(160, 69);
             this.grpBx_prox_led.TabIndex = 640;
             this.grpBx_prox_led.TabStop = false;
             this.grpBx_prox_led.Text = "LED";
             // 
             // l_prox_ledBoost
             // 
-            this.l_prox_ledBoost.Location = new System.Drawing.Point(6, 21);
+            this.l_prox_ledBoost.Location = new System.Drawing.Point(6, 19);
             this.l_prox_ledBoost.Name = "l_prox_ledBoost";
             this.l_prox_ledBoost.Size = new System.Drawing.Size(67, 13);
             this.l_prox_ledBoost.TabIndex = 641;
@@ -533,7 +533,7 @@ namespace DigitalLightSensor
             "150%",
             "200%",
             "300%"});
-            this.cbProxLEDBoost.Location = new System.Drawing.Point(79, 18);
+            this.cbProxLEDBoost.Location = new System.Drawing.Point(77, 16);
             this.cbProxLEDBoost.Name = "cbProxLEDBoost";
             this.cbProxLEDBoost.Size = new System.Drawing.Size(75, 21);
             this.cbProxLEDBoost.TabIndex = 642;
@@ -549,7 +549,7 @@ namespace DigitalLightSensor
             "50%",
             "25%",
             "12.5%"});
-            this.cmboBox_prox_ldrive.Location = new System.Drawing.Point(6, 45);
+            this.cmboBox_prox_ldrive.Location = new System.Drawing.Point(63, 42);
             this.cmboBox_prox_ldrive.Name = "cmboBox_prox_ldrive";
             this.cmboBox_prox_ldrive.Size = new System.Drawing.Size(75, 21);
             this.cmboBox_prox_ldrive.TabIndex = 643;
@@ -557,7 +557,7 @@ namespace DigitalLightSensor
             // 
             // l_prox_ldrive
             // 
-            this.l_prox_ldrive.Location = new System.Drawing.Point(87, 48);
+            this.l_prox_ldrive.Location = new System.Drawing.Point(6, 45);
             this.l_prox_ldrive.Name = "l_prox_ldrive";
             this.l_prox_ldrive.Size = new System.Drawing.Size(53, 13);
             this.l_prox_ldrive.TabIndex = 644;
@@ -569,9 +569,9 @@ namespace DigitalLightSensor
             this.grpBx_prox_pgain.Controls.Add(this.chkBx_prox_pcmp);
             this.grpBx_prox_pgain.Controls.Add(this.nud_prox_pgain);
             this.grpBx_prox_pgain.Controls.Add(this.l_prox_pgain);
-            this.grpBx_prox_pgain.Location = new System.Drawing.Point(172, 78);
+            this.grpBx_prox_pgain.Location = new System.Drawing.Point(200, 76);
             this.grpBx_prox_pgain.Name = "grpBx_prox_pgain";
-            this.grpBx_prox_pgain.Size = new System.Drawing.Size(160, 67);
+            this.grpBx_prox_pgain.Size = new System.Drawing.Size(175, 66);
             this.grpBx_prox_pgain.TabIndex = 645;
             this.grpBx_prox_pgain.TabStop = false;
             this.grpBx_prox_pgain.Text = "PGAIN";
@@ -579,7 +579,7 @@ namespace DigitalLightSensor
             // lprox_pgain
             // 
             this.lprox_pgain.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lprox_pgain.Location = new System.Drawing.Point(6, 21);
+            this.lprox_pgain.Location = new System.Drawing.Point(115, 43);
             this.lprox_pgain.Name = "lprox_pgain";
             this.lprox_pgain.Size = new System.Drawing.Size(60, 13);
             this.lprox_pgain.TabIndex = 646;
@@ -589,9 +589,9 @@ namespace DigitalLightSensor
             // chkBx_prox_pcmp
             // 
             this.chkBx_prox_pcmp.AutoSize = true;
-            this.chkBx_prox_pcmp.Location = new System.Drawing.Point(72, 18);
+            this.chkBx_prox_pcmp.Location = new System.Drawing.Point(6, 16);
             this.chkBx_prox_pcmp.Name = "chkBx_prox_pcmp";
-            this.chkBx_prox_pcmp.Size = new System.Drawing.Size(80, 17);
+            this.chkBx_prox_pcmp.Size = new System.Drawing.Size(58, 17);
             this.chkBx_prox_pcmp.TabIndex = 647;
             this.chkBx_prox_pcmp.Text = "PCMP";
             this.chkBx_prox_pcmp.UseVisualStyleBackColor = true;
@@ -599,7 +599,7 @@ namespace DigitalLightSensor
             // 
             // nud_prox_pgain
             // 
-            this.nud_prox_pgain.Location = new System.Drawing.Point(6, 41);
+            this.nud_prox_pgain.Location = new System.Drawing.Point(56, 40);
             this.nud_prox_pgain.Maximum = new decimal(new int[] {
             3,
             0,
@@ -612,7 +612,7 @@ namespace DigitalLightSensor
             // 
             // l_prox_pgain
             // 
-            this.l_prox_pgain.Location = new System.Drawing.Point(67, 44);
+            this.l_prox_pgain.Location = new System.Drawing.Point(6, 43);
             this.l_prox_pgain.Name = "l_prox_pgain";
             this.l_prox_pgain.Size = new System.Drawing.Size(46, 13);
             this.l_prox_pgain.TabIndex = 649;
@@ -625,9 +625,9 @@ namespace DigitalLightSensor
             this.grpBx_prox_length.Controls.Add(this.l_prox_ppulse);
             this.grpBx_prox_length.Controls.Add(this.l_prox_pplen);
             this.grpBx_prox_length.Controls.Add(this.nud_prox_ppulse);
-            this.grpBx_prox_length.Location = new System.Drawing.Point(6, 154);
+            this.grpBx_prox_length.Location = new System.Drawing.Point(6, 116);
             this.grpBx_prox_length.Name = "grpBx_prox_length";
-            this.grpBx_prox_length.Size = new System.Drawing.Size(180, 71);
+            this.grpBx_prox_length.Size = new System.Drawing.Size(190, 70);
             this.grpBx_prox_length.TabIndex = 650;
             this.grpBx_prox_length.TabStop = false;
             this.grpBx_prox_length.Text = "PULSE";
@@ -635,7 +635,7 @@ namespace DigitalLightSensor
             // lProxPPULSE
             // 
             this.lProxPPULSE.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lProxPPULSE.Location = new System.Drawing.Point(6, 21);
+            this.lProxPPULSE.Location = new System.Drawing.Point(122, 45);
             this.lProxPPULSE.Name = "lProxPPULSE";
             this.lProxPPULSE.Size = new System.Drawing.Size(60, 13);
             this.lProxPPULSE.TabIndex = 651;
@@ -653,7 +653,7 @@ namespace DigitalLightSensor
             "8 us",
             "16 us",
             "32 us"});
-            this.cmboBox_prox_pplen.Location = new System.Drawing.Point(72, 18);
+            this.cmboBox_prox_pplen.Location = new System.Drawing.Point(56, 16);
             this.cmboBox_prox_pplen.Name = "cmboBox_prox_pplen";
             this.cmboBox_prox_pplen.Size = new System.Drawing.Size(75, 21);
             this.cmboBox_prox_pplen.TabIndex = 652;
@@ -661,7 +661,7 @@ namespace DigitalLightSensor
             // 
             // l_prox_ppulse
             // 
-            this.l_prox_ppulse.Location = new System.Drawing.Point(6, 48);
+            this.l_prox_ppulse.Location = new System.Drawing.Point(6, 45);
             this.l_prox_ppulse.Name = "l_prox_ppulse";
             this.l_prox_ppulse.Size = new System.Drawing.Size(53, 13);
             this.l_prox_ppulse.TabIndex = 653;
@@ -669,7 +669,7 @@ namespace DigitalLightSensor
             // 
             // l_prox_pplen
             // 
-            this.l_prox_pplen.Location = new System.Drawing.Point(65, 48);
+            this.l_prox_pplen.Location = new System.Drawing.Point(6, 19);
             this.l_prox_pplen.Name = "l_prox_pplen";
             this.l_prox_pplen.Size = new System.Drawing.Size(46, 13);
             this.l_prox_pplen.TabIndex = 654;
@@ -677,7 +677,7 @@ namespace DigitalLightSensor
             // 
             // nud_prox_ppulse
             // 
-            this.nud_prox_ppulse.Location = new System.Drawing.Point(117, 45);
+            this.nud_prox_ppulse.Location = new System.Drawing.Point(63, 42);
             this.nud_prox_ppulse.Maximum = new decimal(new int[] {
             63,
             0,
@@ -709,9 +709,9 @@ namespace DigitalLightSensor
             this.grpBx_threshold_prox.Controls.Add(this.l_threshold_prox_high);
             this.grpBx_threshold_prox.Controls.Add(this.nud_threshold_prox_low);
             this.grpBx_threshold_prox.Controls.Add(this.l_threshold_prox_low);
-            this.grpBx_threshold_prox.Location = new System.Drawing.Point(6, 8);
+            this.grpBx_threshold_prox.Location = new System.Drawing.Point(6, 10);
             this.grpBx_threshold_prox.Name = "grpBx_threshold_prox";
-            this.grpBx_threshold_prox.Size = new System.Drawing.Size(167, 96);
+            this.grpBx_threshold_prox.Size = new System.Drawing.Size(174, 116);
             this.grpBx_threshold_prox.TabIndex = 657;
             this.grpBx_threshold_prox.TabStop = false;
             this.grpBx_threshold_prox.Text = "PROX";
@@ -719,16 +719,16 @@ namespace DigitalLightSensor
             // lPPers
             // 
             this.lPPers.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lPPers.Location = new System.Drawing.Point(6, 21);
+            this.lPPers.Location = new System.Drawing.Point(6, 97);
             this.lPPers.Name = "lPPers";
-            this.lPPers.Size = new System.Drawing.Size(60, 13);
+            this.lPPers.Size = new System.Drawing.Size(160, 13);
             this.lPPers.TabIndex = 658;
             this.lPPers.Text = "(Every Prox cycle)";
             this.lPPers.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // nudPPers
             // 
-            this.nudPPers.Location = new System.Drawing.Point(72, 18);
+            this.nudPPers.Location = new System.Drawing.Point(56, 16);
             this.nudPPers.Maximum = new decimal(new int[] {
             15,
             0,
@@ -741,7 +741,7 @@ namespace DigitalLightSensor
             // 
             // l_threshold_prox_ppers
             // 
-            this.l_threshold_prox_ppers.Location = new System.Drawing.Point(6, 47);
+            this.l_threshold_prox_ppers.Location = new System.Drawing.Point(6, 19);
             this.l_threshold_prox_ppers.Name = "l_threshold_prox_ppers";
             this.l_threshold_prox_ppers.Size = new System.Drawing.Size(46, 13);
             this.l_threshold_prox_ppers.TabIndex = 660;
@@ -749,7 +749,7 @@ namespace DigitalLightSensor
             // 
             // nud_threshold_prox_high
             // 
-            this.nud_threshold_prox_high.Location = new System.Drawing.Point(58, 44);
+            this.nud_threshold_prox_high.Location = new System.Drawing.Point(49, 42);
             this.nud_threshold_prox_high.Maximum = new decimal(new int[] {
             255,
             0,
@@ -762,15 +762,15 @@ namespace DigitalLightSensor
             // 
             // l_threshold_prox_high
             // 
-            this.l_threshold_prox_high.Location = new System.Drawing.Point(119, 47);
+            this.l_threshold_prox_high.Location = new System.Drawing.Point(6, 45);
             this.l_threshold_prox_high.Name = "l_threshold_prox_high";
-            this.l_threshold_prox_high.Size = new System.Drawing.Size(40, 13);
+            this.l_threshold_prox_high.Size = new System.Drawing.Size(39, 13);
             this.l_threshold_prox_high.TabIndex = 662;
             this.l_threshold_prox_high.Text = "High:";
             // 
             // nud_threshold_prox_low
             // 
-            this.nud_threshold_prox_low.Location = new System.Drawing.Point(6, 70);
+            this.nud_threshold_prox_low.Location = new System.Drawing.Point(42, 68);
             this.nud_threshold_prox_low.Maximum = new decimal(new int[] {
             255,
             0,
@@ -783,9 +783,9 @@ namespace DigitalLightSensor
             // 
             // l_threshold_prox_low
             // 
-            this.l_threshold_prox_low.Location = new System.Drawing.Point(67, 73);
+            this.l_threshold_prox_low.Location = new System.Drawing.Point(6, 71);
             this.l_threshold_prox_low.Name = "l_threshold_prox_low";
-            this.l_threshold_prox_low.Size = new System.Drawing.Size(40, 13);
+            this.l_threshold_prox_low.Size = new System.Drawing.Size(32, 13);
             this.l_threshold_prox_low.TabIndex = 664;
             this.l_threshold_prox_low.Text = "Low:";
             // 
@@ -798,9 +798,9 @@ namespace DigitalLightSensor
             this.grpBx_threshold_ALS.Controls.Add(this.l_threshold_als_high);
             this.grpBx_threshold_ALS.Controls.Add(this.nud_threshold_als_low);
             this.grpBx_threshold_ALS.Controls.Add(this.l_threshold_als_low);
-            this.grpBx_threshold_ALS.Location = new System.Drawing.Point(177, 8);
+            this.grpBx_threshold_ALS.Location = new System.Drawing.Point(184, 10);
             this.grpBx_threshold_ALS.Name = "grpBx_threshold_ALS";
-            this.grpBx_threshold_ALS.Size = new System.Drawing.Size(167, 96);
+            this.grpBx_threshold_ALS.Size = new System.Drawing.Size(174, 116);
             this.grpBx_threshold_ALS.TabIndex = 665;
             this.grpBx_threshold_ALS.TabStop = false;
             this.grpBx_threshold_ALS.Text = "ALS";
@@ -808,16 +808,16 @@ namespace DigitalLightSensor
             // lAPers
             // 
             this.lAPers.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lAPers.Location = new System.Drawing.Point(6, 21);
+            this.lAPers.Location = new System.Drawing.Point(6, 97);
             this.lAPers.Name = "lAPers";
-            this.lAPers.Size = new System.Drawing.Size(60, 13);
+            this.lAPers.Size = new System.Drawing.Size(160, 13);
             this.lAPers.TabIndex = 666;
             this.lAPers.Text = "(Every ALS cycle)";
             this.lAPers.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // nudAPers
             // 
-            this.nudAPers.Location = new System.Drawing.Point(72, 18);
+            this.nudAPers.Location = new System.Drawing.Point(56, 16);
             this.nudAPers.Maximum = new decimal(new int[] {
             15,
             0,
@@ -830,7 +830,7 @@ namespace DigitalLightSensor
             // 
             // l_threshold_als_apers
             // 
-            this.l_threshold_als_apers.Location = new System.Drawing.Point(6, 47);
+            this.l_threshold_als_apers.Location = new System.Drawing.Point(6, 19);
             this.l_threshold_als_apers.Name = "l_threshold_als_apers";
             this.l_threshold_als_apers.Size = new System.Drawing.Size(46, 13);
             this.l_threshold_als_apers.TabIndex = 668;
@@ -838,7 +838,7 @@ namespace DigitalLightSensor
             // 
             // nud_threshold_als_high
             // 
-            this.nud_threshold_als_high.Location = new System.Drawing.Point(58, 44);
+            this.nud_threshold_als_high.Location = new System.Drawing.Point(49, 42);
             this.nud_threshold_als_high.Maximum = new decimal(new int[] {
             65535,
             0,
@@ -851,15 +851,15 @@ namespace DigitalLightSensor
             // 
             // l_threshold_als_high
             // 
-            this.l_threshold_als_high.Location = new System.Drawing.Point(119, 47);
+            this.l_threshold_als_high.Location = new System.Drawing.Point(6, 45);
             this.l_threshold_als_high.Name = "l_threshold_als_high";
-            this.l_threshold_als_high.Size = new System.Drawing.Size(40, 13);
+            this.l_threshold_als_high.Size = new System.Drawing.Size(39, 13);
             this.l_threshold_als_high.TabIndex = 670;
             this.l_threshold_als_high.Text = "High:";
             // 
             // nud_threshold_als_low
             // 
-            this.nud_threshold_als_low.Location = new System.Drawing.Point(6, 70);
+            this.nud_threshold_als_low.Location = new System.Drawing.Point(42, 68);
             this.nud_threshold_als_low.Maximum = new decimal(new int[] {
             65535,
             0,
@@ -872,9 +872,9 @@ namespace DigitalLightSensor
             // 
             // l_threshold_als_low
             // 
-            this.l_threshold_als_low.Location = new System.Drawing.Point(67, 73);
+            this.l_threshold_als_low.Location = new System.Drawing.Point(6, 71);
             this.l_threshold_als_low.Name = "l_threshold_als_low";
-            this.l_threshold_als_low.Size = new System.Drawing.Size(40, 13);
+            this.l_threshold_als_low.Size = new System.Drawing.Size(32, 13);
             this.l_threshold_als_low.TabIndex = 672;
             this.l_threshold_als_low.Text = "Low:";
             // 
@@ -895,9 +895,9 @@ namespace DigitalLightSensor
             // 
             // b_ram_writeRAMZero
             // 
-            this.b_ram_writeRAMZero.Location = new System.Drawing.Point(6, 8);
+            this.b_ram_writeRAMZero.Location = new System.Drawing.Point(302, 62);
             this.b_ram_writeRAMZero.Name = "b_ram_writeRAMZero";
-            this.b_ram_writeRAMZero.Size = new System.Drawing.Size(90, 23);
+            this.b_ram_writeRAMZero.Size = new System.Drawing.Size(72, 23);
             this.b_ram_writeRAMZero.TabIndex = 674;
             this.b_ram_writeRAMZero.Text = "Zero RAM";
             this.b_ram_writeRAMZero.UseVisualStyleBackColor = true;
@@ -905,25 +905,25 @@ namespace DigitalLightSensor
             // 
             // l_regRAM_NumberOfSelectedNibblesShow
             // 
-            this.l_regRAM_NumberOfSelectedNibblesShow.Location = new System.Drawing.Point(102, 11);
+            this.l_regRAM_NumberOfSelectedNibblesShow.Location = new System.Drawing.Point(302, 92);
             this.l_regRAM_NumberOfSelectedNibblesShow.Name = "l_regRAM_NumberOfSelectedNibblesShow";
-            this.l_regRAM_NumberOfSelectedNibblesShow.Size = new System.Drawing.Size(40, 13);
+            this.l_regRAM_NumberOfSelectedNibblesShow.Size = new System.Drawing.Size(75, 26);
             this.l_regRAM_NumberOfSelectedNibblesShow.TabIndex = 675;
             this.l_regRAM_NumberOfSelectedNibblesShow.Text = "RAM";
             // 
             // rtbRam
             // 
-            this.rtbRam.Location = new System.Drawing.Point(6, 37);
+            this.rtbRam.Location = new System.Drawing.Point(6, 6);
             this.rtbRam.Name = "rtbRam";
             this.rtbRam.Text = "";
-            this.rtbRam.Size = new System.Drawing.Size(300, 140);
+            this.rtbRam.Size = new System.Drawing.Size(290, 180);
             this.rtbRam.TabIndex = 676;
             // 
             // b_ram_readRAM
             // 
-            this.b_ram_readRAM.Location = new System.Drawing.Point(6, 183);
+            this.b_ram_readRAM.Location = new System.Drawing.Point(302, 6);
             this.b_ram_readRAM.Name = "b_ram_readRAM";
-            this.b_ram_readRAM.Size = new System.Drawing.Size(90, 23);
+            this.b_ram_readRAM.Size = new System.Drawing.Size(72, 23);
             this.b_ram_readRAM.TabIndex = 677;
             this.b_ram_readRAM.Text = "Read RAM";
             this.b_ram_readRAM.UseVisualStyleBackColor = true;
@@ -931,9 +931,9 @@ namespace DigitalLightSensor
             // 
             // b_ram_writeRAM
             // 
-            this.b_ram_writeRAM.Location = new System.Drawing.Point(102, 183);
+            this.b_ram_writeRAM.Location = new System.Drawing.Point(302, 34);
             this.b_ram_writeRAM.Name = "b_ram_writeRAM";
-            this.b_ram_writeRAM.Size = new System.Drawing.Size(90, 23);
+            this.b_ram_writeRAM.Size = new System.Drawing.Size(72, 23);
             this.b_ram_writeRAM.TabIndex = 678;
             this.b_ram_writeRAM.Text = "Write RAM";
             this.b_ram_writeRAM.UseVisualStyleBackColor = true;
@@ -1026,38 +1026,38 @@ namespace DigitalLightSensor
             this.gbInputFuncProx.Controls.Add(this.nFcnProxSet);
             this.gbInputFuncProx.Controls.Add(this.tProxReleaseThresh);
             this.gbInputFuncProx.Controls.Add(this.sldrProxDetect);
-            this.gbInputFuncProx.Location = new System.Drawing.Point(6, 8);
+            this.gbInputFuncProx.Location = new System.Drawing.Point(3, 3);
             this.gbInputFuncProx.Name = "gbInputFuncProx";
-            this.gbInputFuncProx.Size = new System.Drawing.Size(170, 241);
+            this.gbInputFuncProx.Size = new System.Drawing.Size(186, 208);
             this.gbInputFuncProx.TabIndex = 684;
             this.gbInputFuncProx.TabStop = false;
             this.gbInputFuncProx.Text = "PROX";
             // 
             // lProxDetectThresh
             // 
-            this.lProxDetectThresh.Location = new System.Drawing.Point(6, 21);
+            this.lProxDetectThresh.Location = new System.Drawing.Point(6, 46);
             this.lProxDetectThresh.Name = "lProxDetectThresh";
-            this.lProxDetectThresh.Size = new System.Drawing.Size(72, 13);
+            this.lProxDetectThresh.Size = new System.Drawing.Size(45, 13);
             this.lProxDetectThresh.TabIndex = 685;
-            this.lProxDetectThresh.Text = "ProxDetectThresh";
+            this.lProxDetectThresh.Text = "Detect:";
             // 
             // tProxDetectThresh
             // 
             this.tProxDetectThresh.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tProxDetectThresh.Location = new System.Drawing.Point(84, 21);
+            this.tProxDetectThresh.Location = new System.Drawing.Point(52, 46);
             this.tProxDetectThresh.Name = "tProxDetectThresh";
-            this.tProxDetectThresh.Size = new System.Drawing.Size(60, 13);
+            this.tProxDetectThresh.Size = new System.Drawing.Size(40, 13);
             this.tProxDetectThresh.TabIndex = 686;
             this.tProxDetectThresh.Text = "0";
             this.tProxDetectThresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // l_cbTestProxSamples
             // 
-            this.l_cbTestProxSamples.Location = new System.Drawing.Point(6, 40);
+            this.l_cbTestProxSamples.Location = new System.Drawing.Point(6, 20);
             this.l_cbTestProxSamples.Name = "l_cbTestProxSamples";
-            this.l_cbTestProxSamples.Size = new System.Drawing.Size(72, 13);
+            this.l_cbTestProxSamples.Size = new System.Drawing.Size(50, 13);
             this.l_cbTestProxSamples.TabIndex = 687;
-            this.l_cbTestProxSamples.Text = "cbTestProxSamples";
+            this.l_cbTestProxSamples.Text = "Samples:";
             // 
             // cbTestProxSamples
             // 
@@ -1073,9 +1073,9 @@ namespace DigitalLightSensor
             "32",
             "64",
             "100"});
-            this.cbTestProxSamples.Location = new System.Drawing.Point(84, 37);
+            this.cbTestProxSamples.Location = new System.Drawing.Point(58, 17);
             this.cbTestProxSamples.Name = "cbTestProxSamples";
-            this.cbTestProxSamples.Size = new System.Drawing.Size(75, 21);
+            this.cbTestProxSamples.Size = new System.Drawing.Size(50, 21);
             this.cbTestProxSamples.TabIndex = 688;
             this.cbTestProxSamples.Text = "16";
             this.cbTestProxSamples.SelectedIndexChanged += new System.EventHandler(this.cbTestProxSamples_SelectedIndexChanged);
@@ -1092,34 +1092,34 @@ namespace DigitalLightSensor
             "3 Stdev",
             "4 Stdev",
             "5 Stdev"});
-            this.cbStdevSelect.Location = new System.Drawing.Point(6, 64);
+            this.cbStdevSelect.Location = new System.Drawing.Point(112, 17);
             this.cbStdevSelect.Name = "cbStdevSelect";
-            this.cbStdevSelect.Size = new System.Drawing.Size(75, 21);
+            this.cbStdevSelect.Size = new System.Drawing.Size(68, 21);
             this.cbStdevSelect.TabIndex = 689;
             // 
             // sldrProxRelease
             // 
-            this.sldrProxRelease.Location = new System.Drawing.Point(6, 91);
+            this.sldrProxRelease.Location = new System.Drawing.Point(6, 124);
             this.sldrProxRelease.Maximum = 255;
             this.sldrProxRelease.TickFrequency = 16;
             this.sldrProxRelease.Name = "sldrProxRelease";
-            this.sldrProxRelease.Size = new System.Drawing.Size(150, 45);
+            this.sldrProxRelease.Size = new System.Drawing.Size(175, 45);
             this.sldrProxRelease.TabIndex = 690;
             this.sldrProxRelease.Scroll += new System.EventHandler(this.sldrProxRelease_Scroll);
             // 
             // lProxReleaseThresh
             // 
-            this.lProxReleaseThresh.Location = new System.Drawing.Point(6, 145);
+            this.lProxReleaseThresh.Location = new System.Drawing.Point(6, 108);
             this.lProxReleaseThresh.Name = "lProxReleaseThresh";
-            this.lProxReleaseThresh.Size = new System.Drawing.Size(60, 13);
+            this.lProxReleaseThresh.Size = new System.Drawing.Size(50, 13);
             this.lProxReleaseThresh.TabIndex = 691;
             this.lProxReleaseThresh.Text = "Release:";
             // 
             // nFcnProxSet
             // 
-            this.nFcnProxSet.Location = new System.Drawing.Point(72, 142);
+            this.nFcnProxSet.Location = new System.Drawing.Point(130, 178);
             this.nFcnProxSet.Name = "nFcnProxSet";
-            this.nFcnProxSet.Size = new System.Drawing.Size(90, 23);
+            this.nFcnProxSet.Size = new System.Drawing.Size(50, 23);
             this.nFcnProxSet.TabIndex = 692;
             this.nFcnProxSet.Text = "Set";
             this.nFcnProxSet.UseVisualStyleBackColor = true;
@@ -1128,20 +1128,20 @@ namespace DigitalLightSensor
             // tProxReleaseThresh
             // 
             this.tProxReleaseThresh.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tProxReleaseThresh.Location = new System.Drawing.Point(6, 174);
+            this.tProxReleaseThresh.Location = new System.Drawing.Point(56, 108);
             this.tProxReleaseThresh.Name = "tProxReleaseThresh";
-            this.tProxReleaseThresh.Size = new System.Drawing.Size(60, 13);
+            this.tProxReleaseThresh.Size = new System.Drawing.Size(40, 13);
             this.tProxReleaseThresh.TabIndex = 693;
             this.tProxReleaseThresh.Text = "0";
             this.tProxReleaseThresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // sldrProxDetect
             // 
-            this.sldrProxDetect.Location = new System.Drawing.Point(6, 190);
+            this.sldrProxDetect.Location = new System.Drawing.Point(6, 62);
             this.sldrProxDetect.Maximum = 255;
             this.sldrProxDetect.TickFrequency = 16;
             this.sldrProxDetect.Name = "sldrProxDetect";
-            this.sldrProxDetect.Size = new System.Drawing.Size(150, 45);
+            this.sldrProxDetect.Size = new System.Drawing.Size(175, 45);
             this.sldrProxDetect.TabIndex = 694;
             this.sldrProxDetect.Scroll += new System.EventHandler(this.sldrProxDetect_Scroll);
             // 
@@ -1158,9 +1158,9 @@ namespace DigitalLightSensor
             this.gbFuncGesture.Controls.Add(this.lab_cbFuncGPLEN);
             this.gbFuncGesture.Controls.Add(this.lab_cbFuncGLDRIVE);
             this.gbFuncGesture.Controls.Add(this.lab_nudFuncGPULSE);
-            this.gbFuncGesture.Location = new System.Drawing.Point(180, 8);
+            this.gbFuncGesture.Location = new System.Drawing.Point(193, 78);
             this.gbFuncGesture.Name = "gbFuncGesture";
-            this.gbFuncGesture.Size = new System.Drawing.Size(170, 167);
+            this.gbFuncGesture.Size = new System.Drawing.Size(188, 133);
             this.gbFuncGesture.TabIndex = 695;
             this.gbFuncGesture.TabStop = false;
             this.gbFuncGesture.Text = "GESTURE";
@@ -1235,29 +1235,29 @@ namespace DigitalLightSensor
             "62",
             "63",
             "64"});
-            this.cbFuncGPULSE.Location = new System.Drawing.Point(6, 18);
+            this.cbFuncGPULSE.Location = new System.Drawing.Point(70, 17);
             this.cbFuncGPULSE.Name = "cbFuncGPULSE";
-            this.cbFuncGPULSE.Size = new System.Drawing.Size(75, 21);
+            this.cbFuncGPULSE.Size = new System.Drawing.Size(50, 21);
             this.cbFuncGPULSE.TabIndex = 696;
             this.cbFuncGPULSE.SelectedIndexChanged += new System.EventHandler(this.cbFuncGPULSE_SelectedIndexChanged);
             // 
             // lFuncGPULSE
             // 
             this.lFuncGPULSE.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncGPULSE.Location = new System.Drawing.Point(87, 21);
+            this.lFuncGPULSE.Location = new System.Drawing.Point(70, 40);
             this.lFuncGPULSE.Name = "lFuncGPULSE";
-            this.lFuncGPULSE.Size = new System.Drawing.Size(60, 13);
+            this.lFuncGPULSE.Size = new System.Drawing.Size(112, 13);
             this.lFuncGPULSE.TabIndex = 697;
             this.lFuncGPULSE.Text = "(GPULSE = 0)";
             this.lFuncGPULSE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(6, 48);
+            this.label1.Location = new System.Drawing.Point(6, 106);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(53, 13);
+            this.label1.Size = new System.Drawing.Size(60, 13);
             this.label1.TabIndex = 698;
-            this.label1.Text = "Pulses:";
+            this.label1.Text = "LED Boost:";
             // 
             // cbFuncGFIFOTH
             // 
@@ -1270,16 +1270,16 @@ namespace DigitalLightSensor
             "4",
             "8",
             "16"});
-            this.cbFuncGFIFOTH.Location = new System.Drawing.Point(65, 45);
+            this.cbFuncGFIFOTH.Location = new System.Drawing.Point(134, 103);
             this.cbFuncGFIFOTH.Name = "cbFuncGFIFOTH";
-            this.cbFuncGFIFOTH.Size = new System.Drawing.Size(75, 21);
+            this.cbFuncGFIFOTH.Size = new System.Drawing.Size(48, 21);
             this.cbFuncGFIFOTH.TabIndex = 699;
             // 
             // lab_cbFuncGFIFOTH
             // 
-            this.lab_cbFuncGFIFOTH.Location = new System.Drawing.Point(6, 75);
+            this.lab_cbFuncGFIFOTH.Location = new System.Drawing.Point(134, 82);
             this.lab_cbFuncGFIFOTH.Name = "lab_cbFuncGFIFOTH";
-            this.lab_cbFuncGFIFOTH.Size = new System.Drawing.Size(60, 13);
+            this.lab_cbFuncGFIFOTH.Size = new System.Drawing.Size(50, 13);
             this.lab_cbFuncGFIFOTH.TabIndex = 700;
             this.lab_cbFuncGFIFOTH.Text = "FIFO TH:";
             // 
@@ -1294,9 +1294,9 @@ namespace DigitalLightSensor
             "150%",
             "200%",
             "300%"});
-            this.cbFuncLEDBoost.Location = new System.Drawing.Point(72, 72);
+            this.cbFuncLEDBoost.Location = new System.Drawing.Point(70, 103);
             this.cbFuncLEDBoost.Name = "cbFuncLEDBoost";
-            this.cbFuncLEDBoost.Size = new System.Drawing.Size(75, 21);
+            this.cbFuncLEDBoost.Size = new System.Drawing.Size(60, 21);
             this.cbFuncLEDBoost.TabIndex = 701;
             // 
             // cbFuncGPLEN
@@ -1310,9 +1310,9 @@ namespace DigitalLightSensor
             "8 us",
             "16 us",
             "32 us"});
-            this.cbFuncGPLEN.Location = new System.Drawing.Point(6, 99);
+            this.cbFuncGPLEN.Location = new System.Drawing.Point(70, 55);
             this.cbFuncGPLEN.Name = "cbFuncGPLEN";
-            this.cbFuncGPLEN.Size = new System.Drawing.Size(75, 21);
+            this.cbFuncGPLEN.Size = new System.Drawing.Size(60, 21);
             this.cbFuncGPLEN.TabIndex = 702;
             // 
             // cbFuncGLDRIVE
@@ -1326,34 +1326,34 @@ namespace DigitalLightSensor
             "50%",
             "25%",
             "12.5%"});
-            this.cbFuncGLDRIVE.Location = new System.Drawing.Point(87, 99);
+            this.cbFuncGLDRIVE.Location = new System.Drawing.Point(70, 79);
             this.cbFuncGLDRIVE.Name = "cbFuncGLDRIVE";
-            this.cbFuncGLDRIVE.Size = new System.Drawing.Size(75, 21);
+            this.cbFuncGLDRIVE.Size = new System.Drawing.Size(60, 21);
             this.cbFuncGLDRIVE.TabIndex = 703;
             // 
             // lab_cbFuncGPLEN
             // 
-            this.lab_cbFuncGPLEN.Location = new System.Drawing.Point(6, 129);
+            this.lab_cbFuncGPLEN.Location = new System.Drawing.Point(6, 58);
             this.lab_cbFuncGPLEN.Name = "lab_cbFuncGPLEN";
-            this.lab_cbFuncGPLEN.Size = new System.Drawing.Size(74, 13);
+            this.lab_cbFuncGPLEN.Size = new System.Drawing.Size(60, 13);
             this.lab_cbFuncGPLEN.TabIndex = 704;
             this.lab_cbFuncGPLEN.Text = "Pulse Len:";
             // 
             // lab_cbFuncGLDRIVE
             // 
-            this.lab_cbFuncGLDRIVE.Location = new System.Drawing.Point(86, 129);
+            this.lab_cbFuncGLDRIVE.Location = new System.Drawing.Point(6, 82);
             this.lab_cbFuncGLDRIVE.Name = "lab_cbFuncGLDRIVE";
-            this.lab_cbFuncGLDRIVE.Size = new System.Drawing.Size(74, 13);
+            this.lab_cbFuncGLDRIVE.Size = new System.Drawing.Size(60, 13);
             this.lab_cbFuncGLDRIVE.TabIndex = 705;
             this.lab_cbFuncGLDRIVE.Text = "LED Drive:";
             // 
             // lab_nudFuncGPULSE
             // 
-            this.lab_nudFuncGPULSE.Location = new System.Drawing.Point(6, 148);
+            this.lab_nudFuncGPULSE.Location = new System.Drawing.Point(6, 20);
             this.lab_nudFuncGPULSE.Name = "lab_nudFuncGPULSE";
-            this.lab_nudFuncGPULSE.Size = new System.Drawing.Size(74, 13);
+            this.lab_nudFuncGPULSE.Size = new System.Drawing.Size(60, 13);
             this.lab_nudFuncGPULSE.TabIndex = 706;
-            this.lab_nudFuncGPULSE.Text = "LED Boost:";
+            this.lab_nudFuncGPULSE.Text = "GPULSE:";
             // 
             // gbInputFuncALSSensor
             // 
@@ -1362,9 +1362,9 @@ namespace DigitalLightSensor
             this.gbInputFuncALSSensor.Controls.Add(this.nFcnALSGain);
             this.gbInputFuncALSSensor.Controls.Add(this.l_nFcnALSTime);
             this.gbInputFuncALSSensor.Controls.Add(this.nFcnATime);
-            this.gbInputFuncALSSensor.Location = new System.Drawing.Point(6, 253);
+            this.gbInputFuncALSSensor.Location = new System.Drawing.Point(193, 3);
             this.gbInputFuncALSSensor.Name = "gbInputFuncALSSensor";
-            this.gbInputFuncALSSensor.Size = new System.Drawing.Size(169, 94);
+            this.gbInputFuncALSSensor.Size = new System.Drawing.Size(188, 72);
             this.gbInputFuncALSSensor.TabIndex = 707;
             this.gbInputFuncALSSensor.TabStop = false;
             this.gbInputFuncALSSensor.Text = "ALS";
@@ -1384,17 +1384,17 @@ namespace DigitalLightSensor
             "200",
             "400",
             "711.68"});
-            this.nFcnALSTime.Location = new System.Drawing.Point(6, 18);
+            this.nFcnALSTime.Location = new System.Drawing.Point(70, 17);
             this.nFcnALSTime.Name = "nFcnALSTime";
-            this.nFcnALSTime.Size = new System.Drawing.Size(75, 21);
+            this.nFcnALSTime.Size = new System.Drawing.Size(60, 21);
             this.nFcnALSTime.TabIndex = 708;
             this.nFcnALSTime.SelectedIndexChanged += new System.EventHandler(this.nFcnALSTime_SelectedIndexChanged);
             // 
             // l_nFcnALSGain
             // 
-            this.l_nFcnALSGain.Location = new System.Drawing.Point(87, 21);
+            this.l_nFcnALSGain.Location = new System.Drawing.Point(6, 46);
             this.l_nFcnALSGain.Name = "l_nFcnALSGain";
-            this.l_nFcnALSGain.Size = new System.Drawing.Size(40, 13);
+            this.l_nFcnALSGain.Size = new System.Drawing.Size(60, 13);
             this.l_nFcnALSGain.TabIndex = 709;
             this.l_nFcnALSGain.Text = "Gain:";
             // 
@@ -1409,26 +1409,26 @@ namespace DigitalLightSensor
             "4x",
             "16x",
             "64x"});
-            this.nFcnALSGain.Location = new System.Drawing.Point(6, 45);
+            this.nFcnALSGain.Location = new System.Drawing.Point(70, 43);
             this.nFcnALSGain.Name = "nFcnALSGain";
-            this.nFcnALSGain.Size = new System.Drawing.Size(75, 21);
+            this.nFcnALSGain.Size = new System.Drawing.Size(60, 21);
             this.nFcnALSGain.TabIndex = 710;
             this.nFcnALSGain.SelectedIndexChanged += new System.EventHandler(this.nFcnALSGain_SelectedIndexChanged);
             // 
             // l_nFcnALSTime
             // 
-            this.l_nFcnALSTime.Location = new System.Drawing.Point(87, 48);
+            this.l_nFcnALSTime.Location = new System.Drawing.Point(6, 20);
             this.l_nFcnALSTime.Name = "l_nFcnALSTime";
-            this.l_nFcnALSTime.Size = new System.Drawing.Size(74, 13);
+            this.l_nFcnALSTime.Size = new System.Drawing.Size(60, 13);
             this.l_nFcnALSTime.TabIndex = 711;
             this.l_nFcnALSTime.Text = "Time (ms):";
             // 
             // nFcnATime
             // 
             this.nFcnATime.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFcnATime.Location = new System.Drawing.Point(6, 75);
+            this.nFcnATime.Location = new System.Drawing.Point(132, 20);
             this.nFcnATime.Name = "nFcnATime";
-            this.nFcnATime.Size = new System.Drawing.Size(60, 13);
+            this.nFcnATime.Size = new System.Drawing.Size(54, 13);
             this.nFcnATime.TabIndex = 712;
             this.nFcnATime.Text = "0 ms";
             this.nFcnATime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1482,7 +1482,7 @@ namespace DigitalLightSensor
             // nNoiseStdev
             // 
             this.nNoiseStdev.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nNoiseStdev.Location = new System.Drawing.Point(6, 11);
+            this.nNoiseStdev.Location = new System.Drawing.Point(6, 113);
             this.nNoiseStdev.Name = "nNoiseStdev";
             this.nNoiseStdev.Size = new System.Drawing.Size(60, 13);
             this.nNoiseStdev.TabIndex = 716;
@@ -1491,7 +1491,7 @@ namespace DigitalLightSensor
             // 
             // tbGestureThresholdRuntFactor
             // 
-            this.tbGestureThresholdRuntFactor.Location = new System.Drawing.Point(72, 8);
+            this.tbGestureThresholdRuntFactor.Location = new System.Drawing.Point(6, 32);
             this.tbGestureThresholdRuntFactor.Name = "tbGestureThresholdRuntFactor";
             this.tbGestureThresholdRuntFactor.Size = new System.Drawing.Size(50, 20);
             this.tbGestureThresholdRuntFactor.TabIndex = 717;
@@ -1501,7 +1501,7 @@ namespace DigitalLightSensor
             // cbBaselineAutoCal
             // 
             this.cbBaselineAutoCal.AutoSize = true;
-            this.cbBaselineAutoCal.Location = new System.Drawing.Point(128, 8);
+            this.cbBaselineAutoCal.Location = new System.Drawing.Point(6, 8);
             this.cbBaselineAutoCal.Name = "cbBaselineAutoCal";
             this.cbBaselineAutoCal.Size = new System.Drawing.Size(80, 17);
             this.cbBaselineAutoCal.TabIndex = 718;
@@ -1512,7 +1512,7 @@ namespace DigitalLightSensor
             // nGestureRuntThresh
             // 
             this.nGestureRuntThresh.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGestureRuntThresh.Location = new System.Drawing.Point(214, 11);
+            this.nGestureRuntThresh.Location = new System.Drawing.Point(6, 139);
             this.nGestureRuntThresh.Name = "nGestureRuntThresh";
             this.nGestureRuntThresh.Size = new System.Drawing.Size(60, 13);
             this.nGestureRuntThresh.TabIndex = 719;
@@ -1522,7 +1522,7 @@ namespace DigitalLightSensor
             // nGestureExitThresh
             // 
             this.nGestureExitThresh.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGestureExitThresh.Location = new System.Drawing.Point(280, 11);
+            this.nGestureExitThresh.Location = new System.Drawing.Point(6, 165);
             this.nGestureExitThresh.Name = "nGestureExitThresh";
             this.nGestureExitThresh.Size = new System.Drawing.Size(60, 13);
             this.nGestureExitThresh.TabIndex = 720;
@@ -1532,7 +1532,7 @@ namespace DigitalLightSensor
             // nGestureEntryThresh
             // 
             this.nGestureEntryThresh.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGestureEntryThresh.Location = new System.Drawing.Point(6, 37);
+            this.nGestureEntryThresh.Location = new System.Drawing.Point(91, 35);
             this.nGestureEntryThresh.Name = "nGestureEntryThresh";
             this.nGestureEntryThresh.Size = new System.Drawing.Size(60, 13);
             this.nGestureEntryThresh.TabIndex = 721;
@@ -1541,7 +1541,7 @@ namespace DigitalLightSensor
             // 
             // tbGestureThresholdExitFactor
             // 
-            this.tbGestureThresholdExitFactor.Location = new System.Drawing.Point(72, 34);
+            this.tbGestureThresholdExitFactor.Location = new System.Drawing.Point(6, 58);
             this.tbGestureThresholdExitFactor.Name = "tbGestureThresholdExitFactor";
             this.tbGestureThresholdExitFactor.Size = new System.Drawing.Size(50, 20);
             this.tbGestureThresholdExitFactor.TabIndex = 722;
@@ -1551,7 +1551,7 @@ namespace DigitalLightSensor
             // nBaseline2Threshold
             // 
             this.nBaseline2Threshold.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nBaseline2Threshold.Location = new System.Drawing.Point(128, 37);
+            this.nBaseline2Threshold.Location = new System.Drawing.Point(91, 61);
             this.nBaseline2Threshold.Name = "nBaseline2Threshold";
             this.nBaseline2Threshold.Size = new System.Drawing.Size(60, 13);
             this.nBaseline2Threshold.TabIndex = 723;
@@ -1561,7 +1561,7 @@ namespace DigitalLightSensor
             // nSlowBaselineFilter
             // 
             this.nSlowBaselineFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nSlowBaselineFilter.Location = new System.Drawing.Point(194, 37);
+            this.nSlowBaselineFilter.Location = new System.Drawing.Point(91, 87);
             this.nSlowBaselineFilter.Name = "nSlowBaselineFilter";
             this.nSlowBaselineFilter.Size = new System.Drawing.Size(60, 13);
             this.nSlowBaselineFilter.TabIndex = 724;
@@ -1571,7 +1571,7 @@ namespace DigitalLightSensor
             // nMedBaselineFilter
             // 
             this.nMedBaselineFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nMedBaselineFilter.Location = new System.Drawing.Point(260, 37);
+            this.nMedBaselineFilter.Location = new System.Drawing.Point(91, 113);
             this.nMedBaselineFilter.Name = "nMedBaselineFilter";
             this.nMedBaselineFilter.Size = new System.Drawing.Size(60, 13);
             this.nMedBaselineFilter.TabIndex = 725;
@@ -1581,7 +1581,7 @@ namespace DigitalLightSensor
             // nFastBaselineFilter
             // 
             this.nFastBaselineFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFastBaselineFilter.Location = new System.Drawing.Point(6, 63);
+            this.nFastBaselineFilter.Location = new System.Drawing.Point(91, 139);
             this.nFastBaselineFilter.Name = "nFastBaselineFilter";
             this.nFastBaselineFilter.Size = new System.Drawing.Size(60, 13);
             this.nFastBaselineFilter.TabIndex = 726;
@@ -1605,7 +1605,7 @@ namespace DigitalLightSensor
             "3.6",
             "3.8",
             "4.0"});
-            this.cbGNumStdevs.Location = new System.Drawing.Point(72, 60);
+            this.cbGNumStdevs.Location = new System.Drawing.Point(6, 84);
             this.cbGNumStdevs.Name = "cbGNumStdevs";
             this.cbGNumStdevs.Size = new System.Drawing.Size(75, 21);
             this.cbGNumStdevs.TabIndex = 727;
@@ -1614,7 +1614,7 @@ namespace DigitalLightSensor
             // nBaselineAverage
             // 
             this.nBaselineAverage.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nBaselineAverage.Location = new System.Drawing.Point(153, 63);
+            this.nBaselineAverage.Location = new System.Drawing.Point(91, 165);
             this.nBaselineAverage.Name = "nBaselineAverage";
             this.nBaselineAverage.Size = new System.Drawing.Size(60, 13);
             this.nBaselineAverage.TabIndex = 728;
@@ -1669,9 +1669,9 @@ namespace DigitalLightSensor
             // 
             // bGestureScale2EEPROM
             // 
-            this.bGestureScale2EEPROM.Location = new System.Drawing.Point(6, 126);
+            this.bGestureScale2EEPROM.Location = new System.Drawing.Point(240, 136);
             this.bGestureScale2EEPROM.Name = "bGestureScale2EEPROM";
-            this.bGestureScale2EEPROM.Size = new System.Drawing.Size(90, 23);
+            this.bGestureScale2EEPROM.Size = new System.Drawing.Size(135, 23);
             this.bGestureScale2EEPROM.TabIndex = 730;
             this.bGestureScale2EEPROM.Text = "Scale to EEPROM";
             this.bGestureScale2EEPROM.UseVisualStyleBackColor = true;
@@ -1679,9 +1679,9 @@ namespace DigitalLightSensor
             // 
             // bGestureOffset2EEPROM
             // 
-            this.bGestureOffset2EEPROM.Location = new System.Drawing.Point(102, 126);
+            this.bGestureOffset2EEPROM.Location = new System.Drawing.Point(240, 110);
             this.bGestureOffset2EEPROM.Name = "bGestureOffset2EEPROM";
-            this.bGestureOffset2EEPROM.Size = new System.Drawing.Size(90, 23);
+            this.bGestureOffset2EEPROM.Size = new System.Drawing.Size(135, 23);
             this.bGestureOffset2EEPROM.TabIndex = 731;
             this.bGestureOffset2EEPROM.Text = "Offset to EEPROM";
             this.bGestureOffset2EEPROM.UseVisualStyleBackColor = true;
@@ -1722,7 +1722,7 @@ namespace DigitalLightSensor
             // nGEastOffsetReg
             // 
             this.nGEastOffsetReg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGEastOffsetReg.Location = new System.Drawing.Point(174, 24);
+            this.nGEastOffsetReg.Location = new System.Drawing.Point(174, 104);
             this.nGEastOffsetReg.Name = "nGEastOffsetReg";
             this.nGEastOffsetReg.Size = new System.Drawing.Size(52, 13);
             this.nGEastOffsetReg.TabIndex = 736;
@@ -1732,7 +1732,7 @@ namespace DigitalLightSensor
             // nGWestOffsetReg
             // 
             this.nGWestOffsetReg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGWestOffsetReg.Location = new System.Drawing.Point(118, 24);
+            this.nGWestOffsetReg.Location = new System.Drawing.Point(118, 104);
             this.nGWestOffsetReg.Name = "nGWestOffsetReg";
             this.nGWestOffsetReg.Size = new System.Drawing.Size(52, 13);
             this.nGWestOffsetReg.TabIndex = 737;
@@ -1742,7 +1742,7 @@ namespace DigitalLightSensor
             // nGSouthOffsetReg
             // 
             this.nGSouthOffsetReg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGSouthOffsetReg.Location = new System.Drawing.Point(62, 24);
+            this.nGSouthOffsetReg.Location = new System.Drawing.Point(62, 104);
             this.nGSouthOffsetReg.Name = "nGSouthOffsetReg";
             this.nGSouthOffsetReg.Size = new System.Drawing.Size(52, 13);
             this.nGSouthOffsetReg.TabIndex = 738;
@@ -1752,7 +1752,7 @@ namespace DigitalLightSensor
             // nGNorthOffsetReg
             // 
             this.nGNorthOffsetReg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGNorthOffsetReg.Location = new System.Drawing.Point(6, 24);
+            this.nGNorthOffsetReg.Location = new System.Drawing.Point(6, 104);
             this.nGNorthOffsetReg.Name = "nGNorthOffsetReg";
             this.nGNorthOffsetReg.Size = new System.Drawing.Size(52, 13);
             this.nGNorthOffsetReg.TabIndex = 739;
@@ -1762,7 +1762,7 @@ namespace DigitalLightSensor
             // nCalScaleCount
             // 
             this.nCalScaleCount.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nCalScaleCount.Location = new System.Drawing.Point(198, 129);
+            this.nCalScaleCount.Location = new System.Drawing.Point(100, 136);
             this.nCalScaleCount.Name = "nCalScaleCount";
             this.nCalScaleCount.Size = new System.Drawing.Size(60, 13);
             this.nCalScaleCount.TabIndex = 740;
@@ -1772,7 +1772,7 @@ namespace DigitalLightSensor
             // nGDataEastScaled
             // 
             this.nGDataEastScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataEastScaled.Location = new System.Drawing.Point(174, 40);
+            this.nGDataEastScaled.Location = new System.Drawing.Point(174, 88);
             this.nGDataEastScaled.Name = "nGDataEastScaled";
             this.nGDataEastScaled.Size = new System.Drawing.Size(52, 13);
             this.nGDataEastScaled.TabIndex = 741;
@@ -1782,7 +1782,7 @@ namespace DigitalLightSensor
             // nGDataWestScaled
             // 
             this.nGDataWestScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataWestScaled.Location = new System.Drawing.Point(118, 40);
+            this.nGDataWestScaled.Location = new System.Drawing.Point(118, 88);
             this.nGDataWestScaled.Name = "nGDataWestScaled";
             this.nGDataWestScaled.Size = new System.Drawing.Size(52, 13);
             this.nGDataWestScaled.TabIndex = 742;
@@ -1792,7 +1792,7 @@ namespace DigitalLightSensor
             // nGDataSouthScaled
             // 
             this.nGDataSouthScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataSouthScaled.Location = new System.Drawing.Point(62, 40);
+            this.nGDataSouthScaled.Location = new System.Drawing.Point(62, 88);
             this.nGDataSouthScaled.Name = "nGDataSouthScaled";
             this.nGDataSouthScaled.Size = new System.Drawing.Size(52, 13);
             this.nGDataSouthScaled.TabIndex = 743;
@@ -1802,7 +1802,7 @@ namespace DigitalLightSensor
             // nGDataNorthScaled
             // 
             this.nGDataNorthScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataNorthScaled.Location = new System.Drawing.Point(6, 40);
+            this.nGDataNorthScaled.Location = new System.Drawing.Point(6, 88);
             this.nGDataNorthScaled.Name = "nGDataNorthScaled";
             this.nGDataNorthScaled.Size = new System.Drawing.Size(52, 13);
             this.nGDataNorthScaled.TabIndex = 744;
@@ -1812,7 +1812,7 @@ namespace DigitalLightSensor
             // nGDataEastScaleFactor
             // 
             this.nGDataEastScaleFactor.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataEastScaleFactor.Location = new System.Drawing.Point(174, 56);
+            this.nGDataEastScaleFactor.Location = new System.Drawing.Point(174, 72);
             this.nGDataEastScaleFactor.Name = "nGDataEastScaleFactor";
             this.nGDataEastScaleFactor.Size = new System.Drawing.Size(52, 13);
             this.nGDataEastScaleFactor.TabIndex = 745;
@@ -1822,7 +1822,7 @@ namespace DigitalLightSensor
             // nGDataWestScaleFactor
             // 
             this.nGDataWestScaleFactor.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataWestScaleFactor.Location = new System.Drawing.Point(118, 56);
+            this.nGDataWestScaleFactor.Location = new System.Drawing.Point(118, 72);
             this.nGDataWestScaleFactor.Name = "nGDataWestScaleFactor";
             this.nGDataWestScaleFactor.Size = new System.Drawing.Size(52, 13);
             this.nGDataWestScaleFactor.TabIndex = 746;
@@ -1832,7 +1832,7 @@ namespace DigitalLightSensor
             // nGDataSouthScaleFactor
             // 
             this.nGDataSouthScaleFactor.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataSouthScaleFactor.Location = new System.Drawing.Point(62, 56);
+            this.nGDataSouthScaleFactor.Location = new System.Drawing.Point(62, 72);
             this.nGDataSouthScaleFactor.Name = "nGDataSouthScaleFactor";
             this.nGDataSouthScaleFactor.Size = new System.Drawing.Size(52, 13);
             this.nGDataSouthScaleFactor.TabIndex = 747;
@@ -1842,7 +1842,7 @@ namespace DigitalLightSensor
             // nGDataNorthScaleFactor
             // 
             this.nGDataNorthScaleFactor.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataNorthScaleFactor.Location = new System.Drawing.Point(6, 56);
+            this.nGDataNorthScaleFactor.Location = new System.Drawing.Point(6, 72);
             this.nGDataNorthScaleFactor.Name = "nGDataNorthScaleFactor";
             this.nGDataNorthScaleFactor.Size = new System.Drawing.Size(52, 13);
             this.nGDataNorthScaleFactor.TabIndex = 748;
@@ -1852,7 +1852,7 @@ namespace DigitalLightSensor
             // nGDataEastOffset
             // 
             this.nGDataEastOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataEastOffset.Location = new System.Drawing.Point(174, 72);
+            this.nGDataEastOffset.Location = new System.Drawing.Point(174, 56);
             this.nGDataEastOffset.Name = "nGDataEastOffset";
             this.nGDataEastOffset.Size = new System.Drawing.Size(52, 13);
             this.nGDataEastOffset.TabIndex = 749;
@@ -1862,7 +1862,7 @@ namespace DigitalLightSensor
             // nGDataWestOffset
             // 
             this.nGDataWestOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataWestOffset.Location = new System.Drawing.Point(118, 72);
+            this.nGDataWestOffset.Location = new System.Drawing.Point(118, 56);
             this.nGDataWestOffset.Name = "nGDataWestOffset";
             this.nGDataWestOffset.Size = new System.Drawing.Size(52, 13);
             this.nGDataWestOffset.TabIndex = 750;
@@ -1872,7 +1872,7 @@ namespace DigitalLightSensor
             // nGDataSouthOffset
             // 
             this.nGDataSouthOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataSouthOffset.Location = new System.Drawing.Point(62, 72);
+            this.nGDataSouthOffset.Location = new System.Drawing.Point(62, 56);
             this.nGDataSouthOffset.Name = "nGDataSouthOffset";
             this.nGDataSouthOffset.Size = new System.Drawing.Size(52, 13);
             this.nGDataSouthOffset.TabIndex = 751;
@@ -1882,7 +1882,7 @@ namespace DigitalLightSensor
             // nGDataNorthOffset
             // 
             this.nGDataNorthOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataNorthOffset.Location = new System.Drawing.Point(6, 72);
+            this.nGDataNorthOffset.Location = new System.Drawing.Point(6, 56);
             this.nGDataNorthOffset.Name = "nGDataNorthOffset";
             this.nGDataNorthOffset.Size = new System.Drawing.Size(52, 13);
             this.nGDataNorthOffset.TabIndex = 752;
@@ -1892,7 +1892,7 @@ namespace DigitalLightSensor
             // nGDataEastFilter
             // 
             this.nGDataEastFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataEastFilter.Location = new System.Drawing.Point(174, 88);
+            this.nGDataEastFilter.Location = new System.Drawing.Point(174, 40);
             this.nGDataEastFilter.Name = "nGDataEastFilter";
             this.nGDataEastFilter.Size = new System.Drawing.Size(52, 13);
             this.nGDataEastFilter.TabIndex = 753;
@@ -1902,7 +1902,7 @@ namespace DigitalLightSensor
             // nGDataWestFilter
             // 
             this.nGDataWestFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataWestFilter.Location = new System.Drawing.Point(118, 88);
+            this.nGDataWestFilter.Location = new System.Drawing.Point(118, 40);
             this.nGDataWestFilter.Name = "nGDataWestFilter";
             this.nGDataWestFilter.Size = new System.Drawing.Size(52, 13);
             this.nGDataWestFilter.TabIndex = 754;
@@ -1912,7 +1912,7 @@ namespace DigitalLightSensor
             // nGDataSouthFilter
             // 
             this.nGDataSouthFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataSouthFilter.Location = new System.Drawing.Point(62, 88);
+            this.nGDataSouthFilter.Location = new System.Drawing.Point(62, 40);
             this.nGDataSouthFilter.Name = "nGDataSouthFilter";
             this.nGDataSouthFilter.Size = new System.Drawing.Size(52, 13);
             this.nGDataSouthFilter.TabIndex = 755;
@@ -1922,7 +1922,7 @@ namespace DigitalLightSensor
             // nGDataNorthFilter
             // 
             this.nGDataNorthFilter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataNorthFilter.Location = new System.Drawing.Point(6, 88);
+            this.nGDataNorthFilter.Location = new System.Drawing.Point(6, 40);
             this.nGDataNorthFilter.Name = "nGDataNorthFilter";
             this.nGDataNorthFilter.Size = new System.Drawing.Size(52, 13);
             this.nGDataNorthFilter.TabIndex = 756;
@@ -1932,7 +1932,7 @@ namespace DigitalLightSensor
             // nGDataEastRaw
             // 
             this.nGDataEastRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataEastRaw.Location = new System.Drawing.Point(174, 104);
+            this.nGDataEastRaw.Location = new System.Drawing.Point(174, 24);
             this.nGDataEastRaw.Name = "nGDataEastRaw";
             this.nGDataEastRaw.Size = new System.Drawing.Size(52, 13);
             this.nGDataEastRaw.TabIndex = 757;
@@ -1942,7 +1942,7 @@ namespace DigitalLightSensor
             // nGDataWestRaw
             // 
             this.nGDataWestRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataWestRaw.Location = new System.Drawing.Point(118, 104);
+            this.nGDataWestRaw.Location = new System.Drawing.Point(118, 24);
             this.nGDataWestRaw.Name = "nGDataWestRaw";
             this.nGDataWestRaw.Size = new System.Drawing.Size(52, 13);
             this.nGDataWestRaw.TabIndex = 758;
@@ -1952,7 +1952,7 @@ namespace DigitalLightSensor
             // nGDataSouthRaw
             // 
             this.nGDataSouthRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataSouthRaw.Location = new System.Drawing.Point(62, 104);
+            this.nGDataSouthRaw.Location = new System.Drawing.Point(62, 24);
             this.nGDataSouthRaw.Name = "nGDataSouthRaw";
             this.nGDataSouthRaw.Size = new System.Drawing.Size(52, 13);
             this.nGDataSouthRaw.TabIndex = 759;
@@ -1962,7 +1962,7 @@ namespace DigitalLightSensor
             // nGDataNorthRaw
             // 
             this.nGDataNorthRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nGDataNorthRaw.Location = new System.Drawing.Point(6, 104);
+            this.nGDataNorthRaw.Location = new System.Drawing.Point(6, 24);
             this.nGDataNorthRaw.Name = "nGDataNorthRaw";
             this.nGDataNorthRaw.Size = new System.Drawing.Size(52, 13);
             this.nGDataNorthRaw.TabIndex = 760;
@@ -1971,8 +1971,7 @@ namespace DigitalLightSensor
             // 
             // cbGesDataAutoCal
             // 
-            this.cbGesDataAutoCal.AutoSize = true;
-            this.cbGesDataAutoCal.Location = new System.Drawing.Point(264, 126);
+            this.cbGesDataAutoCal.Location = new System.Drawing.Point(6, 136);
             this.cbGesDataAutoCal.Name = "cbGesDataAutoCal";
             this.cbGesDataAutoCal.Size = new System.Drawing.Size(80, 17);
             this.cbGesDataAutoCal.TabIndex = 761;
@@ -1982,9 +1981,9 @@ namespace DigitalLightSensor
             // 
             // bGestureCalibrateScale
             // 
-            this.bGestureCalibrateScale.Location = new System.Drawing.Point(6, 155);
+            this.bGestureCalibrateScale.Location = new System.Drawing.Point(240, 32);
             this.bGestureCalibrateScale.Name = "bGestureCalibrateScale";
-            this.bGestureCalibrateScale.Size = new System.Drawing.Size(90, 23);
+            this.bGestureCalibrateScale.Size = new System.Drawing.Size(135, 23);
             this.bGestureCalibrateScale.TabIndex = 762;
             this.bGestureCalibrateScale.Text = "Cal Scale";
             this.bGestureCalibrateScale.UseVisualStyleBackColor = true;
@@ -1992,9 +1991,9 @@ namespace DigitalLightSensor
             // 
             // bLoadCalibration
             // 
-            this.bLoadCalibration.Location = new System.Drawing.Point(102, 155);
+            this.bLoadCalibration.Location = new System.Drawing.Point(240, 58);
             this.bLoadCalibration.Name = "bLoadCalibration";
-            this.bLoadCalibration.Size = new System.Drawing.Size(90, 23);
+            this.bLoadCalibration.Size = new System.Drawing.Size(135, 23);
             this.bLoadCalibration.TabIndex = 763;
             this.bLoadCalibration.Text = "Load";
             this.bLoadCalibration.UseVisualStyleBackColor = true;
@@ -2002,9 +2001,9 @@ namespace DigitalLightSensor
             // 
             // bGestureCalibrateOffset
             // 
-            this.bGestureCalibrateOffset.Location = new System.Drawing.Point(198, 155);
+            this.bGestureCalibrateOffset.Location = new System.Drawing.Point(240, 6);
             this.bGestureCalibrateOffset.Name = "bGestureCalibrateOffset";
-            this.bGestureCalibrateOffset.Size = new System.Drawing.Size(90, 23);
+            this.bGestureCalibrateOffset.Size = new System.Drawing.Size(135, 23);
             this.bGestureCalibrateOffset.TabIndex = 764;
             this.bGestureCalibrateOffset.Text = "Cal Offset";
             this.bGestureCalibrateOffset.UseVisualStyleBackColor = true;
@@ -2012,9 +2011,9 @@ namespace DigitalLightSensor
             // 
             // bGesClearCal
             // 
-            this.bGesClearCal.Location = new System.Drawing.Point(6, 184);
+            this.bGesClearCal.Location = new System.Drawing.Point(240, 84);
             this.bGesClearCal.Name = "bGesClearCal";
-            this.bGesClearCal.Size = new System.Drawing.Size(90, 23);
+            this.bGesClearCal.Size = new System.Drawing.Size(135, 23);
             this.bGesClearCal.TabIndex = 765;
             this.bGesClearCal.Text = "Clear";
             this.bGesClearCal.UseVisualStyleBackColor = true;
@@ -2046,7 +2045,7 @@ namespace DigitalLightSensor
             // 
             this.label18.Location = new System.Drawing.Point(6, 11);
             this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(95, 13);
+            this.label18.Size = new System.Drawing.Size(100, 13);
             this.label18.TabIndex = 767;
             this.label18.Text = "Count Target:";
             // 
@@ -2062,26 +2061,26 @@ namespace DigitalLightSensor
             "100",
             "200",
             "500"});
-            this.cbGestureCountTarget.Location = new System.Drawing.Point(107, 8);
+            this.cbGestureCountTarget.Location = new System.Drawing.Point(110, 8);
             this.cbGestureCountTarget.Name = "cbGestureCountTarget";
-            this.cbGestureCountTarget.Size = new System.Drawing.Size(75, 21);
+            this.cbGestureCountTarget.Size = new System.Drawing.Size(60, 21);
             this.cbGestureCountTarget.TabIndex = 768;
             this.cbGestureCountTarget.Text = "100";
             this.cbGestureCountTarget.SelectedIndexChanged += new System.EventHandler(this.cbGestureCountTarget_SelectedIndexChanged);
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(188, 11);
+            this.label19.Location = new System.Drawing.Point(174, 11);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(72, 13);
+            this.label19.Size = new System.Drawing.Size(60, 13);
             this.label19.TabIndex = 769;
             this.label19.Text = "";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(6, 38);
+            this.label17.Location = new System.Drawing.Point(6, 37);
             this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(116, 13);
+            this.label17.Size = new System.Drawing.Size(100, 13);
             this.label17.TabIndex = 770;
             this.label17.Text = "First Long (ms):";
             // 
@@ -2098,26 +2097,26 @@ namespace DigitalLightSensor
             "500",
             "750",
             "1000"});
-            this.cbFirstLongGestureTime.Location = new System.Drawing.Point(128, 35);
+            this.cbFirstLongGestureTime.Location = new System.Drawing.Point(110, 34);
             this.cbFirstLongGestureTime.Name = "cbFirstLongGestureTime";
-            this.cbFirstLongGestureTime.Size = new System.Drawing.Size(75, 21);
+            this.cbFirstLongGestureTime.Size = new System.Drawing.Size(60, 21);
             this.cbFirstLongGestureTime.TabIndex = 771;
             this.cbFirstLongGestureTime.Text = "500";
             this.cbFirstLongGestureTime.SelectedIndexChanged += new System.EventHandler(this.cbFirstLongGestureTime_SelectedIndexChanged);
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(209, 38);
+            this.label16.Location = new System.Drawing.Point(174, 37);
             this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(72, 13);
+            this.label16.Size = new System.Drawing.Size(60, 13);
             this.label16.TabIndex = 772;
             this.label16.Text = "";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(287, 38);
+            this.label15.Location = new System.Drawing.Point(6, 63);
             this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(74, 13);
+            this.label15.Size = new System.Drawing.Size(100, 13);
             this.label15.TabIndex = 773;
             this.label15.Text = "Long (ms):";
             // 
@@ -2134,34 +2133,34 @@ namespace DigitalLightSensor
             "500",
             "750",
             "1000"});
-            this.cbLongGestureTime.Location = new System.Drawing.Point(6, 62);
+            this.cbLongGestureTime.Location = new System.Drawing.Point(110, 60);
             this.cbLongGestureTime.Name = "cbLongGestureTime";
-            this.cbLongGestureTime.Size = new System.Drawing.Size(75, 21);
+            this.cbLongGestureTime.Size = new System.Drawing.Size(60, 21);
             this.cbLongGestureTime.TabIndex = 774;
             this.cbLongGestureTime.Text = "300";
             this.cbLongGestureTime.SelectedIndexChanged += new System.EventHandler(this.cbLongGestureTime_SelectedIndexChanged);
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(87, 65);
+            this.label14.Location = new System.Drawing.Point(174, 63);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(72, 13);
+            this.label14.Size = new System.Drawing.Size(60, 13);
             this.label14.TabIndex = 775;
             this.label14.Text = "";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(165, 65);
+            this.label8.Location = new System.Drawing.Point(6, 89);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(109, 13);
+            this.label8.Size = new System.Drawing.Size(100, 13);
             this.label8.TabIndex = 776;
             this.label8.Text = "Max Long Count:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(280, 65);
+            this.label6.Location = new System.Drawing.Point(174, 89);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(72, 13);
+            this.label6.Size = new System.Drawing.Size(60, 13);
             this.label6.TabIndex = 777;
             this.label6.Text = "";
             // 
@@ -2178,9 +2177,9 @@ namespace DigitalLightSensor
             "5",
             "10",
             "20"});
-            this.cbMaxLongGestureCount.Location = new System.Drawing.Point(6, 89);
+            this.cbMaxLongGestureCount.Location = new System.Drawing.Point(110, 86);
             this.cbMaxLongGestureCount.Name = "cbMaxLongGestureCount";
-            this.cbMaxLongGestureCount.Size = new System.Drawing.Size(75, 21);
+            this.cbMaxLongGestureCount.Size = new System.Drawing.Size(60, 21);
             this.cbMaxLongGestureCount.TabIndex = 778;
             this.cbMaxLongGestureCount.Text = "5";
             this.cbMaxLongGestureCount.SelectedIndexChanged += new System.EventHandler(this.cbMaxLongGestureCount_SelectedIndexChanged);
@@ -2243,18 +2242,18 @@ namespace DigitalLightSensor
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(6, 6);
+            this.label31.Location = new System.Drawing.Point(2, 82);
             this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(72, 13);
+            this.label31.Size = new System.Drawing.Size(50, 17);
             this.label31.TabIndex = 781;
             this.label31.Text = "Sum4:";
             // 
             // nFuncSum4Raw
             // 
             this.nFuncSum4Raw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncSum4Raw.Location = new System.Drawing.Point(6, 6);
+            this.nFuncSum4Raw.Location = new System.Drawing.Point(58, 82);
             this.nFuncSum4Raw.Name = "nFuncSum4Raw";
-            this.nFuncSum4Raw.Size = new System.Drawing.Size(60, 13);
+            this.nFuncSum4Raw.Size = new System.Drawing.Size(43, 17);
             this.nFuncSum4Raw.TabIndex = 782;
             this.nFuncSum4Raw.Text = "0";
             this.nFuncSum4Raw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2262,9 +2261,9 @@ namespace DigitalLightSensor
             // nFuncEastScaled
             // 
             this.nFuncEastScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncEastScaled.Location = new System.Drawing.Point(6, 6);
+            this.nFuncEastScaled.Location = new System.Drawing.Point(170, 64);
             this.nFuncEastScaled.Name = "nFuncEastScaled";
-            this.nFuncEastScaled.Size = new System.Drawing.Size(60, 13);
+            this.nFuncEastScaled.Size = new System.Drawing.Size(52, 13);
             this.nFuncEastScaled.TabIndex = 783;
             this.nFuncEastScaled.Text = "0";
             this.nFuncEastScaled.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2272,9 +2271,9 @@ namespace DigitalLightSensor
             // nFuncWestScaled
             // 
             this.nFuncWestScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncWestScaled.Location = new System.Drawing.Point(6, 6);
+            this.nFuncWestScaled.Location = new System.Drawing.Point(114, 64);
             this.nFuncWestScaled.Name = "nFuncWestScaled";
-            this.nFuncWestScaled.Size = new System.Drawing.Size(60, 13);
+            this.nFuncWestScaled.Size = new System.Drawing.Size(52, 13);
             this.nFuncWestScaled.TabIndex = 784;
             this.nFuncWestScaled.Text = "0";
             this.nFuncWestScaled.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2282,9 +2281,9 @@ namespace DigitalLightSensor
             // nFuncSouthScaled
             // 
             this.nFuncSouthScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncSouthScaled.Location = new System.Drawing.Point(6, 6);
+            this.nFuncSouthScaled.Location = new System.Drawing.Point(58, 64);
             this.nFuncSouthScaled.Name = "nFuncSouthScaled";
-            this.nFuncSouthScaled.Size = new System.Drawing.Size(60, 13);
+            this.nFuncSouthScaled.Size = new System.Drawing.Size(52, 13);
             this.nFuncSouthScaled.TabIndex = 785;
             this.nFuncSouthScaled.Text = "0";
             this.nFuncSouthScaled.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2292,9 +2291,9 @@ namespace DigitalLightSensor
             // nFuncNorthScaled
             // 
             this.nFuncNorthScaled.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncNorthScaled.Location = new System.Drawing.Point(6, 6);
+            this.nFuncNorthScaled.Location = new System.Drawing.Point(2, 64);
             this.nFuncNorthScaled.Name = "nFuncNorthScaled";
-            this.nFuncNorthScaled.Size = new System.Drawing.Size(60, 13);
+            this.nFuncNorthScaled.Size = new System.Drawing.Size(52, 13);
             this.nFuncNorthScaled.TabIndex = 786;
             this.nFuncNorthScaled.Text = "0";
             this.nFuncNorthScaled.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2302,9 +2301,9 @@ namespace DigitalLightSensor
             // nFuncEastOffset
             // 
             this.nFuncEastOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncEastOffset.Location = new System.Drawing.Point(6, 6);
+            this.nFuncEastOffset.Location = new System.Drawing.Point(170, 48);
             this.nFuncEastOffset.Name = "nFuncEastOffset";
-            this.nFuncEastOffset.Size = new System.Drawing.Size(60, 13);
+            this.nFuncEastOffset.Size = new System.Drawing.Size(52, 13);
             this.nFuncEastOffset.TabIndex = 787;
             this.nFuncEastOffset.Text = "0";
             this.nFuncEastOffset.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2312,9 +2311,9 @@ namespace DigitalLightSensor
             // nFuncWestOffset
             // 
             this.nFuncWestOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncWestOffset.Location = new System.Drawing.Point(6, 6);
+            this.nFuncWestOffset.Location = new System.Drawing.Point(114, 48);
             this.nFuncWestOffset.Name = "nFuncWestOffset";
-            this.nFuncWestOffset.Size = new System.Drawing.Size(60, 13);
+            this.nFuncWestOffset.Size = new System.Drawing.Size(52, 13);
             this.nFuncWestOffset.TabIndex = 788;
             this.nFuncWestOffset.Text = "0";
             this.nFuncWestOffset.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2322,9 +2321,9 @@ namespace DigitalLightSensor
             // nFuncSouthOffset
             // 
             this.nFuncSouthOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncSouthOffset.Location = new System.Drawing.Point(6, 6);
+            this.nFuncSouthOffset.Location = new System.Drawing.Point(58, 48);
             this.nFuncSouthOffset.Name = "nFuncSouthOffset";
-            this.nFuncSouthOffset.Size = new System.Drawing.Size(60, 13);
+            this.nFuncSouthOffset.Size = new System.Drawing.Size(52, 13);
             this.nFuncSouthOffset.TabIndex = 789;
             this.nFuncSouthOffset.Text = "0";
             this.nFuncSouthOffset.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2332,51 +2331,51 @@ namespace DigitalLightSensor
             // nFuncNorthOffset
             // 
             this.nFuncNorthOffset.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncNorthOffset.Location = new System.Drawing.Point(6, 6);
+            this.nFuncNorthOffset.Location = new System.Drawing.Point(2, 48);
             this.nFuncNorthOffset.Name = "nFuncNorthOffset";
-            this.nFuncNorthOffset.Size = new System.Drawing.Size(60, 13);
+            this.nFuncNorthOffset.Size = new System.Drawing.Size(52, 13);
             this.nFuncNorthOffset.TabIndex = 790;
             this.nFuncNorthOffset.Text = "0";
             this.nFuncNorthOffset.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(6, 6);
+            this.label7.Location = new System.Drawing.Point(2, 16);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(72, 13);
+            this.label7.Size = new System.Drawing.Size(52, 13);
             this.label7.TabIndex = 791;
             this.label7.Text = "North";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(6, 6);
+            this.label2.Location = new System.Drawing.Point(58, 16);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(72, 13);
+            this.label2.Size = new System.Drawing.Size(52, 13);
             this.label2.TabIndex = 792;
             this.label2.Text = "South";
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(6, 6);
+            this.label3.Location = new System.Drawing.Point(114, 16);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(72, 13);
+            this.label3.Size = new System.Drawing.Size(52, 13);
             this.label3.TabIndex = 793;
             this.label3.Text = "West";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(6, 6);
+            this.label11.Location = new System.Drawing.Point(170, 16);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(72, 13);
+            this.label11.Size = new System.Drawing.Size(52, 13);
             this.label11.TabIndex = 794;
             this.label11.Text = "East";
             // 
             // nFuncEastRaw
             // 
             this.nFuncEastRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncEastRaw.Location = new System.Drawing.Point(6, 6);
+            this.nFuncEastRaw.Location = new System.Drawing.Point(170, 32);
             this.nFuncEastRaw.Name = "nFuncEastRaw";
-            this.nFuncEastRaw.Size = new System.Drawing.Size(60, 13);
+            this.nFuncEastRaw.Size = new System.Drawing.Size(52, 13);
             this.nFuncEastRaw.TabIndex = 795;
             this.nFuncEastRaw.Text = "0";
             this.nFuncEastRaw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2384,9 +2383,9 @@ namespace DigitalLightSensor
             // nFuncWestRaw
             // 
             this.nFuncWestRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncWestRaw.Location = new System.Drawing.Point(6, 6);
+            this.nFuncWestRaw.Location = new System.Drawing.Point(114, 32);
             this.nFuncWestRaw.Name = "nFuncWestRaw";
-            this.nFuncWestRaw.Size = new System.Drawing.Size(60, 13);
+            this.nFuncWestRaw.Size = new System.Drawing.Size(52, 13);
             this.nFuncWestRaw.TabIndex = 796;
             this.nFuncWestRaw.Text = "0";
             this.nFuncWestRaw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2394,9 +2393,9 @@ namespace DigitalLightSensor
             // nFuncSouthRaw
             // 
             this.nFuncSouthRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncSouthRaw.Location = new System.Drawing.Point(6, 6);
+            this.nFuncSouthRaw.Location = new System.Drawing.Point(58, 32);
             this.nFuncSouthRaw.Name = "nFuncSouthRaw";
-            this.nFuncSouthRaw.Size = new System.Drawing.Size(60, 13);
+            this.nFuncSouthRaw.Size = new System.Drawing.Size(52, 13);
             this.nFuncSouthRaw.TabIndex = 797;
             this.nFuncSouthRaw.Text = "0";
             this.nFuncSouthRaw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2404,9 +2403,9 @@ namespace DigitalLightSensor
             // nFuncNorthRaw
             // 
             this.nFuncNorthRaw.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFuncNorthRaw.Location = new System.Drawing.Point(6, 6);
+            this.nFuncNorthRaw.Location = new System.Drawing.Point(2, 32);
             this.nFuncNorthRaw.Name = "nFuncNorthRaw";
-            this.nFuncNorthRaw.Size = new System.Drawing.Size(60, 13);
+            this.nFuncNorthRaw.Size = new System.Drawing.Size(52, 13);
             this.nFuncNorthRaw.TabIndex = 798;
             this.nFuncNorthRaw.Text = "0";
             this.nFuncNorthRaw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2422,9 +2421,9 @@ namespace DigitalLightSensor
             this.gbOutputFuncProx.Controls.Add(this.label13);
             this.gbOutputFuncProx.Controls.Add(this.lab_FuncProx);
             this.gbOutputFuncProx.Controls.Add(this.lFuncProx);
-            this.gbOutputFuncProx.Location = new System.Drawing.Point(6, 8);
+            this.gbOutputFuncProx.Location = new System.Drawing.Point(3, 3);
             this.gbOutputFuncProx.Name = "gbOutputFuncProx";
-            this.gbOutputFuncProx.Size = new System.Drawing.Size(172, 97);
+            this.gbOutputFuncProx.Size = new System.Drawing.Size(122, 207);
             this.gbOutputFuncProx.TabIndex = 799;
             this.gbOutputFuncProx.TabStop = false;
             this.gbOutputFuncProx.Text = "PROX";
@@ -2432,27 +2431,27 @@ namespace DigitalLightSensor
             // lFuncDetectRelease
             // 
             this.lFuncDetectRelease.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncDetectRelease.Location = new System.Drawing.Point(6, 21);
+            this.lFuncDetectRelease.Location = new System.Drawing.Point(6, 40);
             this.lFuncDetectRelease.Name = "lFuncDetectRelease";
-            this.lFuncDetectRelease.Size = new System.Drawing.Size(60, 13);
+            this.lFuncDetectRelease.Size = new System.Drawing.Size(110, 16);
             this.lFuncDetectRelease.TabIndex = 800;
             this.lFuncDetectRelease.Text = "Release";
             this.lFuncDetectRelease.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // l_nSampleCount
             // 
-            this.l_nSampleCount.Location = new System.Drawing.Point(72, 21);
+            this.l_nSampleCount.Location = new System.Drawing.Point(6, 98);
             this.l_nSampleCount.Name = "l_nSampleCount";
-            this.l_nSampleCount.Size = new System.Drawing.Size(60, 13);
+            this.l_nSampleCount.Size = new System.Drawing.Size(50, 13);
             this.l_nSampleCount.TabIndex = 801;
             this.l_nSampleCount.Text = "Samples:";
             // 
             // nSampleCount
             // 
             this.nSampleCount.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nSampleCount.Location = new System.Drawing.Point(6, 40);
+            this.nSampleCount.Location = new System.Drawing.Point(60, 98);
             this.nSampleCount.Name = "nSampleCount";
-            this.nSampleCount.Size = new System.Drawing.Size(60, 13);
+            this.nSampleCount.Size = new System.Drawing.Size(56, 13);
             this.nSampleCount.TabIndex = 802;
             this.nSampleCount.Text = "0";
             this.nSampleCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2460,9 +2459,9 @@ namespace DigitalLightSensor
             // lFcnStdev
             // 
             this.lFcnStdev.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFcnStdev.Location = new System.Drawing.Point(72, 40);
+            this.lFcnStdev.Location = new System.Drawing.Point(50, 80);
             this.lFcnStdev.Name = "lFcnStdev";
-            this.lFcnStdev.Size = new System.Drawing.Size(60, 13);
+            this.lFcnStdev.Size = new System.Drawing.Size(66, 13);
             this.lFcnStdev.TabIndex = 803;
             this.lFcnStdev.Text = "0";
             this.lFcnStdev.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2470,16 +2469,16 @@ namespace DigitalLightSensor
             // lFcnProxAvg
             // 
             this.lFcnProxAvg.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFcnProxAvg.Location = new System.Drawing.Point(6, 59);
+            this.lFcnProxAvg.Location = new System.Drawing.Point(50, 62);
             this.lFcnProxAvg.Name = "lFcnProxAvg";
-            this.lFcnProxAvg.Size = new System.Drawing.Size(60, 13);
+            this.lFcnProxAvg.Size = new System.Drawing.Size(66, 13);
             this.lFcnProxAvg.TabIndex = 804;
             this.lFcnProxAvg.Text = "0";
             this.lFcnProxAvg.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(72, 59);
+            this.label12.Location = new System.Drawing.Point(6, 62);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(40, 13);
             this.label12.TabIndex = 805;
@@ -2487,15 +2486,15 @@ namespace DigitalLightSensor
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(118, 59);
+            this.label13.Location = new System.Drawing.Point(6, 80);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(46, 13);
+            this.label13.Size = new System.Drawing.Size(40, 13);
             this.label13.TabIndex = 806;
             this.label13.Text = "Stdev:";
             // 
             // lab_FuncProx
             // 
-            this.lab_FuncProx.Location = new System.Drawing.Point(6, 78);
+            this.lab_FuncProx.Location = new System.Drawing.Point(6, 20);
             this.lab_FuncProx.Name = "lab_FuncProx";
             this.lab_FuncProx.Size = new System.Drawing.Size(40, 13);
             this.lab_FuncProx.TabIndex = 807;
@@ -2504,9 +2503,9 @@ namespace DigitalLightSensor
             // lFuncProx
             // 
             this.lFuncProx.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncProx.Location = new System.Drawing.Point(52, 78);
+            this.lFuncProx.Location = new System.Drawing.Point(50, 20);
             this.lFuncProx.Name = "lFuncProx";
-            this.lFuncProx.Size = new System.Drawing.Size(60, 13);
+            this.lFuncProx.Size = new System.Drawing.Size(66, 13);
             this.lFuncProx.TabIndex = 808;
             this.lFuncProx.Text = "0";
             this.lFuncProx.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2536,9 +2535,9 @@ namespace DigitalLightSensor
             this.gbOutputFuncColor.Controls.Add(this.lFuncGreen);
             this.gbOutputFuncColor.Controls.Add(this.lFuncRed);
             this.gbOutputFuncColor.Controls.Add(this.lFuncClear);
-            this.gbOutputFuncColor.Location = new System.Drawing.Point(182, 8);
+            this.gbOutputFuncColor.Location = new System.Drawing.Point(129, 3);
             this.gbOutputFuncColor.Name = "gbOutputFuncColor";
-            this.gbOutputFuncColor.Size = new System.Drawing.Size(179, 211);
+            this.gbOutputFuncColor.Size = new System.Drawing.Size(240, 102);
             this.gbOutputFuncColor.TabIndex = 809;
             this.gbOutputFuncColor.TabStop = false;
             this.gbOutputFuncColor.Text = "ALS";
@@ -2546,16 +2545,16 @@ namespace DigitalLightSensor
             // nFcnCCT
             // 
             this.nFcnCCT.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFcnCCT.Location = new System.Drawing.Point(6, 21);
+            this.nFcnCCT.Location = new System.Drawing.Point(178, 33);
             this.nFcnCCT.Name = "nFcnCCT";
-            this.nFcnCCT.Size = new System.Drawing.Size(60, 13);
+            this.nFcnCCT.Size = new System.Drawing.Size(56, 13);
             this.nFcnCCT.TabIndex = 810;
             this.nFcnCCT.Text = "0";
             this.nFcnCCT.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(72, 21);
+            this.label42.Location = new System.Drawing.Point(6, 82);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(40, 13);
             this.label42.TabIndex = 811;
@@ -2564,9 +2563,9 @@ namespace DigitalLightSensor
             // lFuncSum_Time
             // 
             this.lFuncSum_Time.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncSum_Time.Location = new System.Drawing.Point(6, 40);
+            this.lFuncSum_Time.Location = new System.Drawing.Point(46, 82);
             this.lFuncSum_Time.Name = "lFuncSum_Time";
-            this.lFuncSum_Time.Size = new System.Drawing.Size(60, 13);
+            this.lFuncSum_Time.Size = new System.Drawing.Size(45, 13);
             this.lFuncSum_Time.TabIndex = 812;
             this.lFuncSum_Time.Text = "0";
             this.lFuncSum_Time.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2574,27 +2573,27 @@ namespace DigitalLightSensor
             // nFcnLux
             // 
             this.nFcnLux.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFcnLux.Location = new System.Drawing.Point(72, 40);
+            this.nFcnLux.Location = new System.Drawing.Point(178, 18);
             this.nFcnLux.Name = "nFcnLux";
-            this.nFcnLux.Size = new System.Drawing.Size(60, 13);
+            this.nFcnLux.Size = new System.Drawing.Size(56, 13);
             this.nFcnLux.TabIndex = 813;
             this.nFcnLux.Text = "0";
             this.nFcnLux.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(6, 59);
+            this.label37.Location = new System.Drawing.Point(146, 63);
             this.label37.Name = "label37";
-            this.label37.Size = new System.Drawing.Size(40, 13);
+            this.label37.Size = new System.Drawing.Size(30, 13);
             this.label37.TabIndex = 814;
-            this.label37.Text = "Sum:";
+            this.label37.Text = "IR:";
             // 
             // lFuncBlue_Sum
             // 
             this.lFuncBlue_Sum.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncBlue_Sum.Location = new System.Drawing.Point(52, 59);
+            this.lFuncBlue_Sum.Location = new System.Drawing.Point(92, 63);
             this.lFuncBlue_Sum.Name = "lFuncBlue_Sum";
-            this.lFuncBlue_Sum.Size = new System.Drawing.Size(60, 13);
+            this.lFuncBlue_Sum.Size = new System.Drawing.Size(50, 13);
             this.lFuncBlue_Sum.TabIndex = 815;
             this.lFuncBlue_Sum.Text = "0";
             this.lFuncBlue_Sum.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2602,9 +2601,9 @@ namespace DigitalLightSensor
             // lFuncGreen_Sum
             // 
             this.lFuncGreen_Sum.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncGreen_Sum.Location = new System.Drawing.Point(6, 78);
+            this.lFuncGreen_Sum.Location = new System.Drawing.Point(92, 48);
             this.lFuncGreen_Sum.Name = "lFuncGreen_Sum";
-            this.lFuncGreen_Sum.Size = new System.Drawing.Size(60, 13);
+            this.lFuncGreen_Sum.Size = new System.Drawing.Size(50, 13);
             this.lFuncGreen_Sum.TabIndex = 816;
             this.lFuncGreen_Sum.Text = "0";
             this.lFuncGreen_Sum.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2612,9 +2611,9 @@ namespace DigitalLightSensor
             // lFuncRed_Sum
             // 
             this.lFuncRed_Sum.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncRed_Sum.Location = new System.Drawing.Point(72, 78);
+            this.lFuncRed_Sum.Location = new System.Drawing.Point(92, 33);
             this.lFuncRed_Sum.Name = "lFuncRed_Sum";
-            this.lFuncRed_Sum.Size = new System.Drawing.Size(60, 13);
+            this.lFuncRed_Sum.Size = new System.Drawing.Size(50, 13);
             this.lFuncRed_Sum.TabIndex = 817;
             this.lFuncRed_Sum.Text = "0";
             this.lFuncRed_Sum.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2622,9 +2621,9 @@ namespace DigitalLightSensor
             // lFuncClear_Sum
             // 
             this.lFuncClear_Sum.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncClear_Sum.Location = new System.Drawing.Point(6, 97);
+            this.lFuncClear_Sum.Location = new System.Drawing.Point(92, 18);
             this.lFuncClear_Sum.Name = "lFuncClear_Sum";
-            this.lFuncClear_Sum.Size = new System.Drawing.Size(60, 13);
+            this.lFuncClear_Sum.Size = new System.Drawing.Size(50, 13);
             this.lFuncClear_Sum.TabIndex = 818;
             this.lFuncClear_Sum.Text = "0";
             this.lFuncClear_Sum.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2632,16 +2631,16 @@ namespace DigitalLightSensor
             // nFcnRatio
             // 
             this.nFcnRatio.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFcnRatio.Location = new System.Drawing.Point(72, 97);
+            this.nFcnRatio.Location = new System.Drawing.Point(196, 48);
             this.nFcnRatio.Name = "nFcnRatio";
-            this.nFcnRatio.Size = new System.Drawing.Size(60, 13);
+            this.nFcnRatio.Size = new System.Drawing.Size(38, 13);
             this.nFcnRatio.TabIndex = 819;
             this.nFcnRatio.Text = "0";
             this.nFcnRatio.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lab_FuncBlue
             // 
-            this.lab_FuncBlue.Location = new System.Drawing.Point(6, 116);
+            this.lab_FuncBlue.Location = new System.Drawing.Point(6, 63);
             this.lab_FuncBlue.Name = "lab_FuncBlue";
             this.lab_FuncBlue.Size = new System.Drawing.Size(40, 13);
             this.lab_FuncBlue.TabIndex = 820;
@@ -2649,33 +2648,33 @@ namespace DigitalLightSensor
             // 
             // l_nFcnRatio
             // 
-            this.l_nFcnRatio.Location = new System.Drawing.Point(52, 116);
+            this.l_nFcnRatio.Location = new System.Drawing.Point(146, 48);
             this.l_nFcnRatio.Name = "l_nFcnRatio";
-            this.l_nFcnRatio.Size = new System.Drawing.Size(67, 13);
+            this.l_nFcnRatio.Size = new System.Drawing.Size(50, 13);
             this.l_nFcnRatio.TabIndex = 821;
             this.l_nFcnRatio.Text = "IR Ratio:";
             // 
             // lab_FuncGreen
             // 
-            this.lab_FuncGreen.Location = new System.Drawing.Point(125, 116);
+            this.lab_FuncGreen.Location = new System.Drawing.Point(6, 48);
             this.lab_FuncGreen.Name = "lab_FuncGreen";
-            this.lab_FuncGreen.Size = new System.Drawing.Size(46, 13);
+            this.lab_FuncGreen.Size = new System.Drawing.Size(40, 13);
             this.lab_FuncGreen.TabIndex = 822;
             this.lab_FuncGreen.Text = "Green:";
             // 
             // nFcnIR
             // 
             this.nFcnIR.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFcnIR.Location = new System.Drawing.Point(6, 135);
+            this.nFcnIR.Location = new System.Drawing.Point(178, 63);
             this.nFcnIR.Name = "nFcnIR";
-            this.nFcnIR.Size = new System.Drawing.Size(60, 13);
+            this.nFcnIR.Size = new System.Drawing.Size(56, 13);
             this.nFcnIR.TabIndex = 823;
             this.nFcnIR.Text = "0";
             this.nFcnIR.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lab_FuncRed
             // 
-            this.lab_FuncRed.Location = new System.Drawing.Point(72, 135);
+            this.lab_FuncRed.Location = new System.Drawing.Point(6, 33);
             this.lab_FuncRed.Name = "lab_FuncRed";
             this.lab_FuncRed.Size = new System.Drawing.Size(40, 13);
             this.lab_FuncRed.TabIndex = 824;
@@ -2683,34 +2682,34 @@ namespace DigitalLightSensor
             // 
             // l_nFcnLUX1
             // 
-            this.l_nFcnLUX1.Location = new System.Drawing.Point(118, 135);
+            this.l_nFcnLUX1.Location = new System.Drawing.Point(146, 18);
             this.l_nFcnLUX1.Name = "l_nFcnLUX1";
-            this.l_nFcnLUX1.Size = new System.Drawing.Size(40, 13);
+            this.l_nFcnLUX1.Size = new System.Drawing.Size(30, 13);
             this.l_nFcnLUX1.TabIndex = 825;
             this.l_nFcnLUX1.Text = "Lux:";
             // 
             // l_nFcnCCT
             // 
-            this.l_nFcnCCT.Location = new System.Drawing.Point(6, 154);
+            this.l_nFcnCCT.Location = new System.Drawing.Point(146, 33);
             this.l_nFcnCCT.Name = "l_nFcnCCT";
-            this.l_nFcnCCT.Size = new System.Drawing.Size(40, 13);
+            this.l_nFcnCCT.Size = new System.Drawing.Size(30, 13);
             this.l_nFcnCCT.TabIndex = 826;
             this.l_nFcnCCT.Text = "CCT:";
             // 
             // lab_FuncClear
             // 
-            this.lab_FuncClear.Location = new System.Drawing.Point(52, 154);
+            this.lab_FuncClear.Location = new System.Drawing.Point(6, 18);
             this.lab_FuncClear.Name = "lab_FuncClear";
-            this.lab_FuncClear.Size = new System.Drawing.Size(46, 13);
+            this.lab_FuncClear.Size = new System.Drawing.Size(40, 13);
             this.lab_FuncClear.TabIndex = 827;
             this.lab_FuncClear.Text = "Clear:";
             // 
             // nFcnRGB
             // 
             this.nFcnRGB.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nFcnRGB.Location = new System.Drawing.Point(104, 154);
+            this.nFcnRGB.Location = new System.Drawing.Point(146, 82);
             this.nFcnRGB.Name = "nFcnRGB";
-            this.nFcnRGB.Size = new System.Drawing.Size(60, 13);
+            this.nFcnRGB.Size = new System.Drawing.Size(88, 13);
             this.nFcnRGB.TabIndex = 828;
             this.nFcnRGB.Text = "0";
             this.nFcnRGB.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2718,9 +2717,9 @@ namespace DigitalLightSensor
             // lFuncBlue
             // 
             this.lFuncBlue.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncBlue.Location = new System.Drawing.Point(6, 173);
+            this.lFuncBlue.Location = new System.Drawing.Point(46, 63);
             this.lFuncBlue.Name = "lFuncBlue";
-            this.lFuncBlue.Size = new System.Drawing.Size(60, 13);
+            this.lFuncBlue.Size = new System.Drawing.Size(45, 13);
             this.lFuncBlue.TabIndex = 829;
             this.lFuncBlue.Text = "0";
             this.lFuncBlue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2728,9 +2727,9 @@ namespace DigitalLightSensor
             // lFuncGreen
             // 
             this.lFuncGreen.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncGreen.Location = new System.Drawing.Point(72, 173);
+            this.lFuncGreen.Location = new System.Drawing.Point(46, 48);
             this.lFuncGreen.Name = "lFuncGreen";
-            this.lFuncGreen.Size = new System.Drawing.Size(60, 13);
+            this.lFuncGreen.Size = new System.Drawing.Size(45, 13);
             this.lFuncGreen.TabIndex = 830;
             this.lFuncGreen.Text = "0";
             this.lFuncGreen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2738,9 +2737,9 @@ namespace DigitalLightSensor
             // lFuncRed
             // 
             this.lFuncRed.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncRed.Location = new System.Drawing.Point(6, 192);
+            this.lFuncRed.Location = new System.Drawing.Point(46, 33);
             this.lFuncRed.Name = "lFuncRed";
-            this.lFuncRed.Size = new System.Drawing.Size(60, 13);
+            this.lFuncRed.Size = new System.Drawing.Size(45, 13);
             this.lFuncRed.TabIndex = 831;
             this.lFuncRed.Text = "0";
             this.lFuncRed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -2748,9 +2747,9 @@ namespace DigitalLightSensor
             // lFuncClear
             // 
             this.lFuncClear.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lFuncClear.Location = new System.Drawing.Point(72, 192);
+            this.lFuncClear.Location = new System.Drawing.Point(46, 18);
             this.lFuncClear.Name = "lFuncClear";
-            this.lFuncClear.Size = new System.Drawing.Size(60, 13);
+            this.lFuncClear.Size = new System.Drawing.Size(45, 13);
             this.lFuncClear.TabIndex = 832;
             this.lFuncClear.Text = "0";
             this.lFuncClear.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -3068,6 +3067,7 @@ namespace DigitalLightSensor
             // 
             this.miPowerLEDOn.Name = "miPowerLEDOn";
             this.miPowerLEDOn.Size = new System.Drawing.Size(167, 22);
+            this.miPowerLEDOn.CheckOnClick = true;
             this.miPowerLEDOn.Text = "Power LED On";
             this.miPowerLEDOn.Click += new System.EventHandler(this.miPowerLEDOn_Click);
             // 

@@ -431,7 +431,7 @@ namespace DigitalLightSensor {
                 if(Check_TSL2x7x_Prox() || Check_TMD2x7x_Prox()) {
                     cbRegProxPDL.Checked = mTSL2771_Sensor.Get_Prox_Drive_LoweredB(ref Chip);
                     byte bOffset = mTSL2771_Sensor.HAL_Dev_Get_Prox_Offset(ref Chip.mDevice);
-                    if(bOffset > 128) cbRegProxOPP.Checked = mOPP_checkedOrig = true;
+                    if(bOffset >= 128) cbRegProxOPP.Checked = mOPP_checkedOrig = true;
                     // The low 7 bits of the offset register hold the magnitude. Bit 7 is shown
                     // separately through cbRegProxOPP.
                     nRegProxOffset.Value = bOffset & 0x007F;

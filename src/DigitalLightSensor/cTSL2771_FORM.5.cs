@@ -44,9 +44,7 @@ namespace DigitalLightSensor
         private void ProxPower_Changed_Functional()
         {
             Set_ProxPower((byte)nFcnProxPower.SelectedIndex);
-            // The '/ 1000u' division is integer arithmetic when the getters return integers, so
-            // the shown time loses its fractional milliseconds before the F2 format is applied.
-            double temp = (mTSL2771_Sensor.APP_Dev_Get_Prox_Time_us(ref Chip) + mTSL2771_Sensor.APP_DEV_Get_Prox_Pulse_us(ref Chip)) / 1000u;
+            double temp = (mTSL2771_Sensor.APP_Dev_Get_Prox_Time_us(ref Chip) + mTSL2771_Sensor.APP_DEV_Get_Prox_Pulse_us(ref Chip)) / 1000.0;
             nFcnProxTime.Text = temp.ToString("F2") + " ms";
             Reset_Timer();
         }

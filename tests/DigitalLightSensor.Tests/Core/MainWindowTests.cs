@@ -98,5 +98,21 @@ namespace DigitalLightSensor.Tests
                 Assert.Equal(new[] { "TMD29721Ax39" }, Listed(form));
             }
         }
+    
+        // Open picks the screen that fits each part the scan lists, as the table in Create_Sensor_Form says.
+        [Theory]
+        [InlineData("1=TSL2581@39", typeof(cTSL2581_FORM))]
+        [InlineData("1=TSL45313@29", typeof(cTSL4531_FORM))]
+        [InlineData("1=TMD8800@39", typeof(cTMD8800_FORM))]
+        public void OpenPicksTheScreenForThePart(string setting, Type screen)
+        {
+            using (cDLS_Device_Mgr_FORM form = Start(setting))
+            using (Form child = form.Open_Device(0))
+            {
+                Assert.IsType(screen, child);
+                Assert.True(child.Visible);
+                child.Close();
+            }
+        }
     }
 }

@@ -140,6 +140,16 @@ namespace DigitalLightSensor.Tests
                 Assert.Equal(16, Chip.Regs[0x8E]);
                 Assert.Equal(0x80, Chip.Regs[0x80] & 0x80);
                 Assert.Equal(7, Chip.Regs[0xA2]);
+
+                // Settings menu: the registers saved to XML come back on load.
+                string xml = Path.Combine(dir, "regs.xml");
+                AnswerFileDialog(xml);
+                Get<ToolStripMenuItem>(form, "saveRegistersToolStripMenuItem").PerformClick();
+                Show<NumericUpDown>(form, "nRegATIME").Value = 0x10;
+                AnswerFileDialog(xml);
+                Get<ToolStripMenuItem>(form, "loadRegistersToolStripMenuItem").PerformClick();
+                Assert.Equal(0xC0, Chip.Regs[0x81]);
+                Assert.Equal(0xC0, Get<NumericUpDown>(form, "nRegATIME").Value);
             }
         }
 
@@ -189,6 +199,65 @@ namespace DigitalLightSensor.Tests
                 Click(form, "bClearAll");
                 Click(form, "bRead_EEPROM");
                 Assert.DoesNotContain("pass1", Get<Control>(form, "tDevicePasswords").Text);
+            }
+        }
+
+        [Fact]
+        public void OpticalSwitchDemoReadsTheGangThroughTheMux()
+        {
+            // An OpticalSwitch8 board: eight parts behind the I2C mux of port 1.
+            using (cTMD2972_FORM form = Open("1=TMD2972@39;eeprom1=1234,TMD29721x;evm=OpticalSwitch8;mux=TMD2972;distance=5"))
+            {
+                Assert.Equal("Optical Switch", form.Text);
+                Tick(form, 3);
+                // The slider shows each member's prox level (prox / 256) as its switch colour.
+                for (int i = 0; i < 8; i++)
+                    Assert.NotEqual("0", Get<Label>(form, "nProx" + i).Text);
+                Assert.True(Get<TrackBar>(form, "ProxTrackBar7").Value >= 256);
+                Assert.NotEqual(System.Drawing.Color.White, Get<Button>(form, "Switch0").BackColor);
+
+                MB2Board.Current.DistanceMm = 150;
+                Tick(form, 3);
+                Assert.Equal("0", Get<Label>(form, "nProx0").Text);
+                Assert.Equal(System.Drawing.Color.White, Get<Button>(form, "Switch0").BackColor);
+            }
+        }
+
+        [Fact]
+        public void PatternTabBeamsAUpcABarcodeFromTheChipRam()
+        {
+            using (cTMD2972_FORM form = Open(Part))
+            {
+                // The module's RTIME1 (A1), which the screen only reads, is set; PBEN and IBT are
+                // set on the register tabs as a user would before beaming.
+                Chip.Regs[0xA1] = 0x10;
+                Show<CheckBox>(form, "chRegPBEN").Checked = true;
+                Show<NumericUpDown>(form, "nud_irbeam_config_A6").Value = 2;
+
+                Show<RadioButton>(form, "radioButton_irbeamTxUPCA").Checked = true;
+                Show<TextBox>(form, "txtBx_irbeamPatternDigits").Text = "059280201638";
+                Click(form, "b_barcodeTab_runCode");
+
+                Assert.True(Chip.Regs[0xA7] > 0);
+                Assert.Contains(Enumerable.Range(0, 0x80), r => Chip.Regs[r] != 0);
+                Assert.True(Get<Timer>(form, "timer_mobeam").Enabled);
+            }
+        }
+
+        [Fact]
+        public void DistanceTestStepsTheLinearActuatorAndLogsTheProx()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";distance=100"))
+            {
+                Carriage carriage = Carriage.Current;
+                Select(form, "cbTestProxSamples", "1");
+                Click(form, "bDistTest");               // homes the carriage first
+                Assert.Equal(0, MB2Board.Current.DistanceMm);
+                for (int i = 0; i < 200 && carriage.Steps < 2; i++)
+                    Tick(form);
+                Assert.Equal(5, MB2Board.Current.DistanceMm);
+                Assert.True(form.m_Log_Index >= 2);     // each diode pass logs its power settings at 0 mm
+                Assert.Equal("5", Get<TextBox>(form, "nData").Text);
             }
         }
     }

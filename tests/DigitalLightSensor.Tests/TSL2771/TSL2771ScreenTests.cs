@@ -93,6 +93,50 @@ namespace DigitalLightSensor.Tests
                 Tick(form);
                 EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
                 Assert.Equal(part.Regs[0x14] + 256 * part.Regs[0x15], (int)Num(form, "nRegCDATA"));
+                // The histogram tab shows the prox statistics of the same samples.
+                Show<TabPage>(form, "tabOutputHisto");
+                Tick(form);
+                Assert.Equal(Math.Round(form.GetType().GetField("mTSL2771_Sensor", Any).GetValue(form) is cTSL2771_APP app ? app.m_Last_ProxStats.Avg : -1),
+                    Num(form, "nHistoProx"));
+            }
+        }
+
+        [Fact]
+        public void LuxEquationSolverFitsTheTwoReferencePoints()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=100"))
+            {
+                Show<TextBox>(form, "tF_Lux").Text = "100";
+                Get<TextBox>(form, "tF_C0DATA").Text = "2000";
+                Get<TextBox>(form, "tF_C1DATA").Text = "400";
+                Get<TextBox>(form, "tI_Lux").Text = "100";
+                Get<TextBox>(form, "tI_C0DATA").Text = "3000";
+                Get<TextBox>(form, "tI_C1DATA").Text = "1500";
+                Click(form, "bLuxEq_Calculate");
+                Assert.Equal("Calculating Seg 1, Estimating Seg2", Get<Label>(form, "nCalcMsg").Text);
+                // Both points lie on lux = (C0 - B*C1) / CPL with CPL = ATIME * AGAIN / DGF.
+                Assert.Equal("0.909", Get<TextBox>(form, "tLuxEq_CoefB").Text);
+                double cpl = Num(form, "nLuxEq_ATIMEms") * Num(form, "nLuxEq_AGAINx") / Num(form, "tLuxEq_DGF");
+                Assert.InRange((2000 - 0.909 * 400) / cpl, 99, 101);
+                Click(form, "bLuxEq_Set");
+                Show<TabPage>(form, "tabOutputFunctional");
+                Tick(form);
+                Assert.NotEqual("", Get<Label>(form, "nFcnCustomLuxValue").Text);
+            }
+        }
+
+        [Fact]
+        public void AlsStateSweepStepsTheGain()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=100", tests: true))
+            {
+                EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
+                Click(form, "bAllStates");
+                Assert.Equal("Running", Get<Label>(form, "nRunning").Text);
+                Assert.Equal(0, part.Regs[0x0F] & 3);
+                for (int i = 0; i < 6 && (part.Regs[0x0F] & 3) == 0; i++) Tick(form);
+                Assert.Equal(1, part.Regs[0x0F] & 3);                              // 8 X
+                Assert.True(Num(form, "nLogCount") >= 1);
             }
         }
 
@@ -137,6 +181,7 @@ namespace DigitalLightSensor.Tests
                 Show<ComboBox>(form, "nFcnProxPower").SelectedIndex = 0;      // 12 mA, 1 pulse
                 Assert.Equal(1, part.Regs[0x0E]);
                 Assert.Equal(3, part.Regs[0x0F] >> 6);
+                Assert.InRange(Num(form, "nFcnProxTime"), 2.7, 3.0);          // prox time plus one pulse, in ms
                 Click(form, "bFcnPowerUp");
                 Assert.Equal(1, Get<ComboBox>(form, "nFcnProxPower").SelectedIndex);
                 Assert.Equal(2, part.Regs[0x0F] >> 6);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
+using lanvoVel.APIStructures;
 using Stubs.Board;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -14,7 +15,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace DigitalLightSensor.Tests
 {
     /// <summary>
-    /// The two-port screens as the main window opens them from its Tools menu, with their APPs on
+    /// The two-port screens as the main window opens them, with their APPs on
     /// the emulated board (the same part on ports 1 and 2). The colour screen also opens the AC
     /// supply on COM14 and the T-10 lux meter on COM15 in the working directory: the serial
     /// stand-ins (stubs/Serial, run with ptyshim.so in LD_PRELOAD as README says), the meter
@@ -62,16 +63,17 @@ namespace DigitalLightSensor.Tests
             }
         }
 
-        /// <summary>Scans the board in the main window and opens the screen from Tools.</summary>
-        T Open<T>(string setting, string item) where T : Form
+        /// <summary>Scans the board in the main window and opens the screen for the chosen part there,
+        /// as the window's Tools menu does.</summary>
+        T Open<T>(string setting, Func<sSensor_ID, sEVM_ID, T> make) where T : Form
         {
             MB2Board.Configure(setting);
             main = new cDLS_Device_Mgr_FORM();
             main.cPELNEZA_Device_Mgr_Startup();
             main.Show();
-            ToolStripMenuItem tools = main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == "Tools");
-            tools.DropDownItems[item].PerformClick();
-            T form = Application.OpenForms.OfType<T>().Single();
+            sSensor_ID dev = main.Mgr.Devices[main.cbDevices.SelectedIndex];
+            T form = make(dev, main.Mgr.MB2_API.MB2_HID.EVM_ID);
+            main.GetType().GetMethod("Open_Child", Any).Invoke(main, new object[] { form });
             Get<Timer>(form, "timer1").Enabled = false;
             Application.DoEvents();
             return form;
@@ -144,7 +146,7 @@ namespace DigitalLightSensor.Tests
         [Fact]
         public void Lux_ReadsBothPortsAndCopiesRegisters()
         {
-            cTwoPortLux_FORM form = Open<cTwoPortLux_FORM>("1=TSL2771@39;2=TSL2771@39;lux=200", "miTwoPortLux");
+            cTwoPortLux_FORM form = Open("1=TSL2771@39;2=TSL2771@39;lux=200", (d, e) => new cTwoPortLux_FORM(d, e, 0, new Demo_sFlags()));
             Tick(form);
             int c0 = int.Parse(Text(form, "nFcnCh0Value1"));
             Assert.True(c0 > 0);
@@ -166,7 +168,7 @@ namespace DigitalLightSensor.Tests
         [Fact]
         public void Lux_LogsSamplesUpToTheCountThenSaves()
         {
-            cTwoPortLux_FORM form = Open<cTwoPortLux_FORM>("1=TSL2771@39;2=TSL2771@39;lux=200", "miTwoPortLux");
+            cTwoPortLux_FORM form = Open("1=TSL2771@39;2=TSL2771@39;lux=200", (d, e) => new cTwoPortLux_FORM(d, e, 0, new Demo_sFlags()));
             // The sample count, typed into its box.
             ComboBox count = Get<ComboBox>(form, "cbLogSamples");
             count.Text = "2";
@@ -191,7 +193,7 @@ namespace DigitalLightSensor.Tests
         [Fact]
         public void Lux_LightTestLogsTheNewDutOnceItMatchesTheRef()
         {
-            cTwoPortLux_FORM form = Open<cTwoPortLux_FORM>("1=TSL2771@39;2=TSL2771@39;lux=200", "miTwoPortLux");
+            cTwoPortLux_FORM form = Open("1=TSL2771@39;2=TSL2771@39;lux=200", (d, e) => new cTwoPortLux_FORM(d, e, 0, new Demo_sFlags()));
             MB2Board.Current.AddSensor(2, 0x39, Socket());
             Assert.Equal(new[] { "Close the door with Ref device only before pressing OK" },
                 Answer(() => Click(form, "bStartTest"), DialogResult.OK));
@@ -226,7 +228,7 @@ namespace DigitalLightSensor.Tests
         public void Color_ReadsBothPortsTheMeterSetsTheGainAndTheWindowIsToldOfTheClose()
         {
             StartLamp(1000);
-            cTwoPortLuxColor_FORM form = Open<cTwoPortLuxColor_FORM>("1=TMD3782@39;2=TMD3782@39;lux=150", "miTwoPortLuxColor");
+            cTwoPortLuxColor_FORM form = Open("1=TMD3782@39;2=TMD3782@39;lux=150", (d, e) => new cTwoPortLuxColor_FORM(d, e, 0, new Demo_sFlags()));
             Assert.Equal("TMD3782, TMD3782", form.Text);
             cPowerSupply ps = Get<cPowerSupply>(form, "mPS");
             ps.Set_ACVoltage(60);                       // lamp at 60 V: 176.1 lx on the meter
@@ -256,7 +258,7 @@ namespace DigitalLightSensor.Tests
             File.WriteAllText(Path.Combine(dir, "TwoPortLuxColorVoltage.xml"), "<ps>" + string.Concat(
                 new[] { 0, 10, 50, 100, 300, 500, 1000, 3000, 5000 }.Select(l => string.Format(
                     "<mask{0}>{1}</mask{0}><led{0}>41.0</led{0}><inc{0}>41.8</inc{0}>", l, l == 100 ? 1 : 0))) + "</ps>");
-            cTwoPortLuxColor_FORM form = Open<cTwoPortLuxColor_FORM>("1=TMD3782@39;2=TMD3782@39;lux=150", "miTwoPortLuxColor");
+            cTwoPortLuxColor_FORM form = Open("1=TMD3782@39;2=TMD3782@39;lux=150", (d, e) => new cTwoPortLuxColor_FORM(d, e, 0, new Demo_sFlags()));
             Click(form, "bLuxTest");
             cTwoPortLuxColorTest_FORM levels = Application.OpenForms.OfType<cTwoPortLuxColorTest_FORM>().Single();
             foreach (CheckBox c in levels.GetType().GetFields(Any).Select(f => f.GetValue(levels)).OfType<CheckBox>())

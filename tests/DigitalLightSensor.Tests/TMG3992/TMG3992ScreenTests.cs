@@ -1,0 +1,284 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using lanvoVel.APIStructures;
+using Stubs.Board;
+using Xunit;
+
+namespace DigitalLightSensor.Tests
+{
+    /// <summary>The TMG3992 gesture screen with its APP on the emulated board.</summary>
+    public class TMG3992ScreenTests : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "tmg3992-" + Guid.NewGuid().ToString("N"));
+
+        public TMG3992ScreenTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        /// <summary>Opens the screen the way the main window does: scan, pick the part, hand its
+        /// sensor ID and the EVM session to the form; then lets the stream settle.</summary>
+        static cTMG3992_FORM Open(string setting = "1=TMG3992@39;lux=250;distance=1000", bool proprietary = false)
+        {
+            // The gesture worker reports its batches through the UI thread's context, as under
+            // Application.Run.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            MB2Board.Configure(setting);
+            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
+            mgr.Open_HID_EVM(IntPtr.Zero);
+            mgr.Find_HID_Devices();
+            // Without the proprietary flag the screen drops its mode menu, script and test tabs.
+            Demo_sFlags flags = new Demo_sFlags();
+            flags.Proprietary = proprietary;
+            cTMG3992_FORM form = new cTMG3992_FORM(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, 0, flags);
+            form.Show();
+            Pump(600);
+            return form;
+        }
+
+        /// <summary>Lets the gesture worker drain the board's queue and the form handle its
+        /// batches, for ms or until done() holds.</summary>
+        static void Pump(int ms, Func<bool> done = null)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end && (done == null || !done()))
+            {
+                Thread.Sleep(20);
+                Application.DoEvents();
+            }
+        }
+
+        static T Get<T>(Form form, string name) where T : class
+        {
+            return form.GetType().GetField(name, Any).GetValue(form) as T;
+        }
+
+        /// <summary>Brings the control's tab pages to the front, as a user would.</summary>
+        static T Show<T>(Form form, string name) where T : Control
+        {
+            T c = Get<T>(form, name);
+            for (Control p = c; p != null; p = p.Parent)
+                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+            Application.DoEvents();
+            return c;
+        }
+
+        static void Click(Form form, string button)
+        {
+            Show<Button>(form, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        static double Number(Form form, string label)
+        {
+            return double.Parse(Get<Label>(form, label).Text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
+        static void AnswerFileDialog(string path)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
+                    {
+                        FileDialog d = fi.GetValue(f) as FileDialog;
+                        if (d == null) continue;
+                        t.Stop();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        /// <summary>A hand comes close while sweeping in direction dir, then leaves; the datasets
+        /// of the next sweep close the gesture.</summary>
+        static void Swipe(cTMG3992_FORM form, string dir)
+        {
+            MB2Board.Current.DistanceMm = 40;
+            MB2Board.Current.Gesture = dir;
+            Pump(300);
+            MB2Board.Current.DistanceMm = 1000;
+            Pump(300);
+            MB2Board.Current.Gesture = "W";
+            int ended = form.Gesture_Count;
+            Pump(1500, () => form.Gesture_Count > ended);
+        }
+
+        static EmulatedSensor Part { get { return MB2Board.Current.GetSensor(1, 0x39); } }
+
+        [Fact]
+        public void ModeMenuSwapsTheSharedRegistersAndTabs()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                byte[] gesture = Part.Regs.Skip(0xA0).Take(12).ToArray();
+                ToolStripMenuItem miGesture = Get<ToolStripMenuItem>(form, "miGesture");
+                ToolStripMenuItem miIRBeam = Get<ToolStripMenuItem>(form, "miIRBeam");
+                TabControl tcInput = Get<TabControl>(form, "tcInput");
+
+                miIRBeam.PerformClick();
+                Assert.True(miIRBeam.Checked);
+                Assert.False(miGesture.Checked);
+                Assert.Contains(Get<TabPage>(form, "tabIrbeamPattern"), tcInput.TabPages.Cast<TabPage>());
+                Assert.DoesNotContain(Get<TabPage>(form, "tabInputGesture"), tcInput.TabPages.Cast<TabPage>());
+
+                // Back in gesture mode the gesture block returns to the shared registers.
+                miGesture.PerformClick();
+                Assert.True(miGesture.Checked);
+                Assert.False(miIRBeam.Checked);
+                Assert.Equal(gesture, Part.Regs.Skip(0xA0).Take(12).ToArray());
+
+                // The ENABLE presets keep only the interrupt enables of the old value.
+                Show<ComboBox>(form, "cbRegEnable").SelectedIndex = 3;   // Gesture
+                Assert.Equal(0x41, Part.Regs[0x80] & ~0x30);
+
+                // Power LED On drives the board LED.
+                bool? led = null;
+                MB2Board.Current.GpioWritten += (port, bit, level) => { if (port == 4) led = level; };
+                Get<ToolStripMenuItem>(form, "miPowerLEDOn").PerformClick();
+                Assert.NotNull(led);
+            }
+        }
+
+        [Fact]
+        public void OutputFollowsTheBoard()
+        {
+            using (cTMG3992_FORM form = Open("1=TMG3992@39;lux=250;distance=40"))
+            {
+                Show<ComboBox>(form, "nFcnALSTime").SelectedIndex = 4;   // 100 ms
+                Show<ComboBox>(form, "nFcnALSGain").SelectedIndex = 0;   // 1x
+                Show<TabPage>(form, "tabOutputFunc");
+                Pump(800);
+                double bright = Number(form, "nFcnLux");
+                double near = Number(form, "lFuncProx");
+                MB2Board.Current.Lux = 50;
+                MB2Board.Current.DistanceMm = 1000;
+                Pump(1500, () => Number(form, "nFcnLux") < bright / 2);
+                Pump(300);
+                Assert.InRange(Number(form, "nFcnLux") / bright, 0.15, 0.25);
+                Assert.True(Number(form, "lFuncProx") < near);
+            }
+        }
+
+        [Fact]
+        public void RegisterTabsWriteThePart()
+        {
+            using (cTMG3992_FORM form = Open())
+            {
+                Show<NumericUpDown>(form, "nRegATIME").Value = 219;
+                Assert.Equal(219, Part.Regs[0x81]);
+                Show<NumericUpDown>(form, "nud_prox_ppulse").Value = 7;
+                Assert.Equal(7, Part.Regs[0x8E] & 0x3F);
+                Show<NumericUpDown>(form, "nud_threshold_prox_high").Value = 200;
+                Assert.Equal(200, Part.Regs[0x8B]);
+                Show<CheckBox>(form, "chRegAIEN").Checked = !Get<CheckBox>(form, "chRegAIEN").Checked;
+                Assert.Equal(Get<CheckBox>(form, "chRegAIEN").Checked, (Part.Regs[0x80] & 0x10) != 0);
+            }
+        }
+
+        [Fact]
+        public void ScriptTabRunsThroughTheScriptor()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                Show<RichTextBox>(form, "rtbScript").Text = "W 83 C0\nR 92";
+                Click(form, "bRunScript");
+                Assert.Equal(0xC0, Part.Regs[0x83]);
+                Assert.Contains("# R 92 01 = 9C", Get<RichTextBox>(form, "atlTraceLog").Text);
+            }
+        }
+
+        [Fact]
+        public void GestureStreamIsRecognised()
+        {
+            using (cTMG3992_FORM form = Open())
+            {
+                Swipe(form, "N");
+                Assert.Equal("1", Get<Label>(form, "nNS_S2N").Text);
+                Assert.Equal("N-S", Get<Label>(form, "nNS_N2S").Text);
+                object log = form.GetType().GetField("cMessageEventDisplay", Any).GetValue(form);
+                Assert.Contains("Cross_S_N", ((TextBoxBase)log.GetType().GetField("tbGestureEvents", Any).GetValue(log)).Text);
+
+                // Save Gesture Data writes the datasets of the last gesture.
+                string csv = Path.Combine(dir, "gesture.csv");
+                AnswerFileDialog(csv);
+                Click(form, "bSaveGestureData");
+                Assert.True(File.ReadAllLines(csv).Length > 5);
+            }
+        }
+
+        [Fact]
+        public void CalibrationScalesAndSavesOffsets()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                Swipe(form, "N");
+
+                // The scale calibration takes the peak of the last gesture; Clear goes back to
+                // 100 % and Load brings the calibration back.
+                Label north = Show<Label>(form, "nPeak_ScaleN");
+                Click(form, "bCalPeakOffset");
+                Pump(300);
+                Assert.NotEqual("100%", north.Text);
+                Click(form, "bGesClearCal");
+                Show<Label>(form, "nPeak_ScaleN");
+                Pump(300);
+                Assert.Equal("100%", north.Text);
+                Click(form, "bLoadCalibration");
+                Show<Label>(form, "nPeak_ScaleN");
+                Pump(300);
+                Assert.NotEqual("100%", north.Text);
+
+                // The gesture offsets go to the daughter-board EEPROM profile.
+                Show<NumericUpDown>(form, "nud_gesture_goffsetN").Value = 5;
+                Click(form, "bGestureOffset2EEPROM");
+                Assert.Contains("W A4 05", MB2Board.Current.EepromList[1]);
+
+                // The board's own offset calibration (a proprietary test tab) runs and reports
+                // back through the stream.
+                MB2Board.Current.HubOffsetCalState = 0;
+                Show<Button>(form, "bHUB_Recal_Offset").PerformClick();
+                { object chip = form.GetType().GetField("Chip", Any).GetValue(form); object dd = chip.GetType().GetField("APP_Gesture_DD_Setup").GetValue(chip);
+                  Console.WriteLine("DBG auto=" + dd.GetType().GetField("GestureAutoCal").GetValue(dd) + " recal=" + dd.GetType().GetField("Recal_GOffset_Register").GetValue(dd) + " vis=" + Get<Button>(form, "bHUB_Recal_Offset").Visible); }
+                Pump(1000, () => MB2Board.Current.HubOffsetCalState == 2);
+                Assert.Equal(2, MB2Board.Current.HubOffsetCalState);
+            }
+        }
+
+        [Fact]
+        public void LoggingRecordsAndSavesSamples()
+        {
+            using (cTMG3992_FORM form = Open())
+            {
+                Click(form, "bStartStopLog");
+                Click(form, "bStartStopGLog");
+                Pump(800);
+                Click(form, "bStartStopLog");
+                Click(form, "bStartStopGLog");
+                Assert.True(int.Parse(Get<Label>(form, "nLogCount").Text) > 0);
+                Assert.True(int.Parse(Get<Label>(form, "lGLogCount").Text) > 0);
+
+                // The rows the Log button saves (its file also carries the entry assembly's
+                // version, which the test host does not have).
+                object sensor = form.GetType().GetField("mTMG3992_Sensor", Any).GetValue(form);
+                object[] args = { form.GetType().GetField("Chip", Any).GetValue(form), int.Parse(Get<Label>(form, "nLogCount").Text), new System.Collections.ArrayList() };
+                sensor.GetType().GetMethods().First(m => m.Name == "Color_Prox_Data_to_Text" && m.GetParameters().Length == 3).Invoke(sensor, args);
+                Assert.True(((System.Collections.ArrayList)args[2]).Count > (int)args[1]);
+
+                Click(form, "bClearLog");
+                Click(form, "bClearGLog");
+                Assert.Equal("0", Get<Label>(form, "nLogCount").Text);
+                Assert.Equal("0", Get<Label>(form, "lGLogCount").Text);
+            }
+        }
+    }
+}
