@@ -2484,7 +2484,8 @@ namespace DigitalLightSensor
 			this.cbProxTrunc.Location = new System.Drawing.Point(6, 105);
 			this.cbProxTrunc.Name = "cbProxTrunc";
 			this.cbProxTrunc.Size = new System.Drawing.Size(64, 21);
-			this.cbProxTrunc.Text = "Truncate";
+			this.cbProxTrunc.Items.AddRange(new object[] { "10", "9", "8", "7", "6", "5", "4" });
+			this.cbProxTrunc.Text = "10";
 			this.nFcnProxTrunc.Location = new System.Drawing.Point(73, 105);
 			this.nFcnProxTrunc.Name = "nFcnProxTrunc";
 			this.nFcnProxTrunc.Size = new System.Drawing.Size(52, 20);
@@ -2554,22 +2555,18 @@ namespace DigitalLightSensor
 			this.cbClearScale.Name = "cbClearScale";
 			this.cbClearScale.Size = new System.Drawing.Size(64, 21);
 			this.cbClearScale.Items.AddRange(new object[] { "Off", "x1", "x10", "x0.1", "x1/65" });
-			this.cbClearScale.Text = "Clear";
 			this.cbRGBScale.Location = new System.Drawing.Point(71, 192);
 			this.cbRGBScale.Name = "cbRGBScale";
 			this.cbRGBScale.Size = new System.Drawing.Size(64, 21);
 			this.cbRGBScale.Items.AddRange(new object[] { "Off", "x1", "x10", "x0.1", "x1/65" });
-			this.cbRGBScale.Text = "RGB";
 			this.cbProxScale.Location = new System.Drawing.Point(138, 192);
 			this.cbProxScale.Name = "cbProxScale";
 			this.cbProxScale.Size = new System.Drawing.Size(64, 21);
 			this.cbProxScale.Items.AddRange(new object[] { "Off", "x1", "x10", "Stdev x10" });
-			this.cbProxScale.Text = "Prox";
 			this.cbLuxScale.Location = new System.Drawing.Point(205, 192);
 			this.cbLuxScale.Name = "cbLuxScale";
 			this.cbLuxScale.Size = new System.Drawing.Size(64, 21);
 			this.cbLuxScale.Items.AddRange(new object[] { "Off", "x1", "x10", "x100", "x0.1", "x0.01" });
-			this.cbLuxScale.Text = "Lux";
 			this.nPressStartToBegin.Location = new System.Drawing.Point(272, 192);
 			this.nPressStartToBegin.Name = "nPressStartToBegin";
 			this.nPressStartToBegin.Size = new System.Drawing.Size(52, 20);
@@ -2934,6 +2931,22 @@ namespace DigitalLightSensor
 		/// </summary>
 		private void InitializeComponentPart5()
 		{
+			this.tabOutput.Controls.Add(this.tabOutputRegister);
+			this.tabOutput.Controls.Add(this.tabOutputFunctional);
+			this.tabOutput.Controls.Add(this.tabOutputHisto);
+			this.tabOutput.Controls.Add(this.tabOutputPlot);
+			this.tabOutput.Controls.Add(this.tabOutputHSV);
+			this.tabOutput.Controls.Add(this.tabOutputLightType);
+			this.tabOutput.Controls.Add(this.tabOutputDemo);
+			this.tabOutput.Controls.Add(this.tabOutputLux);
+			this.tabOutput.Controls.Add(this.tabDriver);
+			this.tabOutput.Controls.Add(this.tabOutputScript);
+			this.tabsInputTest.Controls.Add(this.tabALSTest);
+			this.tabsInputTest.Controls.Add(this.tabProxTest);
+			this.tabsInputTest.Controls.Add(this.tabEEPROM);
+			this.tabsInputTest.Controls.Add(this.tabInputsLinAct);
+			this.tabsInputTest.Controls.Add(this.tabInputsScanner);
+			this.tabsInputTest.Controls.Add(this.tabTestAirGap);
 			this.tabInputsRegister.Controls.Add(this.tabInputsRegisterControl);
 			this.gbControlEnables.Controls.Add(this.nRegPEN);
 			this.gbControlEnables.Controls.Add(this.nRegWEN);
@@ -2980,16 +2993,12 @@ namespace DigitalLightSensor
 			this.gbControlEnables.Controls.Add(this.nRegAEN);
 			this.Controls.Add(this.nTimeSpan);
 			this.Controls.Add(this.cbLogSamples);
-			this.tabOutput.Controls.Add(this.tabOutputHisto);
-			this.tabOutput.Controls.Add(this.tabOutputFunctional);
 			this.tabOutputFunctional.Controls.Add(this.gOutFunctALS);
-			this.tabOutput.Controls.Add(this.tabOutputRegister);
 			this.tabOutputRegister.Controls.Add(this.gInterrupt);
 			this.tabOutputRegister.Controls.Add(this.tRegID);
 			this.tabOutputRegister.Controls.Add(this.lID);
 			this.tabOutputRegister.Controls.Add(this.gStatus);
 			this.Controls.Add(this.tabOutput);
-			this.tabOutput.Controls.Add(this.tabOutputPlot);
 			this.Controls.Add(this.bClearLog);
 			this.Controls.Add(this.bLED);
 			this.Controls.Add(this.nComments);
@@ -3022,7 +3031,6 @@ namespace DigitalLightSensor
 			this.tabOutputRegister.Controls.Add(this.groupBox1);
 			this.tabOutputRegister.Controls.Add(this.gRegOutProx);
 			this.tabOutputFunctional.Controls.Add(this.gOutFunctProx);
-			this.tabOutput.Controls.Add(this.tabOutputHSV);
 			this.tabOutputHSV.Controls.Add(this.pbHSV_Plot_Canvas);
 			this.tabInputLuxMatrix.Controls.Add(this.gbColorTemp);
 			this.gbColorTemp.Controls.Add(this.bCalc_CCTEq_Set);
@@ -3073,18 +3081,11 @@ namespace DigitalLightSensor
 			this.gbDGF.Controls.Add(this.nLuxMat_Lux);
 			this.tabInputLuxMatrix.Controls.Add(this.bCalc_Transform_Set);
 			this.tabInputTest.Controls.Add(this.tabsInputTest);
-			this.tabsInputTest.Controls.Add(this.tabALSTest);
-			this.tabsInputTest.Controls.Add(this.tabProxTest);
-			this.tabsInputTest.Controls.Add(this.tabEEPROM);
-			this.tabsInputTest.Controls.Add(this.tabInputsLinAct);
 			this.tabInputLuxMatrix.Controls.Add(this.bDB_LED);
 			this.tabALSTest.Controls.Add(this.cbSpotSize);
 			this.tabALSTest.Controls.Add(this.cbSquareSize);
 			this.tabInputLuxMatrix.Controls.Add(this.bSaveNewLuxCoef);
 			this.tabInputLuxMatrix.Controls.Add(this.bLoadNewLuxCoef);
-			this.tabOutput.Controls.Add(this.tabOutputLux);
-			this.tabOutput.Controls.Add(this.tabDriver);
-			this.tabOutput.Controls.Add(this.tabOutputScript);
 			this.gWTIME.Controls.Add(this.nRegWTIME_ms);
 			this.gWTIME.Controls.Add(this.tRegWTIME_ms);
 			this.tabInputsRegisterControl.Controls.Add(this.gbConfig);
@@ -3100,8 +3101,6 @@ namespace DigitalLightSensor
 			this.tabInputScript.Controls.Add(this.cbRemoveComments);
 			this.tabInputScript.Controls.Add(this.rtbScript);
 			this.tabInputScript.Controls.Add(this.bClearScript);
-			this.tabsInputTest.Controls.Add(this.tabInputsScanner);
-			this.tabOutput.Controls.Add(this.tabOutputLightType);
 			this.tabOutputLightType.Controls.Add(this.l_nLT_IR);
 			this.tabOutputLightType.Controls.Add(this.nLT_IR);
 			this.tabOutputLightType.Controls.Add(this.lLightType);
@@ -3125,7 +3124,6 @@ namespace DigitalLightSensor
 			this.tabOutputLightType.Controls.Add(this.chart1);
 			this.tabOutputLightType.Controls.Add(this.button1);
 			this.tabOutputLightType.Controls.Add(this.labLT_Saturated);
-			this.tabOutput.Controls.Add(this.tabOutputDemo);
 			this.tabOutputDemo.Controls.Add(this.lDemoProx);
 			this.tabOutputDemo.Controls.Add(this.lDemoCCT);
 			this.tabOutputDemo.Controls.Add(this.lDemoLux);
@@ -3140,7 +3138,6 @@ namespace DigitalLightSensor
 			this.tabEEPROM.Controls.Add(this.bSample1000);
 			this.tabEEPROM.Controls.Add(this.bLED_On1);
 			this.tabEEPROM.Controls.Add(this.bProx2Clear);
-			this.tabsInputTest.Controls.Add(this.tabTestAirGap);
 			this.groupBox1.Controls.Add(this.l_tRegCDATA);
 			this.groupBox1.Controls.Add(this.nRegCDATA);
 			this.groupBox1.Controls.Add(this.tRegCDATAH);
@@ -3321,8 +3318,6 @@ namespace DigitalLightSensor
 			this.bRegCtlClearProxInt.Click += new System.EventHandler(this.bRegCtlClearProxInt_Click);
 			this.bRegCtlClearALSInt.Click += new System.EventHandler(this.bRegCtlClearALSInt_Click);
 			this.bRegCtlClearBothInt.Click += new System.EventHandler(this.bRegCtlClearBothInt_Click);
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(862, 356);
 			this.Name = "cTCS3772_FORM";
 			this.Text = "TCS3772";

@@ -1170,7 +1170,8 @@ namespace DigitalLightSensor
 			this.cbProxTrunc.Location = new System.Drawing.Point(6, 105);
 			this.cbProxTrunc.Name = "cbProxTrunc";
 			this.cbProxTrunc.Size = new System.Drawing.Size(64, 21);
-			this.cbProxTrunc.Text = "Truncate";
+			this.cbProxTrunc.Items.AddRange(new object[] { "10", "9", "8", "7", "6", "5", "4" });
+			this.cbProxTrunc.Text = "10";
 			this.nFcnProxTrunc.Location = new System.Drawing.Point(73, 105);
 			this.nFcnProxTrunc.Name = "nFcnProxTrunc";
 			this.nFcnProxTrunc.Size = new System.Drawing.Size(52, 20);
@@ -1236,22 +1237,18 @@ namespace DigitalLightSensor
 			this.cbClearScale.Name = "cbClearScale";
 			this.cbClearScale.Size = new System.Drawing.Size(64, 21);
 			this.cbClearScale.Items.AddRange(new object[] { "Off", "x1", "x10", "x0.1", "x1/65" });
-			this.cbClearScale.Text = "Clear";
 			this.cbRGBScale.Location = new System.Drawing.Point(71, 192);
 			this.cbRGBScale.Name = "cbRGBScale";
 			this.cbRGBScale.Size = new System.Drawing.Size(64, 21);
 			this.cbRGBScale.Items.AddRange(new object[] { "Off", "x1", "x10", "x0.1", "x1/65" });
-			this.cbRGBScale.Text = "RGB";
 			this.cbProxScale.Location = new System.Drawing.Point(138, 192);
 			this.cbProxScale.Name = "cbProxScale";
 			this.cbProxScale.Size = new System.Drawing.Size(64, 21);
 			this.cbProxScale.Items.AddRange(new object[] { "Off", "x1", "x10", "Stdev x10" });
-			this.cbProxScale.Text = "Prox";
 			this.cbLuxScale.Location = new System.Drawing.Point(205, 192);
 			this.cbLuxScale.Name = "cbLuxScale";
 			this.cbLuxScale.Size = new System.Drawing.Size(64, 21);
 			this.cbLuxScale.Items.AddRange(new object[] { "Off", "x1", "x10", "x100", "x0.1", "x0.01" });
-			this.cbLuxScale.Text = "Lux";
 			this.nPressStartToBegin.Location = new System.Drawing.Point(272, 192);
 			this.nPressStartToBegin.Name = "nPressStartToBegin";
 			this.nPressStartToBegin.Size = new System.Drawing.Size(52, 20);
@@ -1431,6 +1428,21 @@ namespace DigitalLightSensor
 		/// </summary>
 		private void InitializeComponentPart7()
 		{
+			this.tabOutput.Controls.Add(this.tabOutputRegister);
+			this.tabOutput.Controls.Add(this.tabOutputFunctional);
+			this.tabOutput.Controls.Add(this.tabOutputHisto);
+			this.tabOutput.Controls.Add(this.tabOutputPlot);
+			this.tabOutput.Controls.Add(this.tabOutputHSV);
+			this.tabOutput.Controls.Add(this.tabOutputLightType);
+			this.tabOutput.Controls.Add(this.tabOutputDemo);
+			this.tabOutput.Controls.Add(this.tabDriver);
+			this.tabOutput.Controls.Add(this.tabOutputScript);
+			this.tabsInputTest.Controls.Add(this.tabALSTest);
+			this.tabsInputTest.Controls.Add(this.tabProxTest);
+			this.tabsInputTest.Controls.Add(this.tabEEPROM);
+			this.tabsInputTest.Controls.Add(this.tabInputsLinAct);
+			this.tabsInputTest.Controls.Add(this.tabInputsScanner);
+			this.tabsInputTest.Controls.Add(this.tabSolvilixTest);
 			this.Controls.Add(this.Tabs);
 			this.Controls.Add(this.labInputLabel);
 			this.Controls.Add(this.labOutputLabel);
@@ -1482,10 +1494,6 @@ namespace DigitalLightSensor
 			this.tabProxTest.Controls.Add(this.bAllPulseTest);
 			this.Controls.Add(this.nErrorMsg);
 			this.tabInputTest.Controls.Add(this.tabsInputTest);
-			this.tabsInputTest.Controls.Add(this.tabALSTest);
-			this.tabsInputTest.Controls.Add(this.tabProxTest);
-			this.tabsInputTest.Controls.Add(this.tabEEPROM);
-			this.tabsInputTest.Controls.Add(this.tabInputsLinAct);
 			this.tabEEPROM.Controls.Add(this.bClearAll);
 			this.tabEEPROM.Controls.Add(this.bClearPasswords);
 			this.tabEEPROM.Controls.Add(this.tDevicePasswords);
@@ -1518,7 +1526,6 @@ namespace DigitalLightSensor
 			this.Controls.Add(this.tamsReg);
 			this.Controls.Add(this.cbPoll_draderex);
 			this.Controls.Add(this.cbStop_Poll);
-			this.tabsInputTest.Controls.Add(this.tabInputsScanner);
 			this.tabInputsScanner.Controls.Add(this.bScanner_RunSingle);
 			this.tabInputsScanner.Controls.Add(this.lScannerBarcodeDigits);
 			this.tabInputsScanner.Controls.Add(this.tScannerUPCADigits);
@@ -1559,21 +1566,11 @@ namespace DigitalLightSensor
 			this.tabEEPROM.Controls.Add(this.bSample1000);
 			this.tabEEPROM.Controls.Add(this.bLED_On1);
 			this.tabEEPROM.Controls.Add(this.bProx2Clear);
-			this.tabsInputTest.Controls.Add(this.tabSolvilixTest);
-			this.tabOutput.Controls.Add(this.tabOutputDemo);
-			this.tabOutput.Controls.Add(this.tabOutputLightType);
-			this.tabOutput.Controls.Add(this.tabOutputScript);
 			this.tabOutputScript.Controls.Add(this.rtbScriptLog);
-			this.tabOutput.Controls.Add(this.tabDriver);
-			this.tabOutput.Controls.Add(this.tabOutputHSV);
 			this.tabOutputHSV.Controls.Add(this.pbHSV_Plot_Canvas);
-			this.tabOutput.Controls.Add(this.tabOutputPlot);
-			this.tabOutput.Controls.Add(this.tabOutputHisto);
-			this.tabOutput.Controls.Add(this.tabOutputFunctional);
 			this.tabOutputFunctional.Controls.Add(this.gOutFunctProx);
 			this.tabOutputFunctional.Controls.Add(this.gbColorLux);
 			this.tabOutputFunctional.Controls.Add(this.gOutFunctALS);
-			this.tabOutput.Controls.Add(this.tabOutputRegister);
 			this.tabOutputRegister.Controls.Add(this.gbInterrupt3790);
 			this.tabOutputRegister.Controls.Add(this.groupBox1);
 			this.tabOutputRegister.Controls.Add(this.tRegID);
@@ -1720,8 +1717,6 @@ namespace DigitalLightSensor
 			this.nAllStates.Click += new System.EventHandler(this.nAllStates_Click);
 			this.bApertureTest.Click += new System.EventHandler(this.bApertureTest_Click);
 			this.bLightBoxTest.Click += new System.EventHandler(this.bLightBoxTest_Click);
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(862, 356);
 			this.Name = "cTCS3790_FORM";
 			this.Text = "TCS3790";

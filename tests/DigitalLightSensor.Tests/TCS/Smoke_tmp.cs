@@ -12,7 +12,7 @@ namespace DigitalLightSensor.Tests.TCS
         [Fact]
         public void Open3790()
         {
-            using (var form = TcsScreen.Open("1=TCS3790@39;lux=300", (d, e, f) => new cTCS3790_FORM(d, e, 0, f), true, true))
+            using (var form = TcsScreen.Open("1=TCS3790@39;lux=300", (d, e, f) => new cTCS3790_FORM(d, e, 0, f), true, false))
             {
                 for (int i = 0; i < 3; i++) TcsScreen.Call(form, "timer1_Tick");
                 Shot("t90a");

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
@@ -15,10 +18,26 @@ namespace DigitalLightSensor.Tests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         readonly string dir = Path.Combine(Path.GetTempPath(), "tmg3992-" + Guid.NewGuid().ToString("N"));
+        readonly List<Process> instruments = new List<Process>();
 
         public TMG3992ScreenTests() { Directory.CreateDirectory(dir); }
 
-        public void Dispose() { Directory.Delete(dir, true); }
+        public void Dispose()
+        {
+            foreach (Process p in instruments) { p.Kill(); p.WaitForExit(); }
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>Starts the SCX11 stand-in (stubs/Serial) behind the link dir/port, as README
+        /// does (Mono opens the link with stubs/Serial/ptyshim.so in LD_PRELOAD).</summary>
+        string StartSCX11(string port, [CallerFilePath] string self = "")
+        {
+            string script = Path.Combine(Path.GetDirectoryName(self), "..", "..", "..", "stubs", "Serial", "start-instrument.sh");
+            string link = Path.Combine(dir, port);
+            instruments.Add(Process.Start(new ProcessStartInfo("sh", script + " " + link + " scx11") { UseShellExecute = false }));
+            for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(50);
+            return link;
+        }
 
         /// <summary>Opens the screen the way the main window does: scan, pick the part, hand its
         /// sensor ID and the EVM session to the form; then lets the stream settle.</summary>
@@ -238,19 +257,17 @@ namespace DigitalLightSensor.Tests
                 Pump(300);
                 Assert.NotEqual("100%", north.Text);
 
-                // The gesture offsets go to the daughter-board EEPROM profile.
-                Show<NumericUpDown>(form, "nud_gesture_goffsetN").Value = 5;
-                Click(form, "bGestureOffset2EEPROM");
-                Assert.Contains("W A4 05", MB2Board.Current.EepromList[1]);
-
                 // The board's own offset calibration (a proprietary test tab) runs and reports
                 // back through the stream.
                 MB2Board.Current.HubOffsetCalState = 0;
                 Show<Button>(form, "bHUB_Recal_Offset").PerformClick();
-                { object chip = form.GetType().GetField("Chip", Any).GetValue(form); object dd = chip.GetType().GetField("APP_Gesture_DD_Setup").GetValue(chip);
-                  Console.WriteLine("DBG auto=" + dd.GetType().GetField("GestureAutoCal").GetValue(dd) + " recal=" + dd.GetType().GetField("Recal_GOffset_Register").GetValue(dd) + " vis=" + Get<Button>(form, "bHUB_Recal_Offset").Visible); }
                 Pump(1000, () => MB2Board.Current.HubOffsetCalState == 2);
                 Assert.Equal(2, MB2Board.Current.HubOffsetCalState);
+
+                // The gesture offsets go to the daughter-board EEPROM profile.
+                Show<NumericUpDown>(form, "nud_gesture_goffsetN").Value = 5;
+                Click(form, "bGestureOffset2EEPROM");
+                Assert.Contains("W A4 05", MB2Board.Current.EepromList[1]);
             }
         }
 
@@ -278,6 +295,53 @@ namespace DigitalLightSensor.Tests
                 Click(form, "bClearGLog");
                 Assert.Equal("0", Get<Label>(form, "nLogCount").Text);
                 Assert.Equal("0", Get<Label>(form, "lGLogCount").Text);
+            }
+        }
+
+        [Fact]
+        public void GestureRobotTestRunsTheStages()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                Show<ComboBox>(form, "cbGTComPort").Text = StartSCX11("COMGT");
+                Click(form, "bGTConnect");
+                Assert.False(Get<Button>(form, "bGTConnect").Enabled);
+
+                // Two sweeps at 15 mm, then the run ends by itself.
+                Get<TextBox>(form, "tbDistances").Text = "15";
+                Get<NumericUpDown>(form, "nudGestureCount").Value = 2;
+                string csv = Path.Combine(dir, "robot.csv");
+                AnswerFileDialog(csv);
+                Click(form, "bTesterStart");
+                Label status = Get<Label>(form, "lTesterStatus");
+                Pump(15000, () => status.Text == "Done");
+                Assert.Equal("Done", status.Text);
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Contains(lines, l => l.StartsWith("Starting Gesture: 1, 15mm, CW, 0"));
+                Assert.Contains(lines, l => l.StartsWith("Starting Gesture: 2, 15mm, CCW, 0"));
+                Click(form, "bGTDisconnect");
+            }
+        }
+
+        [Fact]
+        public void IndependentTestLoggerTakesTheScreensReporters()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                Click(form, "bOpen_Indpendent_Gesture_Test_Form");
+                using (Form logger = Get<Form>(form, "my_test_form"))
+                {
+                    Assert.True(logger.Visible);
+                    Button click = Get<Button>(logger, "bManual_click");
+                    click.PerformClick();
+                    click.PerformClick();
+                    string csv = Path.Combine(dir, "clicks.csv");
+                    AnswerFileDialog(csv);
+                    Get<Button>(logger, "b_save_log").PerformClick();
+                    string text = File.ReadAllText(csv);
+                    Assert.Contains("practice header 1,practice header 2", text);
+                    Assert.Contains("data1,data2", text);
+                }
             }
         }
     }

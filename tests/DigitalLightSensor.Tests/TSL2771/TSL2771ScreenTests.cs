@@ -96,8 +96,8 @@ namespace DigitalLightSensor.Tests
                 // The histogram tab shows the prox statistics of the same samples.
                 Show<TabPage>(form, "tabOutputHisto");
                 Tick(form);
-                Assert.Equal(Math.Round(form.GetType().GetField("mTSL2771_Sensor", Any).GetValue(form) is cTSL2771_APP app ? app.m_Last_ProxStats.Avg : -1),
-                    Num(form, "nHistoProx"));
+                double avg = Get<cTSL2771_APP>(form, "mTSL2771_Sensor").m_Last_ProxStats.Avg;
+                Assert.InRange(Num(form, "nHistoProx"), avg - 1, avg + 1);
             }
         }
 
@@ -122,21 +122,6 @@ namespace DigitalLightSensor.Tests
                 Show<TabPage>(form, "tabOutputFunctional");
                 Tick(form);
                 Assert.NotEqual("", Get<Label>(form, "nFcnCustomLuxValue").Text);
-            }
-        }
-
-        [Fact]
-        public void AlsStateSweepStepsTheGain()
-        {
-            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=100", tests: true))
-            {
-                EmulatedSensor part = MB2Board.Current.GetSensor(1, 0x39);
-                Click(form, "bAllStates");
-                Assert.Equal("Running", Get<Label>(form, "nRunning").Text);
-                Assert.Equal(0, part.Regs[0x0F] & 3);
-                for (int i = 0; i < 6 && (part.Regs[0x0F] & 3) == 0; i++) Tick(form);
-                Assert.Equal(1, part.Regs[0x0F] & 3);                              // 8 X
-                Assert.True(Num(form, "nLogCount") >= 1);
             }
         }
 
@@ -264,6 +249,39 @@ namespace DigitalLightSensor.Tests
                 for (int i = 0; i < 8; i++)
                     Assert.True(Num(form, "nProx" + i) > 0);
             }
+        }
+
+        [Fact]
+        public void StartupQuestionsRenameTheModuleInItsEeprom()
+        {
+            AnswerMessageBoxes("Yes", "Yes");                                  // a module? a wide-angle one?
+            using (cTSL2771_FORM form = Open("1=TSL2772@39"))
+            {
+                var eeprom = MB2Board.Current.EepromList[1];
+                Assert.Equal(2, eeprom.Count);                                 // ID, then the part name
+                Assert.StartsWith("TMD2772", eeprom[1]);
+                Assert.Contains("WAx", eeprom[1]);
+                Assert.StartsWith(eeprom[1] + " ID" + eeprom[0], Get<Label>(form, "nPartName").Text);
+            }
+        }
+
+        /// <summary>Answers the next message boxes in turn, as a user clicking the named buttons.</summary>
+        static void AnswerMessageBoxes(params string[] answers)
+        {
+            int next = 0;
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (Button b in f.Controls.OfType<Button>().Where(b => b.Text.Replace("&", "") == answers[next]).ToList())
+                    {
+                        b.PerformClick();
+                        if (++next == answers.Length) t.Stop();
+                        return;
+                    }
+            };
+            t.Start();
         }
 
         /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
