@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
@@ -53,6 +54,35 @@ namespace DigitalLightSensor.Tests.TCS
         {
             Show<Button>(form, button).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Picks an entry of a combo box by its text, as a user would.</summary>
+        public static void Select(Form form, string combo, string item)
+        {
+            ComboBox cb = Show<ComboBox>(form, combo);
+            cb.SelectedIndex = cb.Items.IndexOf(item);
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
+                    {
+                        FileDialog d = fi.GetValue(f) as FileDialog;
+                        if (d == null) continue;
+                        t.Stop();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
         }
     }
 }

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Stubs.Board;
+using Xunit;
+using static DigitalLightSensor.Tests.TCS.TcsScreen;
+
+namespace DigitalLightSensor.Tests.TCS
+{
+    /// <summary>The TCS3790 screen with its APP on the emulated board.</summary>
+    [Collection("Board")]
+    public class TCS3790ScreenTests : IDisposable
+    {
+        // The daughter board's EEPROM list holds the unit ID, then two access codes.
+        const string Part = "1=TCS3790@39;eeprom1=1234,pass1,pass2;lux=100";
+        readonly string dir = Path.Combine(Path.GetTempPath(), "tcs3790-" + Guid.NewGuid().ToString("N"));
+
+        public TCS3790ScreenTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        static EmulatedSensor Chip { get { return MB2Board.Current.GetSensor(1, 0x39); } }
+
+        static cTCS3790_FORM Open(string setting = Part, bool tests = false)
+        {
+            return TcsScreen.Open(setting, (d, e, f) => new cTCS3790_FORM(d, e, 0, f), tests);
+        }
+
+        static void Tick(Form form, int n = 1)
+        {
+            for (int i = 0; i < n; i++) Call(form, "timer1_Tick");
+        }
+
+        [Fact]
+        public void PollShowsLuxCctAndColourThatFollowTheBoard()
+        {
+            using (cTCS3790_FORM form = Open())
+            {
+                Show<Label>(form, "nFcnLUX1");
+                Tick(form, 2);
+                double lux = double.Parse(Get<Label>(form, "nFcnLUX1").Text);
+                int clear = int.Parse(Get<Label>(form, "nFcnChCValue").Text);
+                Assert.True(lux > 0);
+                Assert.NotEqual("0", Get<Label>(form, "nFcnCCT").Text);
+                Assert.Equal(Chip.Regs[0x94] | Chip.Regs[0x95] << 8, clear);
+
+                MB2Board.Current.Lux = 25;
+                Tick(form, 2);
+                Assert.InRange(double.Parse(Get<Label>(form, "nFcnLUX1").Text), lux / 4 * 0.9, lux / 4 * 1.1);
+                Assert.InRange(int.Parse(Get<Label>(form, "nFcnChCValue").Text), clear / 4 - 2, clear / 4 + 2);
+
+                // The register output tab shows the same counts in hex.
+                Show<Label>(form, "nRegCDATA");
+                Tick(form);
+                Assert.Equal((clear / 4 >> 8).ToString("x"), Get<Control>(form, "tRegCDATAH").Text.Substring(1), ignoreCase: true);
+            }
+        }
+
+        [Fact]
+        public void RegisterAndFunctionalTabsWriteThePart()
+        {
+            using (cTCS3790_FORM form = Open())
+            {
+                Show<NumericUpDown>(form, "nRegATIME").Value = 0xC0;
+                Assert.Equal(0xC0, Chip.Regs[0x81]);
+                Show<NumericUpDown>(form, "nRegPPULSE").Value = 12;
+                Assert.Equal(12, Chip.Regs[0x8E] & 0x3F);
+
+                Select(form, "nFcnALSGain", "16");
+                Assert.Equal(2, Chip.Regs[0x8F] & 0x03);
+                Select(form, "nFcnALSTime", "100");
+                Assert.Equal(256 - 36, Chip.Regs[0x81]);
+                Select(form, "nFcnProxPower", "12 mA, 1 Pulse");
+                Assert.Equal(1, Chip.Regs[0x8E] & 0x3F);
+            }
+        }
+
+        [Fact]
+        public void LuxMatrixIsSavedToAndLoadedFromXml()
+        {
+            using (cTCS3790_FORM form = Open(Part, tests: true))
+            {
+                Show<TextBox>(form, "tLuxMat_DGF").Text = "400";
+                string xml = Path.Combine(dir, "lux.xml");
+                AnswerFileDialog(xml);
+                Click(form, "bLuxCoefSave");
+                Assert.Equal("400", System.Xml.Linq.XElement.Load(xml).Element("dgf").Value);
+
+                Get<TextBox>(form, "tLuxMat_DGF").Text = "1";
+                AnswerFileDialog(xml);
+                Click(form, "bLuxCoefLoad");
+                Assert.Equal("400", Get<TextBox>(form, "tLuxMat_DGF").Text);
+                Assert.Equal(400, form.Chip.APP_Color_Setup.DGF);
+            }
+        }
+
+        [Fact]
+        public void LogSavesTheSamplesToCsv()
+        {
+            using (cTCS3790_FORM form = Open())
+            {
+                Click(form, "bStartStopLog");
+                Tick(form, 4);
+                Click(form, "bStartStopLog");
+                Assert.Equal("4", Get<Label>(form, "nLogCount").Text);
+
+                string file = Path.Combine(dir, "log.csv");
+                AnswerFileDialog(file);
+                Click(form, "bLog");
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(5, lines.Length);
+            }
+        }
+
+        [Fact]
+        public void EepromTabReadsAndClearsTheAccessCodes()
+        {
+            using (cTCS3790_FORM form = Open(Part, tests: true))
+            {
+                Click(form, "bRead_EEPROM");
+                Assert.Contains("pass2", Get<Control>(form, "tDevicePasswords").Text);
+
+                Click(form, "bClearPasswords");
+                Click(form, "bRead_EEPROM");
+                Assert.DoesNotContain("pass2", Get<Control>(form, "tDevicePasswords").Text);
+            }
+        }
+    }
+}
