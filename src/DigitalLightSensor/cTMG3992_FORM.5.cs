@@ -148,6 +148,7 @@ namespace DigitalLightSensor
 
             mGestureImage_Form = new cGestureImage_FORM();
             mGestureImage_Form.bVector_Gesture.Click += new System.EventHandler(this.Gesture_Form_bVector_Gesture_Click);
+            mGestureImage_Form.cbVectorSelect.SelectedIndexChanged += new System.EventHandler(this.cbVectorSelect_SelectedIndexChanged);
 
             // Clear the error message window
             nErrorMsg.Text = "";

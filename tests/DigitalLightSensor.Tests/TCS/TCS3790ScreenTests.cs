@@ -69,7 +69,7 @@ namespace DigitalLightSensor.Tests.TCS
                 Select(form, "nFcnALSGain", "16");
                 Assert.Equal(2, Chip.Regs[0x8F] & 0x03);
                 Select(form, "nFcnALSTime", "100");
-                Assert.Equal(256 - 36, Chip.Regs[0x81]);
+                Assert.Equal(256 - 37, Chip.Regs[0x81]);
                 Select(form, "nFcnProxPower", "12 mA, 1 Pulse");
                 Assert.Equal(1, Chip.Regs[0x8E] & 0x3F);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
 using Stubs.Board;
@@ -11,6 +12,11 @@ namespace DigitalLightSensor.Tests.TCS
     /// part, hand its sensor ID and the EVM session to the form) and drives it as a user would.</summary>
     static class TcsScreen
     {
+        [DllImport("libX11.so.6")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] static extern int XChangeProperty(IntPtr display, IntPtr w, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int n);
+        [DllImport("libX11.so.6")] static extern int XFlush(IntPtr display);
+
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         public static T Open<T>(string setting, Func<sSensor_ID, sEVM_ID, Demo_sFlags, T> make, bool tests = false, bool debug = false) where T : Form
@@ -26,6 +32,20 @@ namespace DigitalLightSensor.Tests.TCS
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Makes the form the active window, as the user's click on it does (the tests run
+        /// with no window manager to do it).</summary>
+        public static void Activate(Form form)
+        {
+            // Mono reads the active window from the root window's _NET_ACTIVE_WINDOW, which a window
+            // manager would set.
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            IntPtr display = (IntPtr)x11.GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            IntPtr window = form.Handle;
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
+            XFlush(display);
+            Application.DoEvents();
         }
 
         /// <summary>Runs a handler of the form once, as its timer or control would.</summary>

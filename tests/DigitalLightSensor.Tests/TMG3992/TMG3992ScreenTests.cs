@@ -20,10 +20,13 @@ namespace DigitalLightSensor.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), "tmg3992-" + Guid.NewGuid().ToString("N"));
         readonly List<Process> instruments = new List<Process>();
 
+        readonly SynchronizationContext context = SynchronizationContext.Current;
+
         public TMG3992ScreenTests() { Directory.CreateDirectory(dir); }
 
         public void Dispose()
         {
+            SynchronizationContext.SetSynchronizationContext(context);
             foreach (Process p in instruments) { p.Kill(); p.WaitForExit(); }
             Directory.Delete(dir, true);
         }
@@ -85,6 +88,7 @@ namespace DigitalLightSensor.Tests
             Application.DoEvents();
             return c;
         }
+
 
         static void Click(Form form, string button)
         {
@@ -284,12 +288,13 @@ namespace DigitalLightSensor.Tests
                 Assert.True(int.Parse(Get<Label>(form, "nLogCount").Text) > 0);
                 Assert.True(int.Parse(Get<Label>(form, "lGLogCount").Text) > 0);
 
-                // The rows the Log button saves (its file also carries the entry assembly's
-                // version, which the test host does not have).
-                object sensor = form.GetType().GetField("mTMG3992_Sensor", Any).GetValue(form);
-                object[] args = { form.GetType().GetField("Chip", Any).GetValue(form), int.Parse(Get<Label>(form, "nLogCount").Text), new System.Collections.ArrayList() };
-                sensor.GetType().GetMethods().First(m => m.Name == "Color_Prox_Data_to_Text" && m.GetParameters().Length == 3).Invoke(sensor, args);
-                Assert.True(((System.Collections.ArrayList)args[2]).Count > (int)args[1]);
+                string log = Path.Combine(dir, "log.csv"), glog = Path.Combine(dir, "glog.csv");
+                AnswerFileDialog(log);
+                Click(form, "bLog");
+                AnswerFileDialog(glog);
+                Click(form, "bGLog");
+                Assert.True(File.ReadAllLines(log).Length > int.Parse(Get<Label>(form, "nLogCount").Text));
+                Assert.Contains(File.ReadAllLines(glog), l => l.Contains("\"Prox\""));
 
                 Click(form, "bClearLog");
                 Click(form, "bClearGLog");
@@ -303,7 +308,9 @@ namespace DigitalLightSensor.Tests
         {
             using (cTMG3992_FORM form = Open(proprietary: true))
             {
-                Show<ComboBox>(form, "cbGTComPort").Text = StartSCX11("COMGT");
+                // The link stands for a port that the port list offers.
+                ComboBox port = Show<ComboBox>(form, "cbGTComPort");
+                port.SelectedIndex = port.Items.Add(StartSCX11("COMGT"));
                 Click(form, "bGTConnect");
                 Assert.False(Get<Button>(form, "bGTConnect").Enabled);
 
@@ -332,12 +339,11 @@ namespace DigitalLightSensor.Tests
                 using (Form logger = Get<Form>(form, "my_test_form"))
                 {
                     Assert.True(logger.Visible);
-                    Button click = Get<Button>(logger, "bManual_click");
-                    click.PerformClick();
-                    click.PerformClick();
+                    Click(logger, "bManual_click");
+                    Click(logger, "bManual_click");
                     string csv = Path.Combine(dir, "clicks.csv");
                     AnswerFileDialog(csv);
-                    Get<Button>(logger, "b_save_log").PerformClick();
+                    Click(logger, "b_save_log");
                     string text = File.ReadAllText(csv);
                     Assert.Contains("practice header 1,practice header 2", text);
                     Assert.Contains("data1,data2", text);
