@@ -95,6 +95,7 @@ namespace DigitalLightSensor
             if (dev.Flags.TSL2771 || dev.Flags.TSL2571 || dev.Flags.TSL2671 || dev.Flags.TSL2772 || dev.Flags.TSL2572
                 || dev.Flags.TSL2672 || dev.Flags.TMD2771 || dev.Flags.TMD2671 || dev.Flags.TMD2772 || dev.Flags.TMD2672
                 || dev.Flags.TI2CMux) return new cTSL2771_FORM(dev, evm, off, flags);
+            if (dev.Flags.TMD2972) return new cTMD2972_FORM(dev, evm, off, flags);
             if (dev.Flags.TMG3992) return new cTMG3992_FORM(dev, evm, off, flags);
             if (dev.Flags.TSL2581 || dev.Flags.CT821) return new cTSL2581_FORM(dev, evm, off, flags);
             if (dev.Flags.TSL4531) return new cTSL4531_FORM(dev, evm, off, flags);

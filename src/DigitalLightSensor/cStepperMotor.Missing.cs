@@ -369,5 +369,17 @@ namespace DigitalLightSensor
                 txBx_pow_cycleTime_NSEW_ms.Text = ctools.format_Double(cycle_ms, 3).ToString();
             }
         }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

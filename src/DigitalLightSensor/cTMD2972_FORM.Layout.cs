@@ -5750,5 +5750,17 @@ namespace DigitalLightSensor
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

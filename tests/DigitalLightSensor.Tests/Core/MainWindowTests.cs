@@ -102,6 +102,7 @@ namespace DigitalLightSensor.Tests
         // Open picks the screen that fits each part the scan lists, as the table in Create_Sensor_Form says.
         [Theory]
         [InlineData("1=TSL2771@39", typeof(cTSL2771_FORM))]
+        [InlineData("1=TMD2972@39;eeprom1=1234,TMD29721x", typeof(cTMD2972_FORM))]
         [InlineData("1=TMG3992@39", typeof(cTMG3992_FORM))]
         [InlineData("1=TSL2581@39", typeof(cTSL2581_FORM))]
         [InlineData("1=TSL45313@29", typeof(cTSL4531_FORM))]

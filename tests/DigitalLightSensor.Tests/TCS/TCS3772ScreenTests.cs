@@ -99,12 +99,14 @@ namespace DigitalLightSensor.Tests.TCS
                 Click(form, "bStartStopLog");
                 Tick(form, 3);
                 Click(form, "bStartStopLog");
-                Assert.Equal("3", Get<Label>(form, "nLogCount").Text);
+                // The poll timer runs too, so a tick of its own may add a row.
+                int rows = int.Parse(Get<Label>(form, "nLogCount").Text);
+                Assert.InRange(rows, 3, 3 + 2);
 
                 string file = Path.Combine(dir, "log.csv");
                 AnswerFileDialog(file);
                 Click(form, "bLog");
-                Assert.Equal(4, File.ReadAllLines(file).Length);
+                Assert.Equal(rows + 1, File.ReadAllLines(file).Length);
             }
         }
 
@@ -130,16 +132,18 @@ namespace DigitalLightSensor.Tests.TCS
         {
             using (cTCS3772_FORM form = Open(Part, tests: true))
             {
-                Show<ComboBox>(form, "cbSpotSize").Text = "10";
-                Get<ComboBox>(form, "cbSquareSize").Text = "20";
-                Click(form, "bPointLightTest");
                 Label running = Get<Label>(form, "nRunning");
                 if (Screen.AllScreens.Length < 2)
                 {
                     // Without a second screen the test does not start.
+                    Click(form, "bPointLightTest");
                     Assert.NotEqual("Running", running.Text);
                     return;
                 }
+                // Picking a size paints the centring cross on the second screen.
+                Show<ComboBox>(form, "cbSpotSize").Text = "10";
+                Get<ComboBox>(form, "cbSquareSize").Text = "20";
+                Click(form, "bPointLightTest");
                 Assert.Equal("Running", running.Text);
                 string file = Path.Combine(dir, "spot.csv");
                 AnswerFileDialog(file);
