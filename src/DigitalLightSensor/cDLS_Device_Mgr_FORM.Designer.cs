@@ -36,6 +36,8 @@ namespace DigitalLightSensor
             this.miClearPasswords = new System.Windows.Forms.ToolStripMenuItem();
             this.miTools = new System.Windows.Forms.ToolStripMenuItem();
             this.miStepperMotor = new System.Windows.Forms.ToolStripMenuItem();
+            this.miTwoPortLux = new System.Windows.Forms.ToolStripMenuItem();
+            this.miTwoPortLuxColor = new System.Windows.Forms.ToolStripMenuItem();
             this.labLibVersion = new System.Windows.Forms.Label();
             this.labEVMVersion = new System.Windows.Forms.Label();
             this.labFWVersion = new System.Windows.Forms.Label();
@@ -72,7 +74,9 @@ namespace DigitalLightSensor
             // miTools
             // 
             this.miTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.miStepperMotor});
+            this.miStepperMotor,
+            this.miTwoPortLux,
+            this.miTwoPortLuxColor});
             this.miTools.Name = "miTools";
             this.miTools.Size = new System.Drawing.Size(46, 20);
             this.miTools.Text = "Tools";
@@ -83,6 +87,20 @@ namespace DigitalLightSensor
             this.miStepperMotor.Size = new System.Drawing.Size(170, 22);
             this.miStepperMotor.Text = "Stepper Motor";
             this.miStepperMotor.Click += new System.EventHandler(this.miStepperMotor_Click);
+            // 
+            // miTwoPortLux
+            // 
+            this.miTwoPortLux.Name = "miTwoPortLux";
+            this.miTwoPortLux.Size = new System.Drawing.Size(170, 22);
+            this.miTwoPortLux.Text = "Two-Port Lux";
+            this.miTwoPortLux.Click += new System.EventHandler(this.miTwoPortLux_Click);
+            // 
+            // miTwoPortLuxColor
+            // 
+            this.miTwoPortLuxColor.Name = "miTwoPortLuxColor";
+            this.miTwoPortLuxColor.Size = new System.Drawing.Size(170, 22);
+            this.miTwoPortLuxColor.Text = "Two-Port Lux Color";
+            this.miTwoPortLuxColor.Click += new System.EventHandler(this.miTwoPortLuxColor_Click);
             // 
             // miAddPassword
             // 
@@ -218,6 +236,8 @@ namespace DigitalLightSensor
         private System.Windows.Forms.ToolStripMenuItem miClearPasswords;
         private System.Windows.Forms.ToolStripMenuItem miTools;
         private System.Windows.Forms.ToolStripMenuItem miStepperMotor;
+        private System.Windows.Forms.ToolStripMenuItem miTwoPortLux;
+        private System.Windows.Forms.ToolStripMenuItem miTwoPortLuxColor;
         public System.Windows.Forms.Label labLibVersion;
         public System.Windows.Forms.Label labEVMVersion;
         public System.Windows.Forms.Label labFWVersion;

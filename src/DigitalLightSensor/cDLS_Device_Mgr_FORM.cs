@@ -95,6 +95,9 @@ namespace DigitalLightSensor
             if (dev.Flags.TSL2771 || dev.Flags.TSL2571 || dev.Flags.TSL2671 || dev.Flags.TSL2772 || dev.Flags.TSL2572
                 || dev.Flags.TSL2672 || dev.Flags.TMD2771 || dev.Flags.TMD2671 || dev.Flags.TMD2772 || dev.Flags.TMD2672
                 || dev.Flags.TI2CMux) return new cTSL2771_FORM(dev, evm, off, flags);
+            if (dev.Flags.TCS3790 || dev.Flags.TCS3490 || dev.Flags.TCS3400) return new cTCS3790_FORM(dev, evm, off, flags);
+            if (dev.Flags.TCS3772 || dev.Flags.TCS3472 || dev.Flags.TCS3771 || dev.Flags.TCS3771t || dev.Flags.TCS3471
+                || dev.Flags.TMD3782) return new cTCS3772_FORM(dev, evm, off, flags);
             if (dev.Flags.TMD2972) return new cTMD2972_FORM(dev, evm, off, flags);
             if (dev.Flags.TMG3992) return new cTMG3992_FORM(dev, evm, off, flags);
             if (dev.Flags.TSL2581 || dev.Flags.CT821) return new cTSL2581_FORM(dev, evm, off, flags);
@@ -118,6 +121,23 @@ namespace DigitalLightSensor
         private void miStepperMotor_Click(object sender, EventArgs e)
         {
             Open_Child(new cStepperMotor());
+        }
+
+        // The two-port screens read the chosen part on ports 1 and 2 at once.
+        private void miTwoPortLux_Click(object sender, EventArgs e)
+        {
+            if (cbDevices.SelectedIndex < 0 || cbDevices.SelectedIndex >= Mgr.NumDevices) return;
+            sSensor_ID dev = Mgr.Devices[cbDevices.SelectedIndex];
+            dev.Flags.TwoPortLux = true;
+            Open_Child(new cTwoPortLux_FORM(dev, Mgr.MB2_API.MB2_HID.EVM_ID, mOffset, new Demo_sFlags()));
+        }
+
+        private void miTwoPortLuxColor_Click(object sender, EventArgs e)
+        {
+            if (cbDevices.SelectedIndex < 0 || cbDevices.SelectedIndex >= Mgr.NumDevices) return;
+            sSensor_ID dev = Mgr.Devices[cbDevices.SelectedIndex];
+            dev.Flags.TwoPortLux = true;
+            Open_Child(new cTwoPortLuxColor_FORM(dev, Mgr.MB2_API.MB2_HID.EVM_ID, mOffset, new Demo_sFlags()));
         }
 
         private void OnChildClosed(Form frm)

@@ -104,6 +104,8 @@ namespace DigitalLightSensor.Tests
         [InlineData("1=TSL2771@39", typeof(cTSL2771_FORM))]
         [InlineData("1=TMD2972@39;eeprom1=1234,TMD29721x", typeof(cTMD2972_FORM))]
         [InlineData("1=TMG3992@39", typeof(cTMG3992_FORM))]
+        [InlineData("1=TCS3790@39", typeof(cTCS3790_FORM))]
+        [InlineData("1=TCS3772@39", typeof(cTCS3772_FORM))]
         [InlineData("1=TSL2581@39", typeof(cTSL2581_FORM))]
         [InlineData("1=TSL45313@29", typeof(cTSL4531_FORM))]
         [InlineData("1=TMD8800@39", typeof(cTMD8800_FORM))]
