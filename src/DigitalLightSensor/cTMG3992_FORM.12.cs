@@ -606,6 +606,7 @@ namespace DigitalLightSensor
                     int status = mWiperArm.HomeStatus();
                     if (status == 0)
                         return;
+                    mDUTTable.FindHome();
                     MessageBox.Show("Rotate DUT Table to proper orientation\nand lock in place with the Lock Pin.");
                     mGTestState = GestureTestState.WAIT_FOR_DUT_HOME;
                     lTesterStatus.Text = "Waiting for DUT table to home";
