@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Stubs.Board;
 using Xunit;
-using static DigitalLightSensor.Tests.TCS.TcsScreen;
+using static DigitalLightSensor.Tests.Screens;
 
 namespace DigitalLightSensor.Tests.TCS
 {
@@ -23,12 +23,7 @@ namespace DigitalLightSensor.Tests.TCS
 
         static cTCS3790_FORM Open(string setting = Part, bool tests = false)
         {
-            return TcsScreen.Open(setting, (d, e, f) => new cTCS3790_FORM(d, e, 0, f), tests);
-        }
-
-        static void Tick(Form form, int n = 1)
-        {
-            for (int i = 0; i < n; i++) Call(form, "timer1_Tick");
+            return Screens.Open(setting, (d, e, f) => new cTCS3790_FORM(d, e, 0, f), tests);
         }
 
         [Fact]

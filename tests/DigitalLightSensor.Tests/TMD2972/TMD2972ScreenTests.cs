@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
 using Stubs.Board;
 using Xunit;
+using static DigitalLightSensor.Tests.Screens;
 
 namespace DigitalLightSensor.Tests
 {
@@ -14,7 +14,6 @@ namespace DigitalLightSensor.Tests
     [Collection("Board")]
     public class TMD2972ScreenTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         // The daughter board's EEPROM list already holds the module's ID and name, so the screen
         // does not ask whether it is a wide-angle module.
         const string Part = "1=TMD2972@39;eeprom1=1234,TMD29721x";
@@ -47,66 +46,6 @@ namespace DigitalLightSensor.Tests
         }
 
         static EmulatedSensor Chip { get { return MB2Board.Current.GetSensor(1, 0x39); } }
-
-        static T Get<T>(Form form, string name) where T : class
-        {
-            return form.GetType().GetField(name, Any).GetValue(form) as T;
-        }
-
-        /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
-        static T Show<T>(Form form, string name) where T : Control
-        {
-            T c = Get<T>(form, name);
-            for (Control p = c; p != null; p = p.Parent)
-                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
-            Application.DoEvents();
-            return c;
-        }
-
-        static void Click(Form form, string button)
-        {
-            Show<Button>(form, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        static void Select(Form form, string combo, string item)
-        {
-            ComboBox cb = Show<ComboBox>(form, combo);
-            cb.SelectedIndex = cb.Items.IndexOf(item);
-            Application.DoEvents();
-        }
-
-        /// <summary>Runs the poll timer's handler n times, as its ticks would.</summary>
-        static void Tick(Form form, int n = 1)
-        {
-            MethodInfo tick = form.GetType().GetMethod("timer1_Tick", Any);
-            for (int i = 0; i < n; i++)
-            {
-                tick.Invoke(form, new object[] { form, EventArgs.Empty });
-                Application.DoEvents();
-            }
-        }
-
-        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
-        static void AnswerFileDialog(string path)
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
-                    {
-                        FileDialog d = fi.GetValue(f) as FileDialog;
-                        if (d == null) continue;
-                        t.Stop();
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
-                        return;
-                    }
-            };
-            t.Start();
-        }
 
         [Fact]
         public void PollShowsLuxAndProxThatFollowTheBoard()

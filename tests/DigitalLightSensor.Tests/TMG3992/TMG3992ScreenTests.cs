@@ -7,9 +7,9 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using lanvoVel.APIStructures;
 using Stubs.Board;
 using Xunit;
+using static DigitalLightSensor.Tests.Screens;
 
 namespace DigitalLightSensor.Tests
 {
@@ -49,15 +49,12 @@ namespace DigitalLightSensor.Tests
             // The gesture worker reports its batches through the UI thread's context, as under
             // Application.Run.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            MB2Board.Configure(setting);
-            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
-            mgr.Open_HID_EVM(IntPtr.Zero);
-            mgr.Find_HID_Devices();
-            // Without the proprietary flag the screen drops its mode menu, script and test tabs.
-            Demo_sFlags flags = new Demo_sFlags();
-            flags.Proprietary = proprietary;
-            cTMG3992_FORM form = new cTMG3992_FORM(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, 0, flags);
-            form.Show();
+            cTMG3992_FORM form = Screens.Open(setting, (d, e, flags) =>
+            {
+                // Without the proprietary flag the screen drops its mode menu, script and test tabs.
+                flags.Proprietary = proprietary;
+                return new cTMG3992_FORM(d, e, 0, flags);
+            });
             Pump(600);
             return form;
         }
@@ -74,52 +71,9 @@ namespace DigitalLightSensor.Tests
             }
         }
 
-        static T Get<T>(Form form, string name) where T : class
-        {
-            return form.GetType().GetField(name, Any).GetValue(form) as T;
-        }
-
-        /// <summary>Brings the control's tab pages to the front, as a user would.</summary>
-        static T Show<T>(Form form, string name) where T : Control
-        {
-            T c = Get<T>(form, name);
-            for (Control p = c; p != null; p = p.Parent)
-                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
-            Application.DoEvents();
-            return c;
-        }
-
-
-        static void Click(Form form, string button)
-        {
-            Show<Button>(form, button).PerformClick();
-            Application.DoEvents();
-        }
-
         static double Number(Form form, string label)
         {
             return double.Parse(Get<Label>(form, label).Text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
-        static void AnswerFileDialog(string path)
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
-                    {
-                        FileDialog d = fi.GetValue(f) as FileDialog;
-                        if (d == null) continue;
-                        t.Stop();
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
-                        return;
-                    }
-            };
-            t.Start();
         }
 
         /// <summary>A hand comes close while sweeping in direction dir, then leaves; the datasets

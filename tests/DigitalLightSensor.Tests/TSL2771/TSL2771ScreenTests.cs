@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
 using Stubs.Board;
 using Xunit;
+using static DigitalLightSensor.Tests.Screens;
 
 namespace DigitalLightSensor.Tests
 {
@@ -14,7 +14,6 @@ namespace DigitalLightSensor.Tests
     [Collection("Board")]
     public class TSL2771ScreenTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         readonly string dir = Path.Combine(Path.GetTempPath(), "tsl2771-" + Guid.NewGuid().ToString("N"));
 
         public TSL2771ScreenTests() { Directory.CreateDirectory(dir); }
@@ -38,35 +37,6 @@ namespace DigitalLightSensor.Tests
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        static T Get<T>(Form form, string name) where T : class
-        {
-            return form.GetType().GetField(name, Any).GetValue(form) as T;
-        }
-
-        /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
-        static T Show<T>(Form form, string name) where T : Control
-        {
-            T c = Get<T>(form, name);
-            for (Control p = c; p != null; p = p.Parent)
-                if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
-            Application.DoEvents();
-            return c;
-        }
-
-        static void Click(Form form, string button)
-        {
-            Show<Button>(form, button).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>One poll, as a tick of the form's timer runs it.</summary>
-        static void Tick(Form form, int n = 1)
-        {
-            for (int i = 0; i < n; i++)
-                form.GetType().GetMethod("timer1_Tick", Any).Invoke(form, new object[] { form, EventArgs.Empty });
-            Application.DoEvents();
         }
 
         static double Num(Form form, string label)
@@ -284,25 +254,5 @@ namespace DigitalLightSensor.Tests
             t.Start();
         }
 
-        /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
-        static void AnswerFileDialog(string path)
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    foreach (FieldInfo fi in f.GetType().GetFields(Any))
-                    {
-                        FileDialog d = fi.GetValue(f) as FileDialog;
-                        if (d == null) continue;
-                        t.Stop();
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(d)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(d)).PerformClick();
-                        return;
-                    }
-            };
-            t.Start();
-        }
     }
 }

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using lanvoVel.APIStructures;
 using Stubs.Board;
 using Xunit;
+using static DigitalLightSensor.Tests.Screens;
 using Timer = System.Windows.Forms.Timer;
 
 namespace DigitalLightSensor.Tests
@@ -77,11 +78,6 @@ namespace DigitalLightSensor.Tests
             Get<Timer>(form, "timer1").Enabled = false;
             Application.DoEvents();
             return form;
-        }
-
-        static TC Get<TC>(object o, string name) where TC : class
-        {
-            return o.GetType().GetField(name, Any).GetValue(o) as TC;
         }
 
         static string Text(Form form, string label) { return Get<Control>(form, label).Text; }

@@ -1,16 +1,20 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using lanvoVel.APIStructures;
 using Stubs.Board;
 
-namespace DigitalLightSensor.Tests.TCS
+namespace DigitalLightSensor.Tests
 {
-    /// <summary>Opens a TCS screen on the emulated board the way the main window does (scan, pick the
-    /// part, hand its sensor ID and the EVM session to the form) and drives it as a user would.</summary>
-    static class TcsScreen
+    /// <summary>Opens a sensor screen on the emulated board the way the main window does: scan, pick
+    /// the part, hand its sensor ID and the EVM session to the form; then drives it as a user would.</summary>
+    static class Screens
     {
         [DllImport("libX11.so.6")] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
         [DllImport("libX11.so.6")] static extern IntPtr XDefaultRootWindow(IntPtr display);
@@ -48,16 +52,21 @@ namespace DigitalLightSensor.Tests.TCS
             Application.DoEvents();
         }
 
-        /// <summary>Runs a handler of the form once, as its timer or control would.</summary>
-        public static void Call(Form form, string handler)
+        /// <summary>Runs the form's poll timer handler (or another handler of it) n times, as its
+        /// ticks would.</summary>
+        public static void Tick(Form form, int n = 1, string handler = "timer1_Tick")
         {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
-            Application.DoEvents();
+            MethodInfo tick = form.GetType().GetMethod(handler, Any);
+            for (int i = 0; i < n; i++)
+            {
+                tick.Invoke(form, new object[] { form, EventArgs.Empty });
+                Application.DoEvents();
+            }
         }
 
-        public static TC Get<TC>(Form form, string name) where TC : class
+        public static TC Get<TC>(object o, string name) where TC : class
         {
-            return form.GetType().GetField(name, Any).GetValue(form) as TC;
+            return o.GetType().GetField(name, Any).GetValue(o) as TC;
         }
 
         /// <summary>Brings the control's tab pages to the front, as a user would before using it.</summary>
@@ -84,10 +93,21 @@ namespace DigitalLightSensor.Tests.TCS
             Application.DoEvents();
         }
 
+        /// <summary>Starts the CL-200 lux meter stand-in behind the link (stubs/Serial) reading lux.</summary>
+        public static Process StartMeter(string link, int lux, [CallerFilePath] string self = "")
+        {
+            string script = Path.Combine(Path.GetDirectoryName(self), "..", "..", "..", "stubs", "Serial", "start-instrument.sh");
+            var psi = new ProcessStartInfo("sh", script + " " + link + " cl200") { UseShellExecute = false };
+            psi.EnvironmentVariables["LUX"] = lux.ToString();
+            Process p = Process.Start(psi);
+            for (int i = 0; i < 100 && !File.Exists(link); i++) Thread.Sleep(50);
+            return p;
+        }
+
         /// <summary>Answers the next file dialog with path, as a user typing the name and pressing OK.</summary>
         public static void AnswerFileDialog(string path)
         {
-            Timer t = new Timer();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 50;
             t.Tick += (s, e) =>
             {
