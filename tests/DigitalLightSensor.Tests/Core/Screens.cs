@@ -27,7 +27,7 @@ namespace DigitalLightSensor.Tests
         {
             MB2Board.Configure(setting);
             cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
-            mgr.Open_HID_EVM(IntPtr.Zero);
+            Xunit.Assert.True(mgr.Open_HID_EVM(IntPtr.Zero));
             mgr.Find_HID_Devices();
             Demo_sFlags flags = new Demo_sFlags();
             flags.Test_Tabs_Enabled = tests;

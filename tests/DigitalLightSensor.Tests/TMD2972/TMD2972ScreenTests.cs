@@ -29,20 +29,13 @@ namespace DigitalLightSensor.Tests
             Directory.Delete(dir, true);
         }
 
-        static cTMD2972_FORM Open(string setting, Action<Demo_sFlags> flagsOf = null)
+        static cTMD2972_FORM Open(string setting)
         {
-            MB2Board.Configure(setting);
-            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
-            Assert.True(mgr.Open_HID_EVM(IntPtr.Zero));
-            mgr.Find_HID_Devices();
-            Demo_sFlags flags = new Demo_sFlags();
-            flags.Test_Tabs_Enabled = true;
-            if (mgr.Devices[0].PartName == "OpticalSwitch8")
-                flags.OpticalSwitch8_Enabled = true;
-            cTMD2972_FORM form = new cTMD2972_FORM(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, 0, flags);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Screens.Open(setting, (dev, evm, flags) =>
+            {
+                flags.OpticalSwitch8_Enabled = dev.PartName == "OpticalSwitch8";
+                return new cTMD2972_FORM(dev, evm, 0, flags);
+            }, tests: true);
         }
 
         static EmulatedSensor Chip { get { return MB2Board.Current.GetSensor(1, 0x39); } }

@@ -26,17 +26,11 @@ namespace DigitalLightSensor.Tests
 
         static cTSL2771_FORM Open(string setting, bool tests = false, bool opsw8 = false)
         {
-            MB2Board.Configure(setting);
-            cDLS_Device_Mgr_App mgr = new cDLS_Device_Mgr_App();
-            Assert.True(mgr.Open_HID_EVM(IntPtr.Zero));
-            mgr.Find_HID_Devices();
-            Demo_sFlags flags = new Demo_sFlags();
-            flags.Test_Tabs_Enabled = tests;
-            flags.OpticalSwitch8_Enabled = opsw8;
-            cTSL2771_FORM form = new cTSL2771_FORM(mgr.Devices[0], mgr.MB2_API.MB2_HID.EVM_ID, 0, flags);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Screens.Open(setting, (dev, evm, flags) =>
+            {
+                flags.OpticalSwitch8_Enabled = opsw8;
+                return new cTSL2771_FORM(dev, evm, 0, flags);
+            }, tests);
         }
 
         static double Num(Form form, string label)
