@@ -969,7 +969,7 @@ namespace DigitalLightSensor
                         nCalcMsg.Text = "Calculating Seg 1, Estimating Seg2";
                     }
                 }
-
+                mTMD2972_sensor.API_APP_Set_LUX_Coef(ref Chip, (int)dgf, (int)(coefb * 1000), (int)(coefc * 1000), (int)(coefd * 1000));
             }
             else if (mLuxEq_IOK)
             {
@@ -984,9 +984,6 @@ namespace DigitalLightSensor
             else
                 nCalcMsg.Text = "Incomplete Data";
 
-            // The locals here are sent in every branch. They stay 0 unless a segment-1 calculation
-            // set them.
-            mTMD2972_sensor.API_APP_Set_LUX_Coef(ref Chip, (int)dgf, (int)(coefb * 1000), (int)(coefc * 1000), (int)(coefd * 1000));
             Set_LuxEq2_Plot(coefb, coefc, coefd);
         }
 

@@ -142,17 +142,17 @@ namespace DigitalLightSensor
         {
             // Reads the last lux value held by the sensor API; nothing here triggers a fresh
             // measurement, so the value is only as current as the last poll.
-            tF_Lux.Text = mTMD2972_sensor.API_APP_Get_Last_mLUX(ref Chip).ToString("F1");
+            tF_Lux.Text = (mTMD2972_sensor.API_APP_Get_Last_mLUX(ref Chip) / 1000.0).ToString("F1");
         }
 
         private void bLuxEq_IncandLux_Click(object sender, EventArgs e)
         {
-            tI_Lux.Text = mTMD2972_sensor.API_APP_Get_Last_mLUX(ref Chip).ToString("F1");
+            tI_Lux.Text = (mTMD2972_sensor.API_APP_Get_Last_mLUX(ref Chip) / 1000.0).ToString("F1");
         }
 
         private void bLuxEq_DimmedLux_Click(object sender, EventArgs e)
         {
-            tD_Lux.Text = mTMD2972_sensor.API_APP_Get_Last_mLUX(ref Chip).ToString("F1");
+            tD_Lux.Text = (mTMD2972_sensor.API_APP_Get_Last_mLUX(ref Chip) / 1000.0).ToString("F1");
         }
 
         /// <summary>

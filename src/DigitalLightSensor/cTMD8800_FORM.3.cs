@@ -245,6 +245,8 @@ namespace DigitalLightSensor
 
         private void nudALSThreshHi_ValueChanged(object sender, EventArgs e)
         {
+            if (LoadingData) return;
+            mTMD8800_Sensor.Set_ALSThreshHigh(nudALSThreshHi.IntValue());
         }
 
         private void nudPrxThreshLo_ValueChanged(object sender, EventArgs e)

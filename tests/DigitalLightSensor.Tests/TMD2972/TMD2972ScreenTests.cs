@@ -100,6 +100,37 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void LuxEqCalculateWithOneOrNoReferencePointKeepsPolling()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";lux=250"))
+            {
+                Tick(form);
+                Click(form, "bLuxEq_Calculate");
+                Tick(form);
+                Assert.Equal("Incomplete Data", form.nCalcMsg.Text);
+
+                // One reference point at twice the lux rescales the DGF, and the lux with it.
+                Click(form, "bLuxEq_FluorSet");
+                Get<TextBox>(form, "tF_Lux").Text = "500";
+                Click(form, "bLuxEq_Calculate");
+                Tick(form, 2);
+                Assert.Equal("Scaling Fluorescent", form.nCalcMsg.Text);
+                Assert.InRange(double.Parse(Get<Label>(form, "nFcnLUX1").Text), 480, 520);
+            }
+        }
+
+        [Fact]
+        public void LuxEqReferenceLuxButtonTakesTheLuxShown()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";lux=250"))
+            {
+                Tick(form);
+                Click(form, "bLuxEq_FluorLux");
+                Assert.InRange(double.Parse(Get<TextBox>(form, "tF_Lux").Text), 240, 260);
+            }
+        }
+
+        [Fact]
         public void LogSavesTheSamplesToCsv()
         {
             using (cTMD2972_FORM form = Open(Part + ";lux=200"))

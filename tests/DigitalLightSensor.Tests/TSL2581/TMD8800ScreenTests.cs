@@ -76,6 +76,16 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void AlsHighThresholdIsWritten()
+        {
+            using (cTMD8800_FORM form = Open())
+            {
+                Screens.Show<NumericUpDown>(form, "nudALSThreshHi").Value = 1234;
+                Assert.Equal(1234, Word(MB2Board.Current.GetSensor(1, 0x39), 0xA2));
+            }
+        }
+
+        [Fact]
         public void MemoryDumpShowsAndSavesTheRegisters()
         {
             using (cTMD8800_FORM form = Open())
