@@ -123,11 +123,10 @@ namespace DigitalLightSensor
             if (mTCS3772_Sensor.MB2_API.Active_Device.Flags.TMD3782)
             {
                 // Swap the label of one entry in place. The saved index is restored afterwards, so
-                // the selection keeps its position and removing the item cannot shift it.
+                // the selection keeps its position; setting the item in place runs no handler.
                 int i = nFcnProxPower.SelectedIndex;
                int n = nFcnProxPower.Items.IndexOf("100 mA, 8 Pulses");
-               nFcnProxPower.Items.RemoveAt(n);
-               nFcnProxPower.Items.Insert(n, "100 mA, 7 Pulses");
+               nFcnProxPower.Items[n] = "100 mA, 7 Pulses";
                nFcnProxPower.SelectedIndex = i;
             }
 

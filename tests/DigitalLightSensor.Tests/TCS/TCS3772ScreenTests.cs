@@ -69,6 +69,19 @@ namespace DigitalLightSensor.Tests.TCS
         }
 
         [Fact]
+        public void Tmd3782OpensWithItsOwnProxPowerEntryAndPolls()
+        {
+            using (cTCS3772_FORM form = Open("1=TMD3782@39;eeprom1=1234;lux=100"))
+            {
+                ComboBox power = Get<ComboBox>(form, "nFcnProxPower");
+                Assert.Equal(power.Items.IndexOf("100 mA, 7 Pulses"), power.SelectedIndex);
+                Show<Label>(form, "nFcnLUX1");
+                Tick(form, 2);
+                Assert.True(double.Parse(Get<Label>(form, "nFcnLUX1").Text) > 0);
+            }
+        }
+
+        [Fact]
         public void LuxMatrixIsSavedToAndLoadedFromXml()
         {
             using (cTCS3772_FORM form = Open(Part, tests: true))
