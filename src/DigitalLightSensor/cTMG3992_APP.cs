@@ -1139,6 +1139,7 @@ namespace DigitalLightSensor
         {
             Chip.Device.Color = color;
             Chip.Device.ColorFilter = FilterColor16(color, ref Chip.Device.ColorFilter16);
+            APP_DEV_Process_Color(ref Chip);
         }
 
         public iColor4 FilterColor16(iColor4 new_data, ref iColor4 filtered_data16)

@@ -258,6 +258,33 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void LogLuxColumnFollowsTheBoard()
+        {
+            using (cTMG3992_FORM form = Open())
+            {
+                Show<ComboBox>(form, "nFcnALSTime").SelectedIndex = 4;   // 100 ms
+                Show<ComboBox>(form, "nFcnALSGain").SelectedIndex = 0;   // 1x
+                Func<double> logged = () =>
+                {
+                    Click(form, "bStartStopLog");
+                    Pump(800);
+                    Click(form, "bStartStopLog");
+                    string log = Path.Combine(dir, "lux" + MB2Board.Current.Lux + ".csv");
+                    AnswerFileDialog(log);
+                    Click(form, "bLog");
+                    Click(form, "bClearLog");
+                    string[] lines = File.ReadAllLines(log);
+                    int lux = Array.IndexOf(lines[1].Split(','), "Lux");
+                    return double.Parse(lines.Last().Split(',')[lux]);
+                };
+                double bright = logged();
+                MB2Board.Current.Lux = 50;
+                double dim = logged();
+                Assert.True(dim > 0 && bright > dim * 2, dim + " " + bright);
+            }
+        }
+
+        [Fact]
         public void GestureRobotTestRunsTheStages()
         {
             using (cTMG3992_FORM form = Open(proprietary: true))
