@@ -927,7 +927,7 @@ namespace DigitalLightSensor
             }
             this.txBx_BDC_pwmFreq_kHz.Text = this.BDC_status.freq_kHz_s;
             this.txBx_BDC_k_m.Text = this.BDC_status.k_m_s;
-            this.txBx_BDC_k_f.Text = this.BDC_status.k_m_s; 
+            this.txBx_BDC_k_f.Text = this.BDC_status.k_f_s; 
             this.chkBx_BDC_usePIDcontrol.Checked = this.BDC_status.IsUsingPIDcontrol;
 
             // runStatus 0 clears both direction buttons, 1 checks the clockwise button, and any

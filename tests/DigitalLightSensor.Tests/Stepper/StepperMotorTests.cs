@@ -58,6 +58,17 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void BrushedDc_RefreshKeepsKfSoPwmRunsAtItsSpeed()
+        {
+            Click("b_BDC_InitMotor");
+            Set("txBx_BDC_PWM", "40");
+            Click("b_BDC_updateSpeed");
+            Click("b_BDC_continClockwise");
+            // (40 - k_f 0) / k_m 30.6 rev/s at 15.24 cm is 1.25 m/s.
+            Assert.Equal("1.25", Text("txBx_BDC_status_mPerS"));
+        }
+
+        [Fact]
         public void Wiper_RunsClosedLoopAtTheSpeedInMetresPerSecond()
         {
             Click("b_wiper_init");
