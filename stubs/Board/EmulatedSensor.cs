@@ -55,10 +55,10 @@ namespace Stubs.Board
             return (ushort)(c > fullScale ? fullScale : c);
         }
 
-        /// <summary>A proximity count that grows as the target (Board.DistanceMm) comes closer.</summary>
+        /// <summary>A proximity count that grows as the target (Board.DistanceFor) comes closer.</summary>
         protected ushort Proximity(double pulses, double drive, int fullScale)
         {
-            double d = Board == null ? 1000 : Board.DistanceMm;
+            double d = Board == null ? 1000 : Board.DistanceFor(this);
             if (d < 1) d = 1;
             double p = pulses * drive * 200000.0 / (d * d + 100.0);
             return (ushort)(p > fullScale ? fullScale : p);

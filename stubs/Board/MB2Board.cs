@@ -14,8 +14,8 @@
 //   eeprom1=TEXT[,TEXT] ... eeprom3=   the daughter-board EEPROM list of port 1..3
 //   mux=PART           the part behind each of the 8 mux channels on port 1 (default TMD2771 when
 //                      an EVM code is OpticalSwitch8/Gesture3/Gesture4/Track5)
-//   lux=250  distance=40 (mm, proximity target and caliper)  gesture=N|S|E|W (one swipe,
-//                      queued when the gesture part's collection runs)
+//   lux=250  distance=40 (mm, proximity target and caliper)  gesture=N|S|E|W (a hand at the
+//                      distance sweeps over the parts every 3 s in that direction; see the hand)
 //   fw=1.0.14  demo=1.1.5 (demo=none: the firmware rejects the demo version command)
 // Example: DLS_BOARD="1=TMD2972@39;2=TSL2771@29;3=TCS3772@39;evm=HW=1;lux=250;distance=40"
 using System;
@@ -354,6 +354,7 @@ namespace Stubs.Board
                     else BitConverter.GetBytes(AtoDParams[tx[6]]).CopyTo(rx, 7);
                     return true;
                 case 0x47:
+                    if (tx[5] != 0 && !GestureCollecting) handEpoch = DateTime.Now;
                     GestureCollecting = tx[5] != 0;
                     if (!GestureCollecting) interruptQueue.Clear();
                     return true;
@@ -541,9 +542,10 @@ namespace Stubs.Board
 
         /// <summary>What the firmware collects while the queue is read: A/D samples of the light
         /// level while the A/D runs, else, while gesture collection is on, the records of the
-        /// gesture part of the port: colour (type 5), proximity (type 4) and, when Gesture is set,
-        /// one swipe of gesture datasets (type 1). A record is [length, type, status, data...,
-        /// sequence, 0] with a 10-byte header and footer around gesture data.</summary>
+        /// gesture part of the port: colour (type 5) and proximity (type 4) while its gesture
+        /// engine is out of the gesture state, gesture datasets (type 1) while it is in. A record
+        /// is [length, type, status, data..., sequence, 0] with a 10-byte header and footer around
+        /// gesture data.</summary>
         private void Fill_Queue(int port)
         {
             if (AtoDRunning)
@@ -566,43 +568,60 @@ namespace Stubs.Board
                 HubOffsetCalState = 2;
             }
             TMG3992 part = sensors[port].Values.OfType<TMG3992>().FirstOrDefault();
-            if (part != null)
+            if (part == null) return;
+            if (inGesture && Gesture_Datasets(part)) return;
+            byte[] data = new byte[9];
+            part.I2CWrite(new byte[] { 0x94 }, 1);
+            part.I2CRead(data, 9);
+            List<byte> color = new List<byte> { 14, 0x05, 0x20 };
+            color.AddRange(data.Take(8));
+            color.Add(0);
+            Add_Record(color);
+            Add_Record(new List<byte> { 10, 0x04, 0x40, data[8], 0, 0, 0, 0 });
+            // With PON and GEN set, a proximity above GPENTH (A0) takes the engine into the
+            // gesture state; a hand (gesture=) is what it collects there.
+            inGesture = !string.IsNullOrEmpty(Gesture) && (part.Regs[0x80] & 0x41) == 0x41 && data[8] > part.Regs[0xA0];
+            lastDataset = DateTime.Now;
+        }
+
+        private bool inGesture;
+        private DateTime lastDataset;
+        private const int DatasetMs = 20;
+
+        /// <summary>The datasets (N, S, W, E) the gesture engine took since the last read, one each
+        /// DatasetMs, at most the 32 its FIFO holds, four a record. Each diode sees the hand as a
+        /// bump of 200 counts over a background of 20 around a point 5 mm to its own side, so the
+        /// diode on the side the hand comes from leads and the opposite one lags. Returns false
+        /// when the engine leaves the gesture state: the last dataset's diodes that GEXMSK (GCONF1
+        /// bits 5:2) leaves in are all below GEXTH (A1).</summary>
+        private bool Gesture_Datasets(TMG3992 part)
+        {
+            DateTime now = DateTime.Now;
+            if ((now - lastDataset).TotalMilliseconds > 32 * DatasetMs) lastDataset = now.AddMilliseconds(-32 * DatasetMs);
+            List<byte> ds = new List<byte>();
+            bool stay = true;
+            for (; lastDataset.AddMilliseconds(DatasetMs) <= now; lastDataset = lastDataset.AddMilliseconds(DatasetMs))
             {
-                byte[] data = new byte[9];
-                part.I2CWrite(new byte[] { 0x94 }, 1);
-                part.I2CRead(data, 9);
-                List<byte> color = new List<byte> { 14, 0x05, 0x20 };
-                color.AddRange(data.Take(8));
-                color.Add(0);
-                Add_Record(color);
-                Add_Record(new List<byte> { 10, 0x04, 0x40, data[8], 0, 0, 0, 0 });
-            }
-            if (string.IsNullOrEmpty(Gesture)) return;
-            int first, last;   // dataset order: 0 N, 1 S, 2 W, 3 E
-            switch (char.ToUpperInvariant(Gesture[0]))
-            {
-                case 'N': first = 1; last = 0; break;   // moving north the south diode sees the hand first
-                case 'S': first = 0; last = 1; break;
-                case 'E': first = 2; last = 3; break;
-                default: first = 3; last = 2; break;
-            }
-            for (int r = 0; r < 3; r++)
-            {
-                List<byte> rec = new List<byte> { 26, 0x01, 0x14 };
-                for (int k = 4 * r; k < 4 * r + 4; k++)
+                double hx, hy;
+                bool near = HandAt(lastDataset.AddMilliseconds(DatasetMs), out hx, out hy);
+                stay = false;
+                for (int i = 0; i < 4; i++)
                 {
-                    byte[] ds = new byte[4];
-                    double lead = Math.Sin(Math.PI * Math.Min(1.0, k / 8.0)) * 200;
-                    double lag = Math.Sin(Math.PI * Math.Max(0.0, Math.Min(1.0, (k - 3) / 8.0))) * 200;
-                    for (int i = 0; i < 4; i++) ds[i] = (byte)(20 + (lead + lag) / 2);
-                    ds[first] = (byte)(20 + lead);
-                    ds[last] = (byte)(20 + lag);
-                    rec.AddRange(ds);
+                    double dx = hx - (i == 2 ? -5 : i == 3 ? 5 : 0), dy = hy - (i == 0 ? 5 : i == 1 ? -5 : 0);
+                    byte v = (byte)(20 + (near ? 200 * Math.Exp(-(dx * dx + dy * dy) / 100) : 0));
+                    ds.Add(v);
+                    if ((part.Regs[0xA2] & (4 << i)) == 0 && v >= part.Regs[0xA1]) stay = true;
                 }
+            }
+            for (int r = 0; r < ds.Count; r += 16)
+            {
+                List<byte> rec = new List<byte> { 0, 0x01, 0x14 };
+                rec.AddRange(ds.Skip(r).Take(16));
                 rec.AddRange(new byte[5]);
                 Add_Record(rec);
             }
-            Gesture = "";   // one swipe per gesture set
+            inGesture = stay;
+            return stay;
         }
 
         private void Add_Record(List<byte> rec)
@@ -611,6 +630,48 @@ namespace Stubs.Board
             rec.Add(0);
             rec[0] = (byte)rec.Count;
             interruptQueue.AddRange(rec);
+        }
+        #endregion
+
+        #region the hand
+        // gesture=DIR: a hand at DistanceMm sweeps over the board every PassEvery seconds, at
+        // HandSpeed from HandRun mm before the part to HandRun mm past it. A part sees it while it
+        // is within HandReach of the part's place, else nothing (FarMm).
+        private const double PassEvery = 3, HandSpeed = 100, HandRun = 40, HandReach = 15, FarMm = 1000;
+        private DateTime handEpoch = DateTime.Now;      // the passes count from here (and from each start of gesture collection)
+
+        /// <summary>The hand's place at a time, in mm east and north of the part; false while it is away.</summary>
+        private bool HandAt(DateTime t, out double x, out double y)
+        {
+            x = y = 0;
+            double run = ((t - handEpoch).TotalSeconds % PassEvery - PassEvery) * HandSpeed + HandRun;
+            if (string.IsNullOrEmpty(Gesture) || run < -HandRun) return false;
+            switch (char.ToUpperInvariant(Gesture[0]))
+            {
+                case 'N': y = run; break;
+                case 'S': y = -run; break;
+                case 'E': x = run; break;
+                default: x = -run; break;
+            }
+            return true;
+        }
+
+        /// <summary>The distance a part's proximity sees now: DistanceMm, or with gesture= the hand
+        /// while it is within reach of the part's place. The hand's line runs over 0,0, where the
+        /// part of a port and the mux channels sit, but for the corners of the gesture demo boards,
+        /// placed as the demo maps their channels (Set_Gmap4s for Gesture3, else Set_Gmap4 for
+        /// Gesture4): right-bottom at 0,0, left-bottom 20 mm west, right-top 20 mm north, left-top
+        /// at -20,20. So an E or W hand crosses their bottom row, an N or S hand their right
+        /// column, where the demo looks for swipes.</summary>
+        public double DistanceFor(EmulatedSensor s)
+        {
+            double hx, hy;
+            if (string.IsNullOrEmpty(Gesture)) return DistanceMm;
+            if (!HandAt(DateTime.Now, out hx, out hy)) return FarMm;
+            int[] corners = EvmList.Contains("Gesture3") ? new[] { 1, 6, 7, 0 } : EvmList.Contains("Gesture4") ? new[] { 0, 5, 6, 7 } : new int[0];   // lb, rb, rt, lt
+            int at = MuxChannels == null ? -1 : Array.IndexOf(corners, Array.IndexOf(MuxChannels, s));
+            double dx = hx - (at == 0 || at == 3 ? -20 : 0), dy = hy - (at >= 2 ? 20 : 0);
+            return dx * dx + dy * dy < HandReach * HandReach ? Math.Sqrt(DistanceMm * DistanceMm + dx * dx + dy * dy) : FarMm;
         }
         #endregion
 

@@ -76,18 +76,10 @@ namespace DigitalLightSensor.Tests
             return double.Parse(Get<Label>(form, label).Text.Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A hand comes close while sweeping in direction dir, then leaves; the datasets
-        /// of the next sweep close the gesture.</summary>
-        static void Swipe(cTMG3992_FORM form, string dir)
+        /// <summary>Waits for the first gesture of the board's passing hand (gesture=).</summary>
+        static void AwaitGesture(cTMG3992_FORM form)
         {
-            MB2Board.Current.DistanceMm = 40;
-            MB2Board.Current.Gesture = dir;
-            Pump(300);
-            MB2Board.Current.DistanceMm = 1000;
-            Pump(300);
-            MB2Board.Current.Gesture = "W";
-            int ended = form.Gesture_Count;
-            Pump(1500, () => form.Gesture_Count > ended);
+            Pump(8000, () => form.Gesture_Count > 0);
         }
 
         static EmulatedSensor Part { get { return MB2Board.Current.GetSensor(1, 0x39); } }
@@ -177,9 +169,9 @@ namespace DigitalLightSensor.Tests
         [Fact]
         public void GestureStreamIsRecognised()
         {
-            using (cTMG3992_FORM form = Open())
+            using (cTMG3992_FORM form = Open("1=TMG3992@39;lux=250;distance=40;gesture=N"))
             {
-                Swipe(form, "N");
+                AwaitGesture(form);
                 Assert.Equal("1", Get<Label>(form, "nNS_S2N").Text);
                 Assert.Equal("N-S", Get<Label>(form, "nNS_N2S").Text);
                 object log = form.GetType().GetField("cMessageEventDisplay", Any).GetValue(form);
@@ -196,9 +188,9 @@ namespace DigitalLightSensor.Tests
         [Fact]
         public void CalibrationScalesAndSavesOffsets()
         {
-            using (cTMG3992_FORM form = Open(proprietary: true))
+            using (cTMG3992_FORM form = Open("1=TMG3992@39;lux=250;distance=40;gesture=E", proprietary: true))
             {
-                Swipe(form, "N");
+                AwaitGesture(form);
 
                 // The scale calibration takes the peak of the last gesture; Clear goes back to
                 // 100 % and Load brings the calibration back.

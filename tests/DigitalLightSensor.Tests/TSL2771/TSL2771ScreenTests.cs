@@ -29,6 +29,7 @@ namespace DigitalLightSensor.Tests
             return Screens.Open(setting, (dev, evm, flags) =>
             {
                 flags.OpticalSwitch8_Enabled = opsw8;
+                flags.Gesture3_Enabled = dev.PartName == "Gesture3";
                 return new cTSL2771_FORM(dev, evm, 0, flags);
             }, tests);
         }
@@ -212,6 +213,20 @@ namespace DigitalLightSensor.Tests
                 Tick(form, 3);
                 for (int i = 0; i < 8; i++)
                     Assert.True(Num(form, "nProx" + i) > 0);
+            }
+        }
+
+        [Fact]
+        public void GestureDemoShowsTheSwipesOfThePassingHand()
+        {
+            // The hand passes east: over the demo's bottom-left sensor, then its bottom-right one.
+            using (cTSL2771_FORM form = Open("evm=Gesture3;gesture=E;distance=40"))
+            {
+                Click(form, "bClearText");                                     // the text lists gesture events
+                RichTextBox events = Get<RichTextBox>(form, "nGesText");
+                for (DateTime end = DateTime.Now.AddSeconds(8); DateTime.Now < end && !events.Text.Contains("LR Event");)
+                    Tick(form);
+                Assert.Contains("LR Event", events.Text);
             }
         }
 
