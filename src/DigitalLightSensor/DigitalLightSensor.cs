@@ -195,6 +195,7 @@ namespace DigitalLightSensor
             LED_On(false);
             nErrorMsg.Text = "";
 
+            tabOutputHisto.Create_Handles();
             m_HistoScreen = tabOutputHisto.CreateGraphics();
             m_OffScreenHistoBM = new Bitmap(tabOutputHisto.Width, tabOutputHisto.Height);
             m_Histo.InitHisto(this.BackColor, 32);
@@ -624,6 +625,7 @@ namespace DigitalLightSensor
         private void Init_Plot()
         {
             //Setup Scope Plot
+            tabOutputPlot.Create_Handles();
             m_PlotScreen = tabOutputPlot.CreateGraphics();
             m_OffScreenPlotBM = new Bitmap(tabOutputPlot.Width, tabOutputPlot.Height);
             m_Scope = new cDraw_Scope(this.BackColor, m_OffScreenPlotBM);
@@ -651,6 +653,7 @@ namespace DigitalLightSensor
             // graphics are made for it.
             if (ALS_Disposed) return;
             //Setup Scope Plot
+            tabOutputLuxEqPlot.Create_Handles();
             m_LuxEqPlotScreen = tabOutputLuxEqPlot.CreateGraphics();
             m_OffScreenLuxEqPlotBM = new Bitmap(tabOutputLuxEqPlot.Width, tabOutputLuxEqPlot.Height);
             m_LuxEqScope = new cDraw_Scope(this.BackColor, m_OffScreenLuxEqPlotBM);

@@ -139,6 +139,7 @@ namespace DigitalLightSensor
 
             nErrorMsg.Text = "";
 
+            tabOutputHisto.Create_Handles();
             m_HistoScreen = this.tabOutputHisto.CreateGraphics();
             m_OffScreenHistoBM = new Bitmap(tabOutputHisto.Width, tabOutputHisto.Height);
             m_Histo.InitHisto(BackColor, 32);

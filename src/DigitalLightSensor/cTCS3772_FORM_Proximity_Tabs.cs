@@ -30,6 +30,7 @@ namespace DigitalLightSensor
         {
             // The plot surface and bitmap take the tab's size at this moment; resizing the tab
             // later does not resize them.
+            tabOutputPlot.Create_Handles();
             m_PlotScreen = tabOutputPlot.CreateGraphics();
             m_OffScreenPlotBM = new Bitmap(tabOutputPlot.Width, tabOutputPlot.Height);
             m_Scope = new cDraw_Scope(this.BackColor, m_OffScreenPlotBM);

@@ -210,6 +210,7 @@ namespace DigitalLightSensor
       nErrorMsg.Text = "";
 
       //Setup the module for histogram
+      tabOutputHisto.Create_Handles();
       m_HistoScreen = tabOutputHisto.CreateGraphics();      
       // The histogram is drawn off-screen at the tab's size at construction time, so resizing the
       // tab does not resize this bitmap.

@@ -334,6 +334,7 @@ namespace DigitalLightSensor
         /// </summary>
         private void Init_Plot()
         {
+            tabOutputPlot.Create_Handles();
             m_PlotScreen = this.tabOutputPlot.CreateGraphics();
             m_OffScreenPlotBM = new Bitmap(tabOutputPlot.Width, tabOutputPlot.Height);
 

@@ -422,6 +422,7 @@ namespace DigitalLightSensor
         }
         private void Init_Plot()
         {
+            tabOutputPlot.Create_Handles();
             m_PlotScreen = tabOutputPlot.CreateGraphics();
             m_OffScreenPlotBM = new Bitmap(tabOutputPlot.Width,tabOutputPlot.Height);
             m_Scope = new cDraw_Scope(this.BackColor,m_OffScreenPlotBM);

@@ -157,6 +157,7 @@ namespace DigitalLightSensor {
 
             nErrorMsg.Text = "";
 
+            tabOutputHisto.Create_Handles();
             m_HistoScreen = tabOutputHisto.CreateGraphics();
             m_OffScreenHistoBM = new System.Drawing.Bitmap(tabOutputHisto.Width, tabOutputHisto.Height);
             m_Histo.InitHisto(this.BackColor, 32);
@@ -886,6 +887,7 @@ namespace DigitalLightSensor {
 
         private void Init_Plot()
         {
+            tabOutputPlot.Create_Handles();
             m_PlotScreen = tabOutputPlot.CreateGraphics();
             m_OffScreenPlotBM = new System.Drawing.Bitmap(tabOutputPlot.Width, tabOutputPlot.Height);
             m_Scope = new cDraw_Scope(this.BackColor, m_OffScreenPlotBM);

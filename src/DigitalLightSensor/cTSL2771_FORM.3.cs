@@ -17,6 +17,7 @@ namespace DigitalLightSensor {
             // already disposed.
             if(ALS_Disposed) return;
 
+            tabOutputLuxEqPlot.Create_Handles();
             m_LuxEqPlotScreen = tabOutputLuxEqPlot.CreateGraphics();
             // The bitmap takes the tab's size at this moment and is not rebuilt here, so a later
             // resize of the tab does not change the plot area.

@@ -1045,6 +1045,7 @@ namespace DigitalLightSensor
 		private void Init_Plot()
 		{
 		     
+            tabOutputPlot.Create_Handles();
             m_PlotScreen = tabOutputPlot.CreateGraphics();
             m_OffScreenPlotBM = new Bitmap(tabOutputPlot.Width, tabOutputPlot.Height);
              

@@ -82,6 +82,20 @@ namespace DigitalLightSensor
             return decimal.ToInt32(ctl.Value);
         }
     }
+    public static class ControlHandleExtensions
+    {
+        /// <summary>
+        /// Makes the window handles from the form down to the control, each parent before its
+        /// child. Mono makes a child's window under a hidden holding window when its parent has no
+        /// window yet and never moves it into the parent, so a tab page drawn on from the form's
+        /// constructor would stay unseen.
+        /// </summary>
+        public static void Create_Handles(this Control ctl)
+        {
+            if (ctl.Parent != null) ctl.Parent.Create_Handles();
+            IntPtr handle = ctl.Handle;
+        }
+    }
     class cUtilities
     {
         /// <summary>

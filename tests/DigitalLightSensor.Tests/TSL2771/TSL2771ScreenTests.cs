@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,6 +87,28 @@ namespace DigitalLightSensor.Tests
                 Show<TabPage>(form, "tabOutputFunctional");
                 Tick(form);
                 Assert.NotEqual("", Get<Label>(form, "nFcnCustomLuxValue").Text);
+            }
+        }
+
+        [Fact]
+        public void LuxEquationPlotReachesTheShownPage()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=100"))
+            {
+                TabPage page = Show<TabPage>(form, "tabOutputLuxEqPlot");
+                Tick(form);
+                // The poll draws the plot a third of the page's width in; the first line that it
+                // draws across the middle row must be on the screen where the tab control shows
+                // the page.
+                Bitmap plot = Get<Bitmap>(form, "m_OffScreenLuxEqPlotBM");
+                int y = plot.Height / 2, x = 0;
+                while (plot.GetPixel(x, y) == plot.GetPixel(0, y)) x++;
+                using (Bitmap shown = new Bitmap(1, 1))
+                {
+                    using (Graphics g = Graphics.FromImage(shown))
+                        g.CopyFromScreen(page.Parent.PointToScreen(page.Location + new Size(page.Width / 3 + x, y)), Point.Empty, shown.Size);
+                    Assert.Equal(plot.GetPixel(x, y).ToArgb(), shown.GetPixel(0, 0).ToArgb());
+                }
             }
         }
 
