@@ -1038,7 +1038,7 @@ namespace DigitalLightSensor
 			// bCalc_CCTEq_Set
 			bCalc_CCTEq_Set.Location = new Point(11, 50);
 			bCalc_CCTEq_Set.Name = "bCalc_CCTEq_Set";
-			bCalc_CCTEq_Set.Size = new Size(43, 21);
+			bCalc_CCTEq_Set.Size = new Size(43, 23);
 			bCalc_CCTEq_Set.TabIndex = 364;
 			bCalc_CCTEq_Set.Text = "Set";
 			bCalc_CCTEq_Set.UseVisualStyleBackColor = true;
@@ -1070,7 +1070,7 @@ namespace DigitalLightSensor
 			// bCalc_LuxEq_Set
 			bCalc_LuxEq_Set.Location = new Point(12, 27);
 			bCalc_LuxEq_Set.Name = "bCalc_LuxEq_Set";
-			bCalc_LuxEq_Set.Size = new Size(43, 21);
+			bCalc_LuxEq_Set.Size = new Size(43, 23);
 			bCalc_LuxEq_Set.TabIndex = 364;
 			bCalc_LuxEq_Set.Text = "Set";
 			bCalc_LuxEq_Set.UseVisualStyleBackColor = true;
@@ -1098,7 +1098,7 @@ namespace DigitalLightSensor
 			nLuxMat_tR.Location = new Point(289, 63);
 			nLuxMat_tR.Name = "nLuxMat_tR";
 			nLuxMat_tR.RightToLeft = RightToLeft.No;
-			nLuxMat_tR.Size = new Size(47, 13);
+			nLuxMat_tR.Size = new Size(47, 15);
 			nLuxMat_tR.TabIndex = 394;
 			nLuxMat_tR.Text = "0";
 			nLuxMat_tR.TextAlign = ContentAlignment.TopRight;
@@ -1110,7 +1110,7 @@ namespace DigitalLightSensor
 			nLuxMat_tG.Location = new Point(289, 84);
 			nLuxMat_tG.Name = "nLuxMat_tG";
 			nLuxMat_tG.RightToLeft = RightToLeft.No;
-			nLuxMat_tG.Size = new Size(47, 13);
+			nLuxMat_tG.Size = new Size(47, 15);
 			nLuxMat_tG.TabIndex = 395;
 			nLuxMat_tG.Text = "0";
 			nLuxMat_tG.TextAlign = ContentAlignment.TopRight;
@@ -1122,7 +1122,7 @@ namespace DigitalLightSensor
 			nLuxMat_tB.Location = new Point(289, 105);
 			nLuxMat_tB.Name = "nLuxMat_tB";
 			nLuxMat_tB.RightToLeft = RightToLeft.No;
-			nLuxMat_tB.Size = new Size(47, 13);
+			nLuxMat_tB.Size = new Size(47, 15);
 			nLuxMat_tB.TabIndex = 396;
 			nLuxMat_tB.Text = "0";
 			nLuxMat_tB.TextAlign = ContentAlignment.TopRight;
@@ -1150,7 +1150,7 @@ namespace DigitalLightSensor
 			nLuxMat_iR.Location = new Point(219, 63);
 			nLuxMat_iR.Name = "nLuxMat_iR";
 			nLuxMat_iR.RightToLeft = RightToLeft.No;
-			nLuxMat_iR.Size = new Size(47, 13);
+			nLuxMat_iR.Size = new Size(47, 15);
 			nLuxMat_iR.TabIndex = 389;
 			nLuxMat_iR.Text = "0";
 			nLuxMat_iR.TextAlign = ContentAlignment.TopRight;
@@ -1162,7 +1162,7 @@ namespace DigitalLightSensor
 			nLuxMat_iG.Location = new Point(219, 84);
 			nLuxMat_iG.Name = "nLuxMat_iG";
 			nLuxMat_iG.RightToLeft = RightToLeft.No;
-			nLuxMat_iG.Size = new Size(47, 13);
+			nLuxMat_iG.Size = new Size(47, 15);
 			nLuxMat_iG.TabIndex = 390;
 			nLuxMat_iG.Text = "0";
 			nLuxMat_iG.TextAlign = ContentAlignment.TopRight;
@@ -1174,7 +1174,7 @@ namespace DigitalLightSensor
 			nLuxMat_iB.Location = new Point(219, 105);
 			nLuxMat_iB.Name = "nLuxMat_iB";
 			nLuxMat_iB.RightToLeft = RightToLeft.No;
-			nLuxMat_iB.Size = new Size(47, 13);
+			nLuxMat_iB.Size = new Size(47, 15);
 			nLuxMat_iB.TabIndex = 391;
 			nLuxMat_iB.Text = "0";
 			nLuxMat_iB.TextAlign = ContentAlignment.TopRight;
@@ -1229,7 +1229,7 @@ namespace DigitalLightSensor
 			nLuxMat_rR.Location = new Point(4, 63);
 			nLuxMat_rR.Name = "nLuxMat_rR";
 			nLuxMat_rR.RightToLeft = RightToLeft.No;
-			nLuxMat_rR.Size = new Size(47, 13);
+			nLuxMat_rR.Size = new Size(47, 15);
 			nLuxMat_rR.TabIndex = 376;
 			nLuxMat_rR.Text = "0";
 			nLuxMat_rR.TextAlign = ContentAlignment.TopRight;
@@ -1241,7 +1241,7 @@ namespace DigitalLightSensor
 			nLuxMat_rG.Location = new Point(4, 84);
 			nLuxMat_rG.Name = "nLuxMat_rG";
 			nLuxMat_rG.RightToLeft = RightToLeft.No;
-			nLuxMat_rG.Size = new Size(47, 13);
+			nLuxMat_rG.Size = new Size(47, 15);
 			nLuxMat_rG.TabIndex = 377;
 			nLuxMat_rG.Text = "0";
 			nLuxMat_rG.TextAlign = ContentAlignment.TopRight;
@@ -1253,7 +1253,7 @@ namespace DigitalLightSensor
 			nLuxMat_rB.Location = new Point(4, 105);
 			nLuxMat_rB.Name = "nLuxMat_rB";
 			nLuxMat_rB.RightToLeft = RightToLeft.No;
-			nLuxMat_rB.Size = new Size(47, 13);
+			nLuxMat_rB.Size = new Size(47, 15);
 			nLuxMat_rB.TabIndex = 378;
 			nLuxMat_rB.Text = "0";
 			nLuxMat_rB.TextAlign = ContentAlignment.TopRight;
@@ -1381,7 +1381,7 @@ namespace DigitalLightSensor
 			nLuxMat_pR.Location = new Point(337, 63);
 			nLuxMat_pR.Name = "nLuxMat_pR";
 			nLuxMat_pR.RightToLeft = RightToLeft.No;
-			nLuxMat_pR.Size = new Size(47, 13);
+			nLuxMat_pR.Size = new Size(47, 15);
 			nLuxMat_pR.TabIndex = 402;
 			nLuxMat_pR.Text = "0";
 			nLuxMat_pR.TextAlign = ContentAlignment.TopRight;
@@ -1393,7 +1393,7 @@ namespace DigitalLightSensor
 			nLuxMat_pG.Location = new Point(337, 84);
 			nLuxMat_pG.Name = "nLuxMat_pG";
 			nLuxMat_pG.RightToLeft = RightToLeft.No;
-			nLuxMat_pG.Size = new Size(47, 13);
+			nLuxMat_pG.Size = new Size(47, 15);
 			nLuxMat_pG.TabIndex = 403;
 			nLuxMat_pG.Text = "0";
 			nLuxMat_pG.TextAlign = ContentAlignment.TopRight;
@@ -1405,7 +1405,7 @@ namespace DigitalLightSensor
 			nLuxMat_pB.Location = new Point(337, 105);
 			nLuxMat_pB.Name = "nLuxMat_pB";
 			nLuxMat_pB.RightToLeft = RightToLeft.No;
-			nLuxMat_pB.Size = new Size(47, 13);
+			nLuxMat_pB.Size = new Size(47, 15);
 			nLuxMat_pB.TabIndex = 404;
 			nLuxMat_pB.Text = "0";
 			nLuxMat_pB.TextAlign = ContentAlignment.TopRight;
@@ -1436,7 +1436,7 @@ namespace DigitalLightSensor
 			// bCalc_Transform_Set
 			bCalc_Transform_Set.Location = new Point(111, 32);
 			bCalc_Transform_Set.Name = "bCalc_Transform_Set";
-			bCalc_Transform_Set.Size = new Size(43, 21);
+			bCalc_Transform_Set.Size = new Size(43, 23);
 			bCalc_Transform_Set.TabIndex = 407;
 			bCalc_Transform_Set.Text = "Set";
 			bCalc_Transform_Set.UseVisualStyleBackColor = true;
