@@ -9,6 +9,7 @@ namespace Stubs.Board.Parts
         {
             Regs[0x92] = id;        // ID (>>2 = 0x2C)
             Regs[0x91] = rev;       // REVID
+            Regs[0xA1] = 0x10;      // RTIME1, set on a programmed module (the screen only reads it)
         }
 
         protected override bool ReadOnly(int reg) { return reg >= 0x91 && reg <= 0x99; }

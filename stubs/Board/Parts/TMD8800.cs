@@ -37,8 +37,8 @@ namespace Stubs.Board.Parts
             int control = Regs[0x00];
             if ((control & 0x01) == 0) return;
             int alsCntrl = Regs[0x02] | (Regs[0x03] << 8);
-            double time_ms = (((alsCntrl >> 8) & 0x0F) + 1) * 25;
-            int gain = 1 << (2 * ((alsCntrl >> 13) & 0x03));
+            double time_ms = ((alsCntrl >> 8) & 0x0F) * 50;                 // Atime, 50 ms a step
+            double gain = (alsCntrl & 0x8000) != 0 ? 1 / 6.0 : new[] { 1, 8, 16, 128 }[(alsCntrl >> 13) & 0x03];  // ALS reduce, Again
             if ((control & 0x04) != 0)
             {
                 ushort a = Counts(Lux, gain, time_ms, 0.2, 65535);

@@ -160,9 +160,7 @@ namespace DigitalLightSensor.Tests
         {
             using (cTMD2972_FORM form = Open(Part))
             {
-                // The module's RTIME1 (A1), which the screen only reads, is set; PBEN and IBT are
-                // set on the register tabs as a user would before beaming.
-                Chip.Regs[0xA1] = 0x10;
+                // PBEN and IBT are set on the register tabs as a user would before beaming.
                 Show<CheckBox>(form, "chRegPBEN").Checked = true;
                 Show<NumericUpDown>(form, "nud_irbeam_config_A6").Value = 2;
 

@@ -47,6 +47,23 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void ChannelCountsFollowTheGainAndTimeShown()
+        {
+            using (cTMD8800_FORM form = Open())
+            {
+                MB2Board.Current.Lux = 10;
+                Screens.Show<ComboBox>(form, "cbAgain").SelectedIndex = 0;         // 1x
+                Screens.Get<NumericUpDown>(form, "nudAtime").Value = 2;            // 100 ms
+                Screens.Tick(form);
+                int chA = int.Parse(Screens.Get<Label>(form, "lALS_chA_Count").Text);
+                Screens.Show<ComboBox>(form, "cbAgain").SelectedIndex = 3;         // 128x
+                Screens.Get<NumericUpDown>(form, "nudAtime").Value = 4;            // 200 ms
+                Screens.Tick(form);
+                Assert.Equal(256 * chA, int.Parse(Screens.Get<Label>(form, "lALS_chA_Count").Text));
+            }
+        }
+
+        [Fact]
         public void RegisterTabsAndStatusButtonsWriteThePart()
         {
             using (cTMD8800_FORM form = Open())
