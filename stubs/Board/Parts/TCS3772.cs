@@ -5,17 +5,22 @@ namespace Stubs.Board.Parts
 {
     public class TCS3772 : CommandSensor
     {
+        /// <summary>Clear counts per lux and ms at 1x: with the screens' default lux coefficients
+        /// (CalArray green row, DGF; TMD3782 its own) the computed lux is the board's light.</summary>
+        private readonly double countsPerLuxMs;
+
         public TCS3772(byte id)
         {
             Regs[0x12] = id;        // ID
             Regs[0x11] = 0x00;      // REV: A
+            countsPerLuxMs = id == 0x60 ? 0.0088 : 0.011;
         }
 
         protected override bool ReadOnly(int reg) { return reg >= 0x11 && reg <= 0x1D; }
 
         protected override void Measure()
         {
-            MeasureAlsProx(0x00, 2.4, new[] { 1, 4, 16, 60 }, 0.5, new[] { 100, 40, 35, 25 }, 0x1C, 1023);
+            MeasureAlsProx(0x00, 2.4, new[] { 1, 4, 16, 60 }, countsPerLuxMs, new[] { 100, 40, 35, 25 }, 0x1C, 1023);
         }
 
         protected override void SpecialFunction(int function)

@@ -16,7 +16,7 @@ namespace Stubs.Board.Parts
 
         protected override void Measure()
         {
-            MeasureAlsProx(0x80, 2.78, new[] { 1, 4, 16, 64 }, 0.5, new[] { 100, 40, 35, 25 }, 0x9C, 255);
+            MeasureAlsProx(0x80, 2.78, new[] { 1, 4, 16, 64 }, 0.00318, new[] { 100, 40, 35, 25 }, 0x9C, 255);
         }
 
         public override void Write(int reg, byte value)

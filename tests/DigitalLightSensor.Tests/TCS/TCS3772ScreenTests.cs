@@ -34,7 +34,7 @@ namespace DigitalLightSensor.Tests.TCS
                 Tick(form, 2);
                 double lux = double.Parse(Get<Label>(form, "nFcnLUX1").Text);
                 int red = int.Parse(Get<Label>(form, "nFcnChRValue").Text);
-                Assert.True(lux > 0);
+                Assert.InRange(lux, 95, 105);               // the board's 100 lx
                 Assert.NotEqual("0", Get<Label>(form, "nFcnCCT").Text);
                 Assert.Equal(Chip.Regs[0x16] | Chip.Regs[0x17] << 8, red);
 

@@ -35,7 +35,7 @@ namespace DigitalLightSensor.Tests.TCS
                 Tick(form, 2);
                 double lux = double.Parse(Get<Label>(form, "nFcnLUX1").Text);
                 int clear = int.Parse(Get<Label>(form, "nFcnChCValue").Text);
-                Assert.True(lux > 0);
+                Assert.InRange(lux, 95, 105);               // the board's 100 lx
                 Assert.NotEqual("0", Get<Label>(form, "nFcnCCT").Text);
                 Assert.Equal(Chip.Regs[0x94] | Chip.Regs[0x95] << 8, clear);
 
@@ -48,6 +48,36 @@ namespace DigitalLightSensor.Tests.TCS
                 Show<Label>(form, "nRegCDATA");
                 Tick(form);
                 Assert.Equal((clear / 4 >> 8).ToString("x"), Get<Control>(form, "tRegCDATAH").Text.Substring(1), ignoreCase: true);
+            }
+        }
+
+        [Fact]
+        public void ProxSaturatesAtTheByteTheScreenReads()
+        {
+            using (cTCS3790_FORM form = Open(Part + ";distance=150"))
+            {
+                Select(form, "nFcnProxPower", "100 mA, 8 Pulses");
+                Show<Label>(form, "nFcnProxValue");
+                Tick(form, 2);
+                Assert.InRange(int.Parse(Get<Label>(form, "nFcnProxValue").Text), 1, 254);
+                MB2Board.Current.DistanceMm = 40;
+                Tick(form, 2);
+                Assert.Equal("255", Get<Label>(form, "nFcnProxValue").Text);
+            }
+        }
+
+        [Fact]
+        public void Tcs3400ClearOrIrShowsTheIrChannel()
+        {
+            using (cTCS3790_FORM form = Open("1=TCS3400@39;eeprom1=1234;lux=100"))
+            {
+                Show<Label>(form, "nFcnChCValue");
+                Tick(form, 2);
+                int clear = int.Parse(Get<Label>(form, "nFcnChCValue").Text);
+                Click(form, "bClear_or_IR");
+                Tick(form, 2);
+                Assert.Equal("IR", Get<Control>(form, "txtFcnChC").Text);
+                Assert.InRange(int.Parse(Get<Label>(form, "nFcnChCValue").Text), 1, clear - 1);
             }
         }
 

@@ -136,6 +136,7 @@ namespace DigitalLightSensor.Tests
                 Show<TabPage>(form, "tabOutputFunc");
                 Pump(800);
                 double bright = Number(form, "nFcnLux");
+                Assert.InRange(bright, 225, 275);               // the board's 250 lx
                 double near = Number(form, "lFuncProx");
                 MB2Board.Current.Lux = 50;
                 MB2Board.Current.DistanceMm = 1000;

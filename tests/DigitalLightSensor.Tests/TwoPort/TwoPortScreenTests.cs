@@ -254,7 +254,7 @@ namespace DigitalLightSensor.Tests
             File.WriteAllText(Path.Combine(dir, "TwoPortLuxColorVoltage.xml"), "<ps>" + string.Concat(
                 new[] { 0, 10, 50, 100, 300, 500, 1000, 3000, 5000 }.Select(l => string.Format(
                     "<mask{0}>{1}</mask{0}><led{0}>41.0</led{0}><inc{0}>41.8</inc{0}>", l, l == 100 ? 1 : 0))) + "</ps>");
-            cTwoPortLuxColor_FORM form = Open("1=TMD3782@39;2=TMD3782@39;lux=150", (d, e) => new cTwoPortLuxColor_FORM(d, e, 0, new Demo_sFlags()));
+            cTwoPortLuxColor_FORM form = Open("1=TMD3782@39;2=TMD3782@39;lux=100", (d, e) => new cTwoPortLuxColor_FORM(d, e, 0, new Demo_sFlags()));
             Click(form, "bLuxTest");
             cTwoPortLuxColorTest_FORM levels = Application.OpenForms.OfType<cTwoPortLuxColorTest_FORM>().Single();
             foreach (CheckBox c in levels.GetType().GetFields(Any).Select(f => f.GetValue(levels)).OfType<CheckBox>())
@@ -281,7 +281,9 @@ namespace DigitalLightSensor.Tests
                 string[] cells = rows[3].Split(',');
                 Assert.Equal(18, cells.Length);
                 Assert.InRange(double.Parse(cells[7]), 99, 101);    // the meter's lux, LED pass
+                Assert.InRange(double.Parse(cells[8]), 95, 105);    // the part's lux
                 Assert.InRange(double.Parse(cells[15]), 99, 101);   // incandescent pass
+                Assert.InRange(double.Parse(cells[16]), 95, 105);
             }
         }
     }
