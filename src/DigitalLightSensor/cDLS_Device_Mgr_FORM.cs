@@ -88,13 +88,20 @@ namespace DigitalLightSensor
         }
 
         /// <summary>
-        /// The screen that fits the device, one row per screen (shared/gaps/core.md section 7).
+        /// The TSL2771 family: the parts that the TSL2771 and two-port lux screens are written for.
+        /// </summary>
+        private static bool Is_TSL2771_Family(sSensor_ID dev)
+        {
+            return dev.Flags.TSL2771 || dev.Flags.TSL2571 || dev.Flags.TSL2671 || dev.Flags.TSL2772 || dev.Flags.TSL2572
+                || dev.Flags.TSL2672 || dev.Flags.TMD2771 || dev.Flags.TMD2671 || dev.Flags.TMD2772 || dev.Flags.TMD2672;
+        }
+
+        /// <summary>
+        /// The screen that fits the device, one row per screen.
         /// </summary>
         private Form Create_Sensor_Form(sSensor_ID dev, sEVM_ID evm, int off, Demo_sFlags flags)
         {
-            if (dev.Flags.TSL2771 || dev.Flags.TSL2571 || dev.Flags.TSL2671 || dev.Flags.TSL2772 || dev.Flags.TSL2572
-                || dev.Flags.TSL2672 || dev.Flags.TMD2771 || dev.Flags.TMD2671 || dev.Flags.TMD2772 || dev.Flags.TMD2672
-                || dev.Flags.TI2CMux) return new cTSL2771_FORM(dev, evm, off, flags);
+            if (Is_TSL2771_Family(dev) || dev.Flags.TI2CMux) return new cTSL2771_FORM(dev, evm, off, flags);
             if (dev.Flags.TCS3790 || dev.Flags.TCS3490 || dev.Flags.TCS3400) return new cTCS3790_FORM(dev, evm, off, flags);
             if (dev.Flags.TCS3772 || dev.Flags.TCS3472 || dev.Flags.TCS3771 || dev.Flags.TCS3771t || dev.Flags.TCS3471
                 || dev.Flags.TMD3782) return new cTCS3772_FORM(dev, evm, off, flags);
@@ -128,6 +135,11 @@ namespace DigitalLightSensor
         {
             if (cbDevices.SelectedIndex < 0 || cbDevices.SelectedIndex >= Mgr.NumDevices) return;
             sSensor_ID dev = Mgr.Devices[cbDevices.SelectedIndex];
+            if (!Is_TSL2771_Family(dev))
+            {
+                MessageBox.Show("No screen for " + dev.PartName);
+                return;
+            }
             dev.Flags.TwoPortLux = true;
             Open_Child(new cTwoPortLux_FORM(dev, Mgr.MB2_API.MB2_HID.EVM_ID, mOffset, new Demo_sFlags()));
         }

@@ -79,7 +79,7 @@ namespace DigitalLightSensor
             txt += "Next_Long_Time, Start_Time-S, ";
             txt += "N_Offset, S_Offset, E_Offset, W_Offset, ";
             txt += "N_Scale100, S_Scale100, E_Scale100, W_Scale100, ";
-            txt += "GProxMax, ";
+            txt += "Raw_Count, GProxMax, ";
             txt += "North, South, East, West, ";
             return (txt);
         }

@@ -162,6 +162,19 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void Lux_IsNotOpenedForAPartOutsideTheTSL2771Family()
+        {
+            MB2Board.Configure("1=TCS3772@39;2=TCS3772@39;lux=200");
+            main = new cDLS_Device_Mgr_FORM();
+            main.cPELNEZA_Device_Mgr_Startup();
+            main.Show();
+            MethodInfo item = main.GetType().GetMethod("miTwoPortLux_Click", Any);
+            Assert.Equal(new[] { "No screen for " + main.Mgr.Devices[0].PartName },
+                Answer(() => item.Invoke(main, new object[] { main, EventArgs.Empty }), DialogResult.OK));
+            Assert.Empty(Application.OpenForms.OfType<cTwoPortLux_FORM>());
+        }
+
+        [Fact]
         public void Lux_LogsSamplesUpToTheCountThenSaves()
         {
             cTwoPortLux_FORM form = Open("1=TSL2771@39;2=TSL2771@39;lux=200", (d, e) => new cTwoPortLux_FORM(d, e, 0, new Demo_sFlags()));
