@@ -97,6 +97,8 @@ namespace DigitalLightSensor.Tests
             using (cTSL2581_FORM form = Open(true))
             {
                 Screens.Show<TabPage>(form, "tabOutputPlot");
+                // The screen's own poll never comes due here, so only the test's ticks log.
+                Screens.Get<System.Windows.Forms.Timer>(form, "timer1").Interval = int.MaxValue;
                 Screens.Click(form, "bStartStopLog");
                 for (int i = 0; i < 3; i++) Screens.Tick(form);
                 Screens.Click(form, "bStartStopLog");
