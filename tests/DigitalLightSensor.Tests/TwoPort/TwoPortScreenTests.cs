@@ -68,16 +68,22 @@ namespace DigitalLightSensor.Tests
         /// as the window's Tools menu does.</summary>
         T Open<T>(string setting, Func<sSensor_ID, sEVM_ID, T> make) where T : Form
         {
-            MB2Board.Configure(setting);
-            main = new cDLS_Device_Mgr_FORM();
-            main.cPELNEZA_Device_Mgr_Startup();
-            main.Show();
+            StartMain(setting);
             sSensor_ID dev = main.Mgr.Devices[main.cbDevices.SelectedIndex];
             T form = make(dev, main.Mgr.MB2_API.MB2_HID.EVM_ID);
             main.GetType().GetMethod("Open_Child", Any).Invoke(main, new object[] { form });
             Get<Timer>(form, "timer1").Enabled = false;
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Starts the main window on the board that the setting describes, its first part chosen.</summary>
+        void StartMain(string setting)
+        {
+            MB2Board.Configure(setting);
+            main = new cDLS_Device_Mgr_FORM();
+            main.cPELNEZA_Device_Mgr_Startup();
+            main.Show();
         }
 
         static string Text(Form form, string label) { return Get<Control>(form, label).Text; }
@@ -164,10 +170,7 @@ namespace DigitalLightSensor.Tests
         [Fact]
         public void Lux_IsNotOpenedForAPartOutsideTheTSL2771Family()
         {
-            MB2Board.Configure("1=TCS3772@39;2=TCS3772@39;lux=200");
-            main = new cDLS_Device_Mgr_FORM();
-            main.cPELNEZA_Device_Mgr_Startup();
-            main.Show();
+            StartMain("1=TCS3772@39;2=TCS3772@39;lux=200");
             MethodInfo item = main.GetType().GetMethod("miTwoPortLux_Click", Any);
             Assert.Equal(new[] { "No screen for " + main.Mgr.Devices[0].PartName },
                 Answer(() => item.Invoke(main, new object[] { main, EventArgs.Empty }), DialogResult.OK));
