@@ -593,7 +593,14 @@ namespace DigitalLightSensor
             for (int i = 0; i < characters.Length; i++)
             {
                 character = characters.Substring(i, 1);
-                graphBitstream_base2 += returnPaternForDigit_code39(character, invertForIRbeam);
+                string pattern = returnPaternForDigit_code39(character, invertForIRbeam);
+                if (pattern == "False")
+                {
+                    IsValid = false;
+                    message = "Invalid CODE-39 character: " + character;
+                    return new string[0];
+                }
+                graphBitstream_base2 += pattern;
             }
 
             //Add the end symbol*
@@ -665,8 +672,7 @@ namespace DigitalLightSensor
                 }
                 binaryStreamArray[bitStreamArrayIndex] = cBarcode.StringBase2_Into_StringBase16(bitstram_byte);
             }
-            // IsValid and message are reset only on this successful path; the method has no
-            // failure return.
+            // IsValid and message are reset on this successful path.
             IsValid = true;
             message = "";
             return binaryStreamArray;
@@ -1440,9 +1446,8 @@ namespace DigitalLightSensor
             System.Random rand = new Random();
             string digits = "";
             // Seven random digits, because the array holds 8 entries and the loop stops at Length
-            // − 1, and then a check digit. Only 7 digits reach calculate_8thDigit_UCP_E, which
-            // rejects input shorter than 11 through a message box, so every missing position
-            // counts as 0.
+            // − 1, and then a check digit. The 7 digits are expanded to their 11-digit UPC-A
+            // form before calculate_8thDigit_UCP_E computes the check digit.
             int[] numArray = new int[8];
             for (int i = 0; i < numArray.Length - 1; i++)
             {
@@ -1450,8 +1455,27 @@ namespace DigitalLightSensor
             }
 
             //Add check digit
-            digits += this.calculate_8thDigit_UCP_E(digits);
+            digits += this.calculate_8thDigit_UCP_E(expandUPC_E_toElevenDigits(digits));
             return digits;
+        }
+
+        private string expandUPC_E_toElevenDigits(string first7Digits_b10)
+        {
+            string ns = first7Digits_b10.Substring(0, 1);
+            string d = first7Digits_b10.Substring(1, 6);
+            switch (d.Substring(5, 1))
+            {
+                case "0":
+                case "1":
+                case "2":
+                    return ns + d.Substring(0, 2) + d.Substring(5, 1) + "0000" + d.Substring(2, 3);
+                case "3":
+                    return ns + d.Substring(0, 3) + "00000" + d.Substring(3, 2);
+                case "4":
+                    return ns + d.Substring(0, 4) + "00000" + d.Substring(4, 1);
+                default:
+                    return ns + d.Substring(0, 5) + "0000" + d.Substring(5, 1);
+            }
         }
 
         /// <summary>
@@ -2473,7 +2497,7 @@ namespace DigitalLightSensor
             if (indexThusfar > 0 && indexThusfar < Convert.ToDouble(maxVal - 1)) IsValid = true;
             else if (indexThusfar == 0 || indexThusfar == Convert.ToDouble(maxVal - 1))
             {
-                if (percentorError < 2) IsValid = true;
+                if (Math.Abs(percentorError) < 2) IsValid = true;
                 else IsValid = false;
             }
             else IsValid = false;
@@ -2602,10 +2626,8 @@ namespace DigitalLightSensor
 
             if (!IsValid) return "";
 
-            // The second argument is passed as the units string, so the value must be a unit text
-            // such as "s". A numeric string falls into the error branch of the time calculation,
-            // which returns seconds.
-            double calibratedVal = this.calculateIRBeamIBTbitTime__closestMatchFromDesired(ref IsValid, desiredIBT, desiredIBT_time, desiredCarr);
+            // The time is requested in seconds.
+            double calibratedVal = this.calculateIRBeamIBTbitTime__closestMatchFromDesired(ref IsValid, desiredIBT, "s", desiredCarr);
 
             // The result is treated as seconds and scaled to microseconds, for example 0.000801
             // becomes "801.00".
@@ -2703,7 +2725,7 @@ namespace DigitalLightSensor
             if (indexThusfar > 0 && indexThusfar < Convert.ToDouble(maxVal - 1)) IsValid = true;
             else if (indexThusfar == 0 || indexThusfar == Convert.ToDouble(maxVal - 1))
             {
-                if (percentorError < 2) IsValid = true;
+                if (Math.Abs(percentorError) < 2) IsValid = true;
                 else IsValid = false;
             }
 
@@ -2759,7 +2781,7 @@ namespace DigitalLightSensor
             // Sequence one alone is converted, with its own shortest burst as the bit time.
             string[] seqenceOne = this.getProntoSequenceONEPulsePairs(pattern_array);
 
-            if (seqenceOne.Length == 0)
+            if (seqenceOne == null || seqenceOne.Length == 0)
             {
                 string[] empty = new string[0];
                 return empty;
@@ -2820,7 +2842,7 @@ namespace DigitalLightSensor
             // Sequence two alone is converted, with its own shortest burst as the bit time.
             string[] seqenceTWO = this.getProntoSequenceTWOPulsePairs(pattern_array);
 
-            if (seqenceTWO.Length == 0)
+            if (seqenceTWO == null || seqenceTWO.Length == 0)
             {
                 string[] empty = new string[0];
                 return empty;
