@@ -673,6 +673,7 @@ namespace DigitalLightSensor {
       double lux = 0;
       double CCT_Corr = 0;
       double Temp = (double)green / (double)white;
+      if (green == 0) return lux;
       // Between 0.5 and 0.9 the factor is linear. For example, a ratio of 0.7 gives 2.61 * 0.7 -
       // 0.98 = 0.847.
       if (Temp > 0.9) CCT_Corr = 1.39702;
