@@ -811,8 +811,8 @@ namespace DigitalLightSensor
         {
             double z = 0.0;
             double CCF = 0.0;
-            // A white reading of zero makes this ratio infinite or NaN, and the branches below
-            // then yield infinity or NaN for Lux rather than throwing.
+            // A white reading of zero makes this ratio infinite or NaN; a green reading of zero
+            // returns zero lux below rather than NaN.
             double CCT = (double)green / (double)white;
 
             // Above 0.9 and below 0.5 CCF is a constant; between them it rises linearly with CCT,
@@ -825,6 +825,7 @@ namespace DigitalLightSensor
             // IndexOutOfRangeException. Dividing by CCT turns green back into white, so this
             // equals white * sensitivity * CCF; e.g. IT 0, CCT 1.0, white 1000 gives 1000 * 0.176
             // * 1.39702 = 245.9.
+            if (green == 0) return 0.0;
             z = green * ALS_Sensitivity[als_it] * CCF / CCT;
 
             return z;
