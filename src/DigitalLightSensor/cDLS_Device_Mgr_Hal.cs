@@ -155,6 +155,11 @@ namespace DigitalLightSensor
                 return Get_TCS3x7tPart_Name(Temp);
             }
 
+            if ((Temp & 0xFC) == 0xAC)
+            {
+                return Get_Tarpon_Name(Temp);
+            }
+
             // Catches every remaining value from 0x80 to 0xFF, so only values below 0x80 reach the
             // nibble checks that follow.
             if ((Temp & 0x80) == 0x80)
@@ -196,11 +201,6 @@ namespace DigitalLightSensor
             if ((Temp & 0xF0) == 0x50)
             {
                 return Get_Shark_Name(Temp);
-            }
-
-            if ((Temp & 0xFC) == 0xAC)
-            {
-                return Get_Tarpon_Name(Temp);
             }
 
             // A top nibble of 0x60 goes to the TCS3x71 builder, which names it TMD3782 from that
