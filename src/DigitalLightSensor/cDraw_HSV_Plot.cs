@@ -41,22 +41,26 @@ namespace DigitalLightSensor
         // Draw ----------------------------------------------------------------
         public void Draw(bool flag, lanvoVel.APIStructures.dColor xyz)
         {
-	        // A new bitmap is created on every draw and the previous one is not disposed.
+	        // A new bitmap is created on every draw and the previous one is disposed once replaced.
+	        Bitmap oldBitmap = CanvasBitmap;
 	        CanvasBitmap = new Bitmap(Canvas.Width, Canvas.Height);
 	        DrawOutline();
 	        DrawHueCircle(flag, xyz);
 	        Paint_0_TargetAt(xyz);
             Canvas.Image = CanvasBitmap;
+            if (oldBitmap != null) oldBitmap.Dispose();
         }
 
         // Draw ----------------------------------------------------------------
         public void Draw2(bool flag, lanvoVel.APIStructures.dColor xyz)
         {
+            Bitmap oldBitmap = CanvasBitmap;
             CanvasBitmap = new Bitmap(Canvas.Width, Canvas.Height);
             DrawOutline();
             DrawHueCircle(flag, xyz);
             Paint_0_TargetAt(xyz);
             Canvas.Image = CanvasBitmap;
+            if (oldBitmap != null) oldBitmap.Dispose();
         }
 
         // Get Graphic for the CanvasBitmap --------------------------------------------
