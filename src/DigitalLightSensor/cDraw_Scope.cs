@@ -362,7 +362,7 @@ namespace DigitalLightSensor
                 sf.LineAlignment = StringAlignment.Far;
                 sf.Alignment = StringAlignment.Far;
                 Brush bz = new SolidBrush(m_Colors[m_TRColor[i]]);
-                m_Graphics.DrawString(m_RText[i], m_Font, bz, (float)(10+l), (float)(5+(int)(i*m_Space*m_Spacing)+t), (sf));
+                m_Graphics.DrawString(m_RText[i], m_Font, bz, (float)(l+w-10), (float)(5+(int)(i*m_Space*m_Spacing)+t), (sf));
             }
            
             //get and initalize scale to whole graph size
