@@ -59,6 +59,7 @@ namespace DigitalLightSensor {
             // hold result.
             int i = released_button(b);
             if (i >= 0) {
+                last_min = 0;
                 ge = Process_Gesture3();
             }
             return ge;
@@ -112,6 +113,7 @@ namespace DigitalLightSensor {
                 if (last_button[button].count == c) {
                     return be;
                 }
+                last_button[button].count = c;
                 be.button_count = c;
                 be.button_held = true;
                 be.button_event = true;
@@ -224,7 +226,8 @@ namespace DigitalLightSensor {
                 last_button_released = b[i];
                 return ge;
             }
-            ge.New_Event = true;
+            last_button_released = b[i];
+            ge.New_Event = false;
             return ge;
         }
         public sGesture3_Events Process_Buttons3() {
