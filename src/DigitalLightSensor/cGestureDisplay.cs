@@ -307,15 +307,14 @@ namespace DigitalLightSensor
 
             if (G3.Button_Bottom_Held_Event)
             {
+                double oldScale = scale;
                 scale *= 1.1;
+                // The scale stays between 1 and 8.
+                if (scale > 8.0) scale = 8.0;
                 // The offsets are scaled by the same factor as the image, so the image point at
                 // the view's top-left corner stays there.
-                xoff = (int)(xoff * 1.1);
-                yoff = (int)(yoff * 1.1);
-
-                // The scale stays between 1 and 8, but the offsets above are scaled on every held
-                // event either way.
-                if (scale > 8.0) scale = 8.0;
+                xoff = (int)(xoff * scale / oldScale);
+                yoff = (int)(yoff * scale / oldScale);
             }
             else if (G3.Button_Right_Held_Event)
             {
@@ -353,30 +352,30 @@ namespace DigitalLightSensor
                {
                xoff -= (pixels / (int)length);
                if (xoff < 0) xoff = 0;
-               // The offset stays between 0 and three canvas widths, which at scale 4 is the image
-               // width minus one view width.
-               if (xoff > (TabCanvas.Width  * 3 )) xoff = TabCanvas.Width * 3;
+               // The offset stays between 0 and the image width minus one view width, which is
+               // three canvas widths at scale 4.
+               if (xoff > (int)(TabCanvas.Width * (this.scale - 1))) xoff = (int)(TabCanvas.Width * (this.scale - 1));
              }
 
              if (G3.Gesture_Bottom_RL_Event) 
              {
                  xoff += (pixels / (int)length);
                  if (xoff < 0) xoff = 0;
-                 if (xoff > (TabCanvas.Width  * 3))  xoff = TabCanvas.Width * 3;
+                 if (xoff > (int)(TabCanvas.Width * (this.scale - 1)))  xoff = (int)(TabCanvas.Width * (this.scale - 1));
              }
 
              if (G3.Gesture_Right_TB_Event)
              {
                  yoff -= (pixels / (int)length);
                  if (yoff < 0) yoff = 0;
-                 if (yoff > (TabCanvas.Height * 3)) yoff = TabCanvas.Height * 3;
+                 if (yoff > (int)(TabCanvas.Height * (this.scale - 1))) yoff = (int)(TabCanvas.Height * (this.scale - 1));
              }
 
              if (G3.Gesture_Right_BT_Event) 
              {
                  yoff += (pixels / (int)length);
                  if (yoff < 0) yoff = 0;
-                 if (yoff > (TabCanvas.Height * 3))  yoff = TabCanvas.Height * 3;
+                 if (yoff > (int)(TabCanvas.Height * (this.scale - 1)))  yoff = (int)(TabCanvas.Height * (this.scale - 1));
              }
 
             return;
