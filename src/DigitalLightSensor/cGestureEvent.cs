@@ -187,7 +187,7 @@ namespace DigitalLightSensor
         /// <summary>
         /// Relies on eDirection running in compass order over eight consecutive values. Under that
         /// order, a delta of -7 is the wrap from the last direction back to the first. The opposite
-        /// wrap, +7, is not folded here, so that pair is not treated as adjacent.
+        /// wrap, +7, is folded here too, so that pair is also treated as adjacent.
         /// </summary>
         public bool Gesture8_Adjacent(sGesture_DS Enter_Dir, sGesture_DS Exit_Dir)
         {
@@ -195,7 +195,7 @@ namespace DigitalLightSensor
             int Dir2 = (int)Exit_Dir.Dir;
             int Delta = Dir1 - Dir2;
  
-            if(Delta == -7) Delta = 1;
+            if(Delta == -7 || Delta == 7) Delta = 1;
             return Math.Abs(Delta) == 1;
 
         }
