@@ -462,17 +462,17 @@ namespace DigitalLightSensor
 
             // The enter sum covers samples [0, peak) and the exit sum covers [peak,
             // RawData.Length). The exit range uses the array length, not Length. The diagonal
-            // terms accumulate running totals, so later samples count more than once.
+            // terms add each sample's own halves once.
             for (int lp = start; lp < end; lp++)
             {
                 NSEW.North = NSEW.North + gd.RawData[lp].NSEW.North;
                 NSEW.South = NSEW.South + gd.RawData[lp].NSEW.South;
                 NSEW.East = NSEW.East + gd.RawData[lp].NSEW.East;
                 NSEW.West = NSEW.West + gd.RawData[lp].NSEW.West;
-                diag1 += (NSEW.North + NSEW.East) / 2;
-                diag2 += (NSEW.North + NSEW.West) / 2;
-                diag3 += (NSEW.South + NSEW.East) / 2;
-                diag4 += (NSEW.South + NSEW.West) / 2;
+                diag1 += (gd.RawData[lp].NSEW.North + gd.RawData[lp].NSEW.East) / 2;
+                diag2 += (gd.RawData[lp].NSEW.North + gd.RawData[lp].NSEW.West) / 2;
+                diag3 += (gd.RawData[lp].NSEW.South + gd.RawData[lp].NSEW.East) / 2;
+                diag4 += (gd.RawData[lp].NSEW.South + gd.RawData[lp].NSEW.West) / 2;
             }
             gv.NSEW = NSEW;
             gv.N_S = NSEW.North - NSEW.South;
@@ -547,13 +547,13 @@ namespace DigitalLightSensor
             int exit_4 = -1;
             int exit_9 = Search_Exit_Level(level, Gesture_Data);
             // exit_4 counts how many samples sit between the crossing and the end. It is clamped
-            // to 1 to max_EE_index, and then to no more than twice max_EE_index, before being
-            // converted back to an index.
+            // to max_EE_index and, with more than one sample, to at least 1, and then to no more
+            // than twice max_EE_index, before being converted back to an index.
             exit_4 = (Gesture_Data.Length-1) - exit_9;
 
             if (exit_4 > max_EE_index)
                 exit_4 = max_EE_index;
-            if (exit_4 == 0)
+            if (exit_4 == 0 && Gesture_Data.Length > 1)
                 exit_4 = 1;
             exit_9 = (Gesture_Data.Length - 1) - exit_4;
             int exit_min = Search_Exit_Level(min_EE_thresh, Gesture_Data);
