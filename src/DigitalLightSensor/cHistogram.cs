@@ -169,7 +169,7 @@ namespace DigitalLightSensor
 
                 m_buckets[cur]++;
             }
-            mScale = len * HEIGHT_SCALE;
+            mScale = (double)HEIGHT_SCALE / len;
         }
         /// <summary>
         /// Adds one sample without clearing, so the histogram builds up across calls. HEIGHT_SCALE
