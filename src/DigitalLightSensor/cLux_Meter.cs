@@ -371,7 +371,7 @@ namespace DigitalLightSensor
         public void Req_HD450_Meter()
         {
             this.HD450_Meter_Started = true;
-            this.Write_Comm(17);
+            this.Write_Comm((byte)17);
         }
 
         /// <summary>
@@ -608,7 +608,8 @@ namespace DigitalLightSensor
 
         /// <summary>
         /// Waits in steps of 10, 100 and 500 ms, about 610 ms at most, for 14 bytes to be buffered,
-        /// then reads whatever has arrived. Exceptions return false.
+        /// then reads whatever has arrived. Exceptions, or fewer than the 27 bytes that carry a long
+        /// reply's three values, return false.
         /// </summary>
         public bool Read_CL200()
         {
@@ -631,7 +632,7 @@ namespace DigitalLightSensor
                 }
                 bytesToRead = this.comPort.BytesToRead;
                 this.comPort.Read(this.ReadBuffer, 0, bytesToRead);
-                return true;
+                return bytesToRead >= 27;
             }
             catch
             {
@@ -792,7 +793,7 @@ namespace DigitalLightSensor
                 }
             }
             this.comPort.ReadTimeout = 0x1f4;
-            this.Write_Comm(0x11);
+            this.Write_Comm((byte)0x11);
             return true;
         }
 
