@@ -1156,10 +1156,10 @@ namespace DigitalLightSensor
                     WD = 8;
                     for (int i = 0; i < var.GetLength(0); i++)
                     {
-                        // The address is rebuilt as {0x00, addr}. On the little-endian platforms
-                        // .NET Framework runs on, that gives addr * 256, not addr. For example,
-                        // address 0x05 comes back as 0x0500.
-                        var[i, 0] = BitConverter.ToUInt16(new byte[2] { 0x00, rxmsg[RD] }, 0);
+                        // The address is rebuilt as {addr, 0x00}. On the little-endian platforms
+                        // .NET Framework runs on, that gives addr. For example, address 0x05
+                        // comes back as 0x0005.
+                        var[i, 0] = BitConverter.ToUInt16(new byte[2] { rxmsg[RD], 0x00 }, 0);
                         ushort reg_val = BitConverter.ToUInt16(new byte[2] { rxmsg[WD], rxmsg[WD + 1] }, 0);
                         var[i, 1] = reg_val;
                         RD = RD + 3;
@@ -1239,9 +1239,8 @@ namespace DigitalLightSensor
                     err = MB2_HID.Receive_HID_Message(ref RxMsg);
                     if (err)//received good message
                     {
-                        // Frames are collected until rxframes have been stored. The loop ends on
-                        // the next good receive after that, and the extra frame is read and thrown
-                        // away, not stored.
+                        // Frames are collected until rxframes have been stored. The loop ends as
+                        // soon as the last one is stored.
                         if (framesReceived >= rxframes)//we have all the frames
                         {
                             err = true;
@@ -1251,6 +1250,11 @@ namespace DigitalLightSensor
                         for (int i = 0; i < RxMsg.Length; i++)
                             _data[framesReceived, i] = RxMsg[i];
                         framesReceived++;
+                        if (framesReceived >= rxframes)//we have all the frames
+                        {
+                            err = true;
+                            break;
+                        }
                     }
 
                     // The deadline is checked only after each receive returns, so a blocking
