@@ -2,6 +2,7 @@ using System;
 
 
 using System.IO.Ports;
+using System.Globalization;
 
 
 namespace DigitalLightSensor
@@ -108,12 +109,12 @@ namespace DigitalLightSensor
         public void Set_Frequency(double freq)
         {
             // Sent with one decimal, so 59.96 goes out as "60.0".
-            Write_Comm("FSET " + freq.ToString("F1"));
+            Write_Comm("FSET " + freq.ToString("F1", CultureInfo.InvariantCulture));
         }
 
         public void Set_ACVoltage(double volts)
         {
-                Write_Comm("ACVSET " + volts.ToString("F1"));
+                Write_Comm("ACVSET " + volts.ToString("F1", CultureInfo.InvariantCulture));
         }
 
         public void Local()
