@@ -1185,13 +1185,12 @@ namespace DigitalLightSensor
            Write_Data_Byte(rLEDCTRL, mLEDCTRL.ByteValue);
            Write_Data_Byte(rINT, mINT.ByteValue);
            Write_Data_Byte(rWAIT, mWAIT.ByteValue);
-           // The threshold registers are 16-bit, but this pass writes them with single-byte writes
-           // of ByteValue. It does not go through Write_Data_BEWord, so only the byte at the
-           // H-byte address is written here.
-           Write_Data_Byte(rTHDH_PS, mTHDH_PS.ByteValue);
-           Write_Data_Byte(rTHDL_PS, mTHDL_PS.ByteValue);
-           Write_Data_Byte(rTHDH_ALS, mTHDH_ALS.ByteValue);
-           Write_Data_Byte(rTHDL_ALS, mTHDL_ALS.ByteValue);
+           // The threshold registers are 16-bit, so this pass writes them with Write_Data_BEWord,
+           // covering the byte at the H-byte address and the low byte that follows it.
+           Write_Data_BEWord(rTHDH_PS, mTHDH_PS.WordValue);
+           Write_Data_BEWord(rTHDL_PS, mTHDL_PS.WordValue);
+           Write_Data_BEWord(rTHDH_ALS, mTHDH_ALS.WordValue);
+           Write_Data_BEWord(rTHDL_ALS, mTHDL_ALS.WordValue);
            // Writing stops at rFLAG. The data, offset, ID and reserved registers are reset only in
            // the local snapshot, and Get_ALL_Regs below overwrites that snapshot with whatever the
            // chip reports.
