@@ -64,17 +64,17 @@ namespace DigitalLightSensor
 
         public void Read_Light()
         {
-            // Channel 0 is read before channel 1; a zero here clears m_ALSOK, but the saturation
-            // test after it overwrites that flag.
+            // Channel 0 is read before channel 1; a zero here clears m_ALSOK, and the saturation
+            // test after it can only clear that flag too.
             Get_C0DATA();
 
             m_ALSOK = true;
             if (Device.C0DATA == 0) m_ALSOK = false;
 
             Get_C1DATA();
-            // OK only when channel 0 is at or above 80% of full scale (52428 of 65535); a zero
-            // reading therefore ends false.
-            m_ALSOK = CloseSaturation2581(80);
+            // Not OK when channel 0 is at or above 80% of full scale (52428 of 65535); a zero
+            // reading also ends false.
+            if (CloseSaturation2581(80)) m_ALSOK = false;
         }
 
         public bool Get_ALS_Interrupt_EnableB()
@@ -404,9 +404,9 @@ namespace DigitalLightSensor
 
             IAC1000 = Calc_IAC_DGx1000(Clear, IR);
 
-            // uint arithmetic: gain 9216 at 600 ms multiplies to 5,529,600,000, which wraps past
-            // 2^32.
-            uint Div = Device.ALS_xGain * Device.ALS_Time_ms * 1000 / 19;
+            // ulong arithmetic: gain 9216 at 600 ms multiplies to 5,529,600,000, which would wrap
+            // past 2^32 in uint.
+            uint Div = (uint)((ulong)Device.ALS_xGain * Device.ALS_Time_ms * 1000 / 19);
 
             if (Div == 0) Div = 1;
 
