@@ -406,6 +406,7 @@ namespace DigitalLightSensor
                             return false; // fail, assumed to be logged to error list by open hid fail
                         }
                     }
+                    localHIDhandles = EVM_ID.HID_Handles;
                 }
 
                 // An output report length of 0 means the device exposes no output report, so
@@ -453,6 +454,7 @@ namespace DigitalLightSensor
             {
                 if (Open_HID() == false)
                 { return false; }//return true if user wants to close port
+                localHIDhandles = EVM_ID.HID_Handles;
             }
 
 
@@ -460,6 +462,7 @@ namespace DigitalLightSensor
             {
                 if (Open_HID() == false)
                 { return false; }//return true if user wants to close port
+                localHIDhandles = EVM_ID.HID_Handles;
             }
 
             // The read may clear myDeviceDetected, because it is passed by ref.
@@ -501,12 +504,14 @@ namespace DigitalLightSensor
             {
                 if (Open_HID() == false)
                 { return false; }//return true if user wants to close port
+                localHIDhandles = EVM_ID.HID_Handles;
             }
 
             if (localHIDhandles.read == null)
             {
                 if (Open_HID() == false)
                 { return false; }//return true if user wants to close port
+                localHIDhandles = EVM_ID.HID_Handles;
             }
             // Only one frame is read, into row 0. The buffer must have at least 65 columns, and
             // numberOfActualFramesRecieved is changed only on success.
