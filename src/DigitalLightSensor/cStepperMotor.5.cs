@@ -852,10 +852,10 @@ namespace DigitalLightSensor
 
             if (DEGREES_steps)
             {
-                // In degree mode, steps is computed but not sent; the packet encodes the input
-                // value itself. Bytes 13 and 14 are low then high.
+                // In degree mode, the input is converted to steps and the packet encodes the
+                // steps. Bytes 13 and 14 are low then high.
                 double steps = conertAngleUnitsDegreeToStep(totalNumStepsInREV, input);
-                data_temp = Convert.ToInt32(input);
+                data_temp = Convert.ToInt32(steps);
                 str_ret = data_temp.ToString("X");
                 str_ret = str_ret.PadLeft(4, '0');
 
@@ -890,10 +890,10 @@ namespace DigitalLightSensor
 
             if (DEGREES_steps)
             {
-                // As in the upper position, the packet carries input, not steps. Bytes 15 and 16
+                // As in the upper position, the packet carries steps. Bytes 15 and 16
                 // are low then high.
                 double steps = conertAngleUnitsDegreeToStep(totalNumStepsInREV, input);
-                data_temp = Convert.ToInt32(input);
+                data_temp = Convert.ToInt32(steps);
                 str_ret = data_temp.ToString("X");
                 str_ret = str_ret.PadLeft(4, '0');
 
