@@ -77,7 +77,7 @@ namespace DigitalLightSensor
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
 
-            if (outputString[0] == "01")
+            if (outputString[2] != "00")
                 return true;
             else return false;
         }
@@ -90,7 +90,7 @@ namespace DigitalLightSensor
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
 
-            if (outputString[1] == "01")
+            if (outputString[3] == "01")
                 return true;
             else return false;
         }
@@ -719,7 +719,7 @@ namespace DigitalLightSensor
 
         private bool WORM_b_gotoPosition()
         {
-            int numberOfSteps = ctools.string_to_int(ref IsValid, txBx_worm_Distance.Text, 10);
+            int numberOfSteps = WORM_getNumberOfStepsTextBoxValue();
             IsValid = WORM_GotoDesiredPosition(numberOfSteps);
             if (!IsValid) return IsValid;
             // WORM_GotoDesiredPosition has already waited, so this second wait normally returns on
