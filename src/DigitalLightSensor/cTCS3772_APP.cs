@@ -1680,7 +1680,7 @@ namespace DigitalLightSensor
                 Thread.Sleep(500);
                 return true;
             }
-            if (pTime < 10) APP_DEV_Set_ALS_Time_us(ref Chip, 10000);
+            if (APP_DEV_Get_ALS_Time_us(ref Chip) < APP_Util_Conv_xTime_us(ref Chip, APP_Util_Conv_us_xTime(ref Chip, 10000))) APP_DEV_Set_ALS_Time_us(ref Chip, 10000);
             else if (pTime < 25) APP_DEV_Set_ALS_Time_us(ref Chip, 50000);
             else if (pTime < 75) APP_DEV_Set_ALS_Time_us(ref Chip, 100000);
             else if (pTime < 150) APP_DEV_Set_ALS_Time_us(ref Chip, 200000);
