@@ -13,7 +13,8 @@ namespace DigitalLightSensor
         {
             mTCS3772_Sensor.m_Prox_PrefilterFIR = cbProxPrefilterFIR.Checked;
             // Choosing the FIR prefilter clears the IIR box, so the two are never both selected.
-            cbProxPrefilterIIR.Checked = false;
+            if (cbProxPrefilterFIR.Checked)
+                cbProxPrefilterIIR.Checked = false;
             Reset_Log();
         }  
 
@@ -590,7 +591,7 @@ namespace DigitalLightSensor
                 Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
                 Save_Log_Data("Aperture_Test");
             }
-            else Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
+            else Monitor2.Paint_Spot(m_MX, m_MY, m_Diameter, m_Square_Size, ref m_OffScreenMonitor);
 
         }  
 
