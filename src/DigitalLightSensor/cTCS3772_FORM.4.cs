@@ -787,7 +787,7 @@ namespace DigitalLightSensor
             buttonEnable(0);
 
             //create file if necessary
-            if (filename == "") { if (!ctools.File_createFile_CSV(ref filename))return; }
+            if (filename == "") { if (!ctools.File_createFile_CSV(ref filename)) { buttonEnable(FREE_AIR_GAP_BUTTON_READY); return; } }
 
             //write file header if necessary
             string header;
@@ -947,9 +947,9 @@ namespace DigitalLightSensor
 
         private void b_proxCharCommitData_Click(object sender, EventArgs e)
         {
-            // A failed append is retried once after the user confirms. The result of the retry is
-            // not checked, and the rows are cleared either way.
-            if (!ctools.File_writeAppend(filename, data)) { MessageBox.Show("Ready to write file now?"); ctools.File_writeAppend(filename, data); }
+            // A failed append is retried once after the user confirms. If the retry also fails,
+            // the rows are kept and the commit step stays available.
+            if (!ctools.File_writeAppend(filename, data)) { MessageBox.Show("Ready to write file now?"); if (!ctools.File_writeAppend(filename, data)) return; }
             data.Clear();
             // The unit ID advances only on commit, so discarded data reuses the same ID.
             incrementDUTidNumber();
