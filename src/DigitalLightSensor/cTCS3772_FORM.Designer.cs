@@ -467,7 +467,7 @@ namespace DigitalLightSensor
 			
 			if (this.m_Log_Index > j)
 			{
-				for (int count = this.m_Log_Index - 1; count > this.m_Log_Index - j - 2; count--)
+				for (int count = this.m_Log_Index - 1; count > this.m_Log_Index - j - 1; count--)
 				{
 					int index = count % this.m_Plot_Width;
 					this.m_Scope.Replace_Point_Wave(this.m_Plot_Clear_Wave, index, this.mTCS3772_Sensor.m_LogArr[count].Chip.Device.Clear);
@@ -640,6 +640,7 @@ namespace DigitalLightSensor
 						this.mTCS3772_Sensor.HAL_Dev_Set_Prox_rDiode(ref this.Chip.Device, 2);
 						return;
 					}
+					this.mTCS3772_Sensor.HAL_Dev_Set_Prox_rDiode(ref this.Chip.Device, 0);
 
 					if (this.Next_Distance(false))
 					{
@@ -780,7 +781,8 @@ namespace DigitalLightSensor
 		private void cbProxPrefilterIIR_CheckedChanged(object sender, global::System.EventArgs e)
 		{
 			this.mTCS3772_Sensor.m_Prox_PrefilterIIR = this.cbProxPrefilterIIR.Checked;
-			this.cbProxPrefilterFIR.Checked = false;
+			if (this.cbProxPrefilterIIR.Checked)
+				this.cbProxPrefilterFIR.Checked = false;
 			this.Reset_Log();
 		}
 
