@@ -638,7 +638,8 @@ namespace DigitalLightSensor
 
 		public Byte HAL_Dev_Get_Prox_Drive_mA					(ref APIStructures.s_draderex_Device Device)
 		{
-			return HAL_Dev_Get_Prox_rDrive(ref Device);
+			HAL_Dev_Get_Prox_rDrive(ref Device);
+			return Device.Prox_Drive_mA;
 		}	
 		public Byte HAL_Dev_Set_Prox_Drive_mA					(ref APIStructures.s_draderex_Device Device, Byte power)
 		{
