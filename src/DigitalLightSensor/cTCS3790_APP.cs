@@ -2045,7 +2045,7 @@ namespace DigitalLightSensor
                 return true;
             }
 
-            if (atime < 10) APP_DEV_Set_ALS_Time_us(ref Chip, 10000);
+            if (atime < 5) APP_DEV_Set_ALS_Time_us(ref Chip, 10000);
             else if (atime < 25) APP_DEV_Set_ALS_Time_us(ref Chip, 50000);
             else if (atime < 75) APP_DEV_Set_ALS_Time_us(ref Chip, 100000);
             else if (atime < 150) APP_DEV_Set_ALS_Time_us(ref Chip, 200000);
