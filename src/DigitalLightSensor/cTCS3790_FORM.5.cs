@@ -294,7 +294,7 @@ namespace DigitalLightSensor
             int modIdx;
             if (m_Log_Index > maxIdx)
             {
-                for (int idx = m_Log_Index - 1; idx > m_Log_Index - maxIdx - 2; idx--)
+                for (int idx = m_Log_Index - 1; idx > m_Log_Index - maxIdx - 1; idx--)
                 {
                     modIdx = idx % m_Plot_Width;
                     m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, modIdx, mTCS3790_Sensor.m_LogArr[idx].Chip.Device.Clear);
@@ -466,6 +466,7 @@ namespace DigitalLightSensor
                         mTCS3790_Sensor.HAL_Dev_Set_Prox_rDiode(ref Chip.Device, 2);
                         return;
                     }
+                    mTCS3790_Sensor.HAL_Dev_Set_Prox_rDiode(ref Chip.Device, 0);
                     if (Next_Distance(false))
                     {
                         Save_Log_Data("Prox_Distance_Test");
@@ -630,14 +631,16 @@ namespace DigitalLightSensor
             mTCS3790_Sensor.m_Prox_PrefilterIIR = cbProxPrefilterIIR.Checked;
             // IIR and FIR prefilters are mutually exclusive. Unchecking the other box fires its
             // handler, which resets the log again.
-            cbProxPrefilterFIR.Checked = false;
+            if (cbProxPrefilterIIR.Checked)
+                cbProxPrefilterFIR.Checked = false;
             Reset_Log();
         }
 
         private void cbProxPrefilterFIR_CheckedChanged(object sender, System.EventArgs e)
         {
             mTCS3790_Sensor.m_Prox_PrefilterFIR = cbProxPrefilterFIR.Checked;
-            cbProxPrefilterIIR.Checked = false;
+            if (cbProxPrefilterFIR.Checked)
+                cbProxPrefilterIIR.Checked = false;
             Reset_Log();
         }
         private void bDistTest_Click(object sender, System.EventArgs e)
