@@ -538,7 +538,7 @@ namespace DigitalLightSensor
                 Save_Log_Data("Aperture_Test");
                 return;
             }
-            Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
+            Monitor2.Paint_Spot(m_MX, m_MY, m_Diameter, m_Square_Size, ref m_OffScreenMonitor);
         }
 
         private void bBlinkTest_Click(object sender, EventArgs e)
