@@ -904,7 +904,6 @@ namespace DigitalLightSensor
             {
                 rgain = 3;
             }
-            rgain <<= 2;
             return HAL_Dev_Set_Prox_rGain(ref Device, rgain);
         }
 
@@ -994,7 +993,6 @@ namespace DigitalLightSensor
             {
                 rgain = 3;
             }
-            rgain <<= 2;
             return HAL_Dev_Set_Prox_ADC_rGain(ref Device, rgain);
         }
 
@@ -1017,7 +1015,7 @@ namespace DigitalLightSensor
         /// <param name="x"></param>
         public byte HAL_Dev_Get_Prox_ADC_rGain(ref s_draderex_Device Device)
         {
-            byte rgain = (byte)((HAL_I2C_ReadRegByte(rCONTROL) >> 4) & 0xC0);
+            byte rgain = (byte)((HAL_I2C_ReadRegByte(rCONTROL) >> 4) & 0x03);
 
             // 12 corrosponds to the default reset value
             byte gain = 8;
@@ -1534,12 +1532,12 @@ namespace DigitalLightSensor
             Device.Status = HAL_Dev_Get_Status(ref Device);
             HAL_I2C_ReadRegBytes(rCDATA, 10, ta_bytes);
 
-            Device.Clear = (ushort)(ta_bytes[1] + 256 * ta_bytes[2]);
-            Device.Color.Red = (ushort)(ta_bytes[3] + 256 * ta_bytes[4]);
-            Device.Color.Green = (ushort)(ta_bytes[5] + 256 * ta_bytes[6]);
-            Device.Color.Blue = (ushort)(ta_bytes[7] + 256 * ta_bytes[8]);
+            Device.Clear = (ushort)(ta_bytes[0] + 256 * ta_bytes[1]);
+            Device.Color.Red = (ushort)(ta_bytes[2] + 256 * ta_bytes[3]);
+            Device.Color.Green = (ushort)(ta_bytes[4] + 256 * ta_bytes[5]);
+            Device.Color.Blue = (ushort)(ta_bytes[6] + 256 * ta_bytes[7]);
             // extract the TMD3782 or TCS* bits
-            ushort raw = (ushort)(ta_bytes[9] + 256 * ta_bytes[10]);
+            ushort raw = (ushort)(ta_bytes[8] + 256 * ta_bytes[9]);
             if (MB2_API.Active_Device.Flags.TCS3790)
                 Device.Prox = (ushort)(raw & 0x00ff);
             else
