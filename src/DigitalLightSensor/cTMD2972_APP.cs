@@ -41,8 +41,8 @@ namespace DigitalLightSensor
         private int Driver_solvilix_numberofSettingsInHop;
         private byte Driver_solvilix_NumOfHopTablesBurst;
         private byte Driver_solvilix_hopTableLoops;
-        private bool Driver_solvilix_active;
-        private bool Driver_enteredShceduler;
+        private volatile bool Driver_solvilix_active;
+        private volatile bool Driver_enteredShceduler;
         private byte[] Driver_solvilix_RegisterStack;
         private byte[] Driver_solvilix_ram_Stack;
         private bool Driver_solvilix_stackValid;
@@ -324,13 +324,13 @@ namespace DigitalLightSensor
 
             if (bPOWER_ON)
             {
-                Chip.mAPP_Prox_Data.Prox_Detect_Mode = true;
                 if (Chip.mAPP_Prox_Data.Prox_Saturated == false)
                 {
                     Chip.mAPP_Prox_Data.Prox_Saturated = true;
                     APP_Dev_Set_Prox_Detect_Thresholds(ref Chip);
                     Chip.Callback.Event_Callback(2, true);
                 }
+                Chip.mAPP_Prox_Data.Prox_Detect_Mode = true;
             }
             else
             {
@@ -387,12 +387,10 @@ namespace DigitalLightSensor
 
             if (Chip.mArray.Prox_Array_Len > 1)
             {
-                // The array fills to its last slot and then keeps overwriting that slot instead of
-                // wrapping, so the filter ends up weighting the newest value in the final
-                // position.
+                // The array is used as a ring: after the last slot the index wraps to 0, so the
+                // filter always works on the most recent samples.
                 Chip.mArray.Prox_Array[Chip.mArray.Prox_Array_Index] = Chip.mDevice.Prox;
-                if ((Chip.mArray.Prox_Array_Index + 1) < Chip.mArray.Prox_Array_Len)
-                    Chip.mArray.Prox_Array_Index++;
+                Chip.mArray.Prox_Array_Index = (Chip.mArray.Prox_Array_Index + 1) % Chip.mArray.Prox_Array_Len;
             }
 
             Chip.mAPP_Prox_Data.Prox_OK = true;
@@ -559,10 +557,10 @@ namespace DigitalLightSensor
             byte offset = 64;
             if (pos)
                 offset += 128;
-            // The first step is half the starting offset rounded up. Example: with pos the offset
-            // is 192 and incr is 96, after which the step halves each pass through 48, 24, 12, 6,
-            // 3, 1 and 0, giving a binary search over the offset byte.
-            byte incr = (byte)((offset + 1) / 2);
+            // The first step is half the starting magnitude (bits 0..6) rounded up. Example: the
+            // magnitude is 64 and incr is 32, after which the step halves each pass through 16, 8,
+            // 4, 2, 1 and 0, giving a binary search over the magnitude with the sign bit kept.
+            byte incr = (byte)(((offset & 127) + 1) / 2);
 
             // Interrupt polling is turned off while calibration owns the chip, so
             // API_APP_Poll_Device returns early, and it is turned back on at the end. If this
@@ -605,8 +603,8 @@ namespace DigitalLightSensor
                 if (pos)
                 {
                     // The byte arithmetic can wrap if the accumulated steps pass 0 or 255. With
-                    // the halving from 96 the sum of the steps stays below the starting offset of
-                    // 192, but only for that starting value.
+                    // the halving from 32 the sum of the steps is at most 63, so the magnitude
+                    // stays within 1..127 and the sign bit is not changed.
                     if (prox_max > limit)
                         offset -= incr;
                     else
@@ -942,12 +940,12 @@ namespace DigitalLightSensor
             Chip.mAPP_ALS_Data.Lux_Extended = false;
             if (Chip.mAPP_ALS_Setup.Lux_Extend_Enable)
             {
-                if (APP_DEV_CloseSaturation75(ref Chip, C0Data))
+                if (APP_DEV_CloseSaturation75(ref Chip, C0Data) && Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 > 0)
                 {
                     // Near saturation, C0 is rebuilt from the last stored ratio and C1, and the
-                    // second fit is dropped. The ratio here is stored as C0*1000/C1, while
-                    // APP_DEV_Process_ALS stores C1*1000/C0 in the same field.
-                    ALSIT = 20 * ((Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 - (CoefB)) * C1Data);
+                    // second fit is dropped. The ratio is stored as C1*1000/C0, the same as
+                    // APP_DEV_Process_ALS stores in this field.
+                    ALSIT = 20 * ((1000000 / Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 - (CoefB)) * C1Data);
                     iLuxB = 0;
                     Chip.mAPP_ALS_Data.Lux_Extended = true;
                 }
@@ -955,7 +953,7 @@ namespace DigitalLightSensor
                 {
                     // Store last valid ratio
                     if (C1Data > 0)
-                        Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 = C0Data*1000 / C1Data;
+                        Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 = C1Data*1000 / C0Data;
                 }
             }
             else
@@ -2315,30 +2313,30 @@ namespace DigitalLightSensor
             }
 
             // Values that are not listed fall through to 255, and a later call then resets to 0.
-            // Each branch tests the current value, so duplicate conditions never fire.
+            // Each branch tests the current value and moves to the next step.
             if (offset == 0) offset = 1;
             else if (offset == 1) offset = 2;
             else if (offset == 2) offset = 3;
-            else if (offset == 2) offset = 4;
+            else if (offset == 3) offset = 4;
             else if (offset == 4) offset = 6;
-            else if (offset == 4) offset = 8;
+            else if (offset == 6) offset = 8;
             else if (offset == 8) offset = 12;
-            else if (offset == 8) offset = 16;
+            else if (offset == 12) offset = 16;
             else if (offset == 16) offset = 24;
-            else if (offset == 16) offset = 32;
+            else if (offset == 24) offset = 32;
             else if (offset == 32) offset = 64;
             else if (offset == 64) offset = 127;
             else if (offset == 127) offset = 128;
             else if (offset == 128) offset = 129;
             else if (offset == 129) offset = 130;
             else if (offset == 130) offset = 131;
-            else if (offset == 130) offset = 132;
+            else if (offset == 131) offset = 132;
             else if (offset == 132) offset = 134;
-            else if (offset == 132) offset = 136;
-            else if (offset == 132) offset = 140;
-            else if (offset == 136) offset = 144;
-            else if (offset == 136) offset = 152;
-            else if (offset == 144) offset = 160;
+            else if (offset == 134) offset = 136;
+            else if (offset == 136) offset = 140;
+            else if (offset == 140) offset = 144;
+            else if (offset == 144) offset = 152;
+            else if (offset == 152) offset = 160;
             else if (offset == 160) offset = 192;
             else offset = 255;
 
@@ -2649,10 +2647,10 @@ namespace DigitalLightSensor
             // which releases the wait below.
             Driver_solvilix_hopTableLoops = 0;
 
-            // These busy waits spin until Driver_solvilix_Read clears both flags. Read must
+            // These waits poll until Driver_solvilix_Read clears both flags. Read must
             // therefore run on another thread, or Close never returns.
-            while (Driver_enteredShceduler) { }
-            while (Driver_solvilix_active) { }
+            while (Driver_enteredShceduler) { Thread.Sleep(1); }
+            while (Driver_solvilix_active) { Thread.Sleep(1); }
 
             HAL_Set_PBEN(ref Chip.mDevice, false);
             HAL_Dev_Clear_PB_Interrupt();
