@@ -28,10 +28,9 @@ namespace DigitalLightSensor
                     x = k % m_Plot_Width;
 
 
-                    // Only this branch applies the m_Plot_*_Scale factors and the fixed x10 on
-                    // ProxStdev. Before the log fills the plot width, the else branch plots raw
-                    // values, so the scale of the trace changes once the log passes the plot
-                    // width.
+                    // This branch and the else branch both apply the m_Plot_*_Scale factors and
+                    // the fixed x10 on ProxStdev, so the scale of the trace stays the same once
+                    // the log passes the plot width.
                     m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C0DATA * m_Plot_Clear_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.Prox * m_Plot_Prox_Scale);
@@ -49,11 +48,11 @@ namespace DigitalLightSensor
                     x = k;
 
 
-                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C0DATA);
-                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C1DATA);
-                    m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.Prox);
-                    m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].ProxStdev * 1);
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mAPP_ALS_Data.mLux);
+                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C0DATA * m_Plot_Clear_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.Prox * m_Plot_Prox_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].ProxStdev * 10);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mAPP_ALS_Data.mLux * m_Plot_Lux_Scale);
 
                 }
             }
@@ -188,9 +187,9 @@ namespace DigitalLightSensor
                     // Offset byte: bit 7 is the sign, shown by cbRegProxOPP, and bits 0-6 are the
                     // magnitude. Example: 0x85 shows magnitude 5 with the box checked.
                     byte Prox_Offset = mTMD2972_sensor.HAL_Dev_Get_Prox_Offset(ref Chip.mDevice);
-                    // The box is set only when the value is above 128, never cleared here. A value
-                    // of exactly 128 therefore leaves the box unchanged while showing magnitude 0.
-                    if (Prox_Offset > 128) cbRegProxOPP.Checked = true;
+                    // The box follows bit 7, so a value of exactly 128 shows magnitude 0 with the
+                    // box checked.
+                    cbRegProxOPP.Checked = (Prox_Offset & 0x80) != 0;
                     nRegProxOffset.Value = (decimal)(Prox_Offset & 0x7f);
 
                     Reg_Prox_Gain_Changed();
