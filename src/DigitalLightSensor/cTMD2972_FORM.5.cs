@@ -480,7 +480,7 @@ namespace DigitalLightSensor
                 Save_Log_Data(ref Chip, "Aperture_Test");
             }
             else
-                Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
+                Monitor2.Paint_Spot(m_MX, m_MY, m_Diameter, m_Square_Size, ref m_OffScreenMonitor);
         }
 
         private void bBlinkTest_Click(object sender, EventArgs e)
@@ -871,7 +871,13 @@ namespace DigitalLightSensor
             p.Width = 4;
 
             g.DrawLine(p, (float)cx, (float)cy, (float)x, (float)y);
+            g.Dispose();
+            p.Dispose();
+            s.Dispose();
+            drawFont.Dispose();
+            Image oldImage = pbTrack_Canvas.Image;
             pbTrack_Canvas.Image = CanvasBitmap;
+            if (oldImage != null && oldImage != CanvasBitmap) oldImage.Dispose();
         }
 
         private void Init_Gesture()
