@@ -23,23 +23,23 @@ namespace DigitalLightSensor
         {
             string Character = rtbIrbeamPattern.SelectedText;
             Character = Character.Replace(" ", "");
-            // The spaces are stripped before this test, so a selection only counts once the row
-            // label has been removed; the ISLEN length is taken from what remains after the row
-            // labels are cleared.
-            if (!Character.Contains("0x00: "))
+            // The spaces are stripped before this test, so the row label is matched without its
+            // space; the ISLEN length is taken from what remains after the row labels are
+            // cleared.
+            if (!Character.Contains("0x00:"))
                 return;
 
             Character = Character.Replace(" ", "");
             Character = Character.Replace("\r", "");
             Character = Character.Replace("\n", "");
-            Character = Character.Replace("0x00: ", "");
-            Character = Character.Replace("0x10: ", "");
-            Character = Character.Replace("0x20: ", "");
-            Character = Character.Replace("0x30: ", "");
-            Character = Character.Replace("0x40: ", "");
-            Character = Character.Replace("0x50: ", "");
-            Character = Character.Replace("0x60: ", "");
-            Character = Character.Replace("0x70: ", "");
+            Character = Character.Replace("0x00:", "");
+            Character = Character.Replace("0x10:", "");
+            Character = Character.Replace("0x20:", "");
+            Character = Character.Replace("0x30:", "");
+            Character = Character.Replace("0x40:", "");
+            Character = Character.Replace("0x50:", "");
+            Character = Character.Replace("0x60:", "");
+            Character = Character.Replace("0x70:", "");
             // ISLEN is the character count minus one, so a cleaned selection of 13 characters sets
             // the Code 39 size to 12. An empty selection leaves the size unchanged.
             int ISLEN = Character.Length;
@@ -48,7 +48,9 @@ namespace DigitalLightSensor
             else
                 return;
 
-            nud_barcodeTab_code39Size.Value = (decimal)ISLEN;
+            // The value is limited to the control's range so that a long selection cannot throw.
+            decimal size = Math.Min((decimal)ISLEN, nud_barcodeTab_code39Size.Maximum);
+            nud_barcodeTab_code39Size.Value = Math.Max(size, nud_barcodeTab_code39Size.Minimum);
         }
 
 
@@ -472,10 +474,10 @@ namespace DigitalLightSensor
             {
 
 
-                // Doubled newlines are removed from the control text itself, so the user's box is
-                // edited as a side effect. Both newlines are dropped, which joins the two lines on
-                // either side of a blank line.
-                rtb.Text = rtb.Text.Replace("\n\n", "");
+                // Doubled newlines are collapsed to one in the control text itself, so the user's box is
+                // edited as a side effect. A blank line is removed and the lines on either side of it
+                // stay separate.
+                rtb.Text = rtb.Text.Replace("\n\n", "\n");
 
                 //  Get number of hops for use later:
                 int numLinesIminusOne = 0;
