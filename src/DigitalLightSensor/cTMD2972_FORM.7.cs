@@ -459,6 +459,7 @@ namespace DigitalLightSensor
             // Parse string
             index = settings.IndexOf(',');
             string temp = settings.Substring(0, index);
+            string ibt = temp;
             settings = settings.Substring(index + 1, settings.Length - index - 1);
 
             // IBT
@@ -468,7 +469,7 @@ namespace DigitalLightSensor
             settings = settings.Substring(index + 1, settings.Length - index - 1);
             // IBT is loaded from the hop line. All the other registers get the fixed defaults
             // below, the same ones SetInitializeIrbeamRegistersForLS2208 uses, except for IBT.
-            setIRBeamRegister("IBT", temp, 10);
+            setIRBeamRegister("IBT", ibt, 10);
 
             // Load defaults
             setIRBeamRegister("ISQZL", "true", 10);
