@@ -357,9 +357,9 @@ namespace DigitalLightSensor
             IPNL_double_forPacketLoopTime += 1;
             double IPOFF_double_forPacketLoopTime = get_IPOFF_timeDouble();
             double Packettime_val_double_forPacketLoopTime = get_packettimeDouble(ISLEN_b);
-            // The packet off time is counted once inside get_packettimeDouble and again here for
-            // each repeat. The register holds the repeat count minus one, as with ISNL.
-            double PacketLoopTime_val_double = IPNL_double_forPacketLoopTime * (IPOFF_double_forPacketLoopTime + Packettime_val_double_forPacketLoopTime);
+            // The packet off time is already counted once per packet inside get_packettimeDouble.
+            // The register holds the repeat count minus one, as with ISNL.
+            double PacketLoopTime_val_double = IPNL_double_forPacketLoopTime * Packettime_val_double_forPacketLoopTime;
             return PacketLoopTime_val_double;
         }
 
