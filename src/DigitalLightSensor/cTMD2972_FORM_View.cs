@@ -616,6 +616,7 @@ namespace DigitalLightSensor
                     }
                     else
                     {
+                        mTMD2972_sensor.HAL_Dev_Set_Prox_rDiode(ref Chip.mDevice, 0);
                         if (Next_Distance(false))
                         {
                             Save_Log_Data(ref Chip, "Prox_Distance_Test");
