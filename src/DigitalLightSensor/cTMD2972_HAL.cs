@@ -1570,7 +1570,7 @@ namespace DigitalLightSensor
 
         /// <summary>
         /// Returns the combined current as text with one decimal. The code 0 with boost 3
-        /// combination returns "150.0", not the 300 mA that HAL_Dev_Set_LDR_Drive_mA maps to it.
+        /// combination returns "300.0", the 300 mA that HAL_Dev_Set_LDR_Drive_mA maps to it.
         /// </summary>
         public string HAL_Dev_Get_LDR_Drive_mA(ref s_draderex_Device Device)
         {
@@ -1605,7 +1605,7 @@ namespace DigitalLightSensor
                 if (lBoost == 0) ret = "100.0";
                 else if (lBoost == 1) ret = "150.0";
                 else if (lBoost == 2) ret = "200.0";
-                else ret = "150.0";
+                else ret = "300.0";
             }
 
             return ret;
