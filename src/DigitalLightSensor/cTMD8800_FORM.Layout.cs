@@ -921,7 +921,7 @@ namespace DigitalLightSensor
             // lPrep
             // 
             this.lPrep.Font = new System.Drawing.Font("Arial", 8F);
-            this.lPrep.Location = new System.Drawing.Point(174, 68);
+            this.lPrep.Location = new System.Drawing.Point(149, 93);
             this.lPrep.Name = "lPrep";
             this.lPrep.Size = new System.Drawing.Size(60, 20);
             this.lPrep.Text = "";

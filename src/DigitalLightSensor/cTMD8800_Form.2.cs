@@ -259,7 +259,7 @@ namespace DigitalLightSensor
 
                     // The payload is the element's text. An i2c_write with no text has no
                     // FirstChild.
-                    string str = node.FirstChild.Value;
+                    string str = (node.FirstChild != null) ? node.FirstChild.Value : "";
                     ParseBytes(str, radix, ref data);
 
                     // A write marked nostop="1" is not sent here. Its address, count and bytes
@@ -649,8 +649,8 @@ namespace DigitalLightSensor
 
             cbLEDStrngth.SelectedIndex = readreg.LEDStrngth;
             cbPrxDSLT.SelectedIndex = readreg.PrxDSLT;
-            // The displayed repetition time is PrxDSLT times 5 ms, so index 3 shows 15 ms.
-            lPrep.Text = (readreg.PrxDSLT * 5).ToString() + " ms";
+            // The displayed repetition time is Prep times 5 ms, so a value of 3 shows 15 ms.
+            lPrep.Text = (readreg.Prep * 5).ToString() + " ms";
             nudPrep.Value = readreg.Prep;
 
             nudPrxThreshLo.Value = mTMD8800_Sensor.Get_PrxThreshLow();
