@@ -573,8 +573,8 @@ namespace DigitalLightSensor
             {
                 nPlot_Wave_Label_Red1.Text = "North";
                 nPlot_Wave_Label_Green1.Text = "South";
-                nPlot_Wave_Label_Blue1.Text = "East";
-                nPlot_Wave_Label_Yellow.Text = "West";
+                nPlot_Wave_Label_Blue1.Text = "West";
+                nPlot_Wave_Label_Yellow.Text = "East";
             }
             else
             if (i == 1)
