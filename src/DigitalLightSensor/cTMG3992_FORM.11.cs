@@ -144,6 +144,7 @@ namespace DigitalLightSensor
             {
                 MessageBox.Show("Linked List not initialized");
                 Init_EEPROM();   
+                Start_Gesture_Scan_Collection();
                 return;  
             }
 
@@ -421,9 +422,9 @@ namespace DigitalLightSensor
 
         private void cbG_ALS_Threshold_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The count is kept in tenths. Index 0 gives 22, which is 2.2 deviations, and each
+            // The count is kept in tenths. Index 0 gives 20, which is 2.0 deviations, and each
             // further index adds 0.2.
-            Chip.APP_Gesture_DD_Setup.NumStdevs10 = 22 + cbGNumStdevs.SelectedIndex*2;
+            Chip.APP_Gesture_DD_Setup.NumStdevs10 = 20 + cbGNumStdevs.SelectedIndex*2;
         }
 
         #region Offset/Scale Calibrate
@@ -810,7 +811,7 @@ namespace DigitalLightSensor
             str = cGesture_Vector.Get_Gesture_Vector_Body(0, Gesture_Count, Last_Gesture_Vector0, Last_Gesture_Data);
             cMessageEventDisplay.Display_Gesture_Vector(str);
 
-            Last_Gesture_Event0 = cGesture_Event.Create_Gesture_Event(Last_Gesture_Event0.Envelope.End_Time, Last_Gesture_Vector);
+            Last_Gesture_Event0 = cGesture_Event.Create_Gesture_Event(Last_Gesture_Event0.Envelope.End_Time, Last_Gesture_Vector0);
 
             Last_Gesture_Event0.Envelope.Button = true;
             Last_Gesture_Event0.Envelope.Button_State = eButton.Pushed;
