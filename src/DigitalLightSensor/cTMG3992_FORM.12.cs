@@ -190,6 +190,8 @@ namespace DigitalLightSensor
 
         private void bGTDisconnect_Click(object sender, EventArgs e)
         {
+            if (mGestureTestActive) StopGestureTest();
+            mGTestState = GestureTestState.NONE;
             mWiperArm = null;
             mVerticalArm = null;
             mDUTTable = null;
@@ -376,6 +378,13 @@ namespace DigitalLightSensor
 				// the handler.
 				cMessageEventDisplay.GestureTestLogger = new cGestureMessageEventDisplay.LogAction(LogGestureTest);
 				StartGestureTest();
+				// The start button stays enabled only when the test did not start.
+				if (bTesterStart.Enabled && mGTestLog != null)
+				{
+					mGTestLog.Close();
+					mGTestLog = null;
+					cMessageEventDisplay.GestureTestLogger = null;
+				}
             }
         }
 
@@ -785,6 +794,8 @@ namespace DigitalLightSensor
 
         private void bPTDisconnect_Click(object sender, EventArgs e)
         {
+            mPTestState = ProxTestState.NONE;
+            bPTHome.Enabled = true;
             mWiperArm = null;
             mVerticalArm = null;
             mDUTTable = null;
