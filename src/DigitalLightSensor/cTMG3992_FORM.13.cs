@@ -255,11 +255,12 @@ namespace DigitalLightSensor
                         // let the target settle before sampling.
                         if (mWiperArm.IsMoving()) return;
                         System.Threading.Thread.Sleep(1000);
-                        // mPTData.Prox is not cleared here. The final sum therefore begins from
-                        // the floor value left by the offset search.
+                        // mPTData.Prox is cleared here, so the final sum starts from zero. The
+                        // floor value from the offset search is kept in ZProx.
                         mPTestState = ProxTestState.COLLECT_PROX_DATA;
                         mNextPTestState = ProxTestState.FINAL_PROX_DATA;
                         mPTCount = mPTSamples;
+                        mPTData.Prox = 0;
                         lPTStatus.Text = "Collecting Prox Data";
                         break;
                     }
