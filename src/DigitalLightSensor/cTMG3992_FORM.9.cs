@@ -15,6 +15,11 @@ namespace DigitalLightSensor
         /// </summary>
         private void LS2208_CDC_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate { this.LS2208_CDC_DataReceived(sender, e); });
+                return;
+            }
             if (IRBeam_LS2208RecieveInProgress)
             {
                 return;
@@ -36,8 +41,8 @@ namespace DigitalLightSensor
             {
                 text2 = "";
             }
-            // Lets the serial event thread write to the controls below directly, without
-            // marshalling the calls to the UI thread.
+            // Turns off the cross-thread call check; the control writes below already run on
+            // the UI thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             if (this.txtBx_outTab_irbeam_scanner_barcodeResultValue == null)
             {
