@@ -635,7 +635,8 @@ namespace DigitalLightSensor
         
         public byte HAL_Dev_Get_Prox_Drive_mA(ref s_draderex_Gesture_Device Device)
         {
-            return HAL_Dev_Get_Prox_rDrive(ref Device);
+            HAL_Dev_Get_Prox_rDrive(ref Device);
+            return (byte)Device.Prox_Drive_mA;
         }
         
         /// <summary>
@@ -716,7 +717,7 @@ namespace DigitalLightSensor
 
             b_LED_Boost = HAL_Dev_Get_LEDBoost(ref Device);
             mA_LED_Drive =  (double)HAL_Dev_Get_Prox_Drive_mA(ref Device);
-            if (mA_LED_Drive ==12.5)
+            if ((mA_LED_Drive == 12.0) || (mA_LED_Drive == 12.5))
             {
                 if (b_LED_Boost == 0)
                     return_str = "12.5";
@@ -1985,12 +1986,12 @@ namespace DigitalLightSensor
 		
         
 		/// <summary>
-		/// Starts from 0x68 and ORs the options in. IQZT is not masked, so it should stay within
+		/// Starts from 0x60 and ORs the options in. IQZT is not masked, so it should stay within
 		/// 0..7 to avoid touching the other bits.
 		/// </summary>
 		public void HAL_set_rICONFG(bool slew, byte IQZT, bool ISQL)
 		{
-			byte l_reg = 0x68;
+			byte l_reg = 0x60;
 			if (slew)
 				l_reg |= 0x10;	//Slope of Edges
 			if (ISQL)
@@ -2325,7 +2326,8 @@ namespace DigitalLightSensor
 
         public byte HAL_Dev_Get_Gesture_Drive_mA(ref s_draderex_Gesture_Device Device)
         {
-            return HAL_Dev_Get_Gesture_rDrive(ref Device);
+            HAL_Dev_Get_Gesture_rDrive(ref Device);
+            return (byte)Device.Gesture_Drive_mA;
         }
 
         /// <summary>
