@@ -542,8 +542,10 @@ namespace DigitalLightSensor
         private void Display_LUX_Functional()
         {
             double lux1 = Get_Lux();
-            // Unlike Get_Lux_xGA, an unparsable tGA here throws a conversion exception.
-            double xGA = Convert.ToDouble(tGA.Text);
+            // Like Get_Lux_xGA, an unparsable tGA here leaves lux without the attenuation factor.
+            double xGA;
+            if (!double.TryParse(tGA.Text, out xGA))
+                xGA = 1;
             double lux2 = lux1*xGA;
             nFcnLUX1.Text = lux1.ToString("F4");
             nFcnLUX2.Text = lux2.ToString("F1");
