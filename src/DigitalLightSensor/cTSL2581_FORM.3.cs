@@ -310,7 +310,7 @@ namespace DigitalLightSensor
             }
             else
             {
-                Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
+                Monitor2.Paint_Spot(m_MX, m_MY, m_Diameter, m_Square_Size, ref m_OffScreenMonitor);
             }
         }
         #endregion
