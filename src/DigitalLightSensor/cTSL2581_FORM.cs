@@ -464,9 +464,9 @@ namespace DigitalLightSensor
             if (ADCOn)
             {
                 mTSL2581_Sensor.Poll_Light(ref Chip);
-                // If the sensor reports an error, the form closes, while the rest of this tick
-                // still runs.
-                Check_No_Error();
+                // If the sensor reports an error, the form closes and the tick ends with the
+                // timer left off.
+                if (!Check_No_Error()) return;
             }
             Do_Tests();
             Do_Log();
@@ -656,11 +656,11 @@ namespace DigitalLightSensor
                     var pt = x % m_OffScreenPlotBM.Width;
 
                     double v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C0DATA;
-                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, pt, v);
+                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, pt, v * m_Plot_Clear_Scale);
                     v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C1DATA;
-                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, pt, v);
+                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, pt, v * m_Plot_IR_Scale);
                     v = (double)mTSL2581_Sensor.m_LogData[x].Lux;
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, pt, v);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, pt, v * m_Plot_Lux_Scale);
                 }
             }
             else
@@ -668,11 +668,11 @@ namespace DigitalLightSensor
                 for (int x = 0; x < m_Log_Ptr; x++)
                 {
                     double v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C0DATA;
-                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, x, v);
+                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, x, v * m_Plot_Clear_Scale);
                     v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C1DATA;
-                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, v);
+                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, v * m_Plot_IR_Scale);
                     v = (double)mTSL2581_Sensor.m_LogData[x].Lux;
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, v);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, v * m_Plot_Lux_Scale);
                 }
             }
         }
