@@ -483,9 +483,8 @@ namespace DigitalLightSensor {
         // read write mask
         void HAL_Dev_Write_Interrupt1_Mask(ref s_draderex_Device Device, byte mask, byte data)
         {
-            // This also starts from Device.Interrupt, the same cache the rINT path uses. The Get_
-            // accessors for Int1 refresh it from rINT1 first, but Set_ accessors do not.
-            byte temp = Device.Interrupt;
+            // This reads rINT1 first, which refreshes the shared Interrupt cache before the merge.
+            byte temp = HAL_Dev_Get_Int1(ref Device);
             temp &= (byte)(~mask);    // clear the bits at the mask positions
             data &= mask;
             temp |= data;
