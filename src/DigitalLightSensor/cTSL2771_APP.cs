@@ -347,10 +347,9 @@ namespace DigitalLightSensor
             if (Chip.mArray.Prox_Array_Len > 1)
             {
                 Chip.mArray.Prox_Array[Chip.mArray.Prox_Array_Index] = Chip.mDevice.Prox;
-                // The index stops at the last slot, so once the array is full each new reading
-                // overwrites only the final element.
-                if (Chip.mArray.Prox_Array_Index + 1 < Chip.mArray.Prox_Array_Len)
-                    Chip.mArray.Prox_Array_Index++;
+                // The index wraps to 0 after the last slot, so once the array is full each new
+                // reading overwrites the oldest element.
+                Chip.mArray.Prox_Array_Index = (Chip.mArray.Prox_Array_Index + 1) % Chip.mArray.Prox_Array_Len;
             }
 
             Chip.mAPP_Prox_Data.Prox_OK = true;
@@ -481,9 +480,9 @@ namespace DigitalLightSensor
             if (pos)
                 Off += 0x80;
 
-            // This is a binary search on the offset byte. delta starts at (Off+1)/2, which is 32
-            // for 0x40 and 96 for 0xC0, and it halves after every step until it reaches 0.
-            byte delta = (byte)((Off + 1) / 2);
+            // This is a binary search on the offset byte. delta starts at half the magnitude bits,
+            // which is 32 for both 0x40 and 0xC0, and it halves after every step until it reaches 0.
+            byte delta = (byte)(((Off & 0x7F) + 1) / 2);
             Int32 OK_Max = 100;
             // Interrupt polling is paused during calibration, so API_APP_Poll_Device returns early
             // and does not process readings while the offset is being changed.
@@ -591,10 +590,13 @@ namespace DigitalLightSensor
             }
 
             API_APP_Get_Last_mLUX(ref Chip);
-            if (Chip.mDevice.C0DATA == 0)
-                Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 = 0;
-            else
-                Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 = (Chip.mDevice.C1DATA * 1000) / Chip.mDevice.C0DATA;
+            if (!Chip.mAPP_ALS_Setup.Lux_Extend_Enable)
+            {
+                if (Chip.mDevice.C0DATA == 0)
+                    Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 = 0;
+                else
+                    Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 = (Chip.mDevice.C1DATA * 1000) / Chip.mDevice.C0DATA;
+            }
 
             if (Chip.mAPP_ALS_Setup.Auto_Gain_Enable)
                 APP_DEV_AutoGainALS(ref Chip);
@@ -2007,19 +2009,19 @@ namespace DigitalLightSensor
                     O = 2;
                 else if (O == 2)
                     O = 3;
-                else if (O == 2)
+                else if (O == 3)
                     O = 4;
                 else if (O == 4)
                     O = 6;
-                else if (O == 4)
+                else if (O == 6)
                     O = 8;
                 else if (O == 8)
                     O = 12;
-                else if (O == 8)
+                else if (O == 12)
                     O = 16;
                 else if (O == 16)
                     O = 24;
-                else if (O == 16)
+                else if (O == 24)
                     O = 32;
                 else if (O == 32)
                     O = 64;
@@ -2033,19 +2035,19 @@ namespace DigitalLightSensor
                     O = 130;
                 else if (O == 130)
                     O = 131;
-                else if (O == 130)
+                else if (O == 131)
                     O = 132;
                 else if (O == 132)
                     O = 134;
-                else if (O == 132)
+                else if (O == 134)
                     O = 136;
-                else if (O == 132)
+                else if (O == 136)
                     O = 140;
-                else if (O == 136)
+                else if (O == 140)
                     O = 144;
-                else if (O == 136)
-                    O = 152;
                 else if (O == 144)
+                    O = 152;
+                else if (O == 152)
                     O = 160;
                 else if (O == 160)
                     O = 192;
