@@ -334,17 +334,17 @@ namespace DigitalLightSensor {
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, Index, mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, Index, mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.Prox * m_Plot_Prox_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, Index, (double)mTSL2771_Sensor.m_LogArr[i].ProxStdev * 10.0);
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, Index, mTSL2771_Sensor.m_LogArr[i].Chip.mAPP_ALS_Data.mLux * m_Plot_Lux_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, Index, mTSL2771_Sensor.m_LogArr[i].Chip.mAPP_ALS_Data.mLux / 1000.0 * m_Plot_Lux_Scale);
                 }
             } else {
                 // With fewer samples than plot columns, sample i goes directly to slot i.
                 i = 0;
                 for(; i < m_Log_Index; i++) {
-                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C0DATA);
-                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C1DATA);
-                    m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.Prox);
-                    m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].ProxStdev);
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mAPP_ALS_Data.mLux);
+                    m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C0DATA * m_Plot_Clear_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.Prox * m_Plot_Prox_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].ProxStdev * 10.0);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, (double)mTSL2771_Sensor.m_LogArr[i].Chip.mAPP_ALS_Data.mLux / 1000.0 * m_Plot_Lux_Scale);
                 }
             }
         }
