@@ -159,9 +159,9 @@ namespace DigitalLightSensor
                 else 
                 {
                     // Near saturation, the ratio is taken from the sensor's stored value (parts
-                    // per thousand divided by 10) instead of the live counts. The integer division
-                    // drops the fraction before the value is assigned to the double.
-                    Ratio = Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 / 10;
+                    // per thousand divided by 1000) instead of the live counts. The floating-point
+                    // division keeps the fraction.
+                    Ratio = Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 / 1000.0;
                     if (mTSL2771_Sensor.APP_DEV_Saturated(ref Chip, Chip.mDevice.C0DATA)) nLuxEqSaturation.Text = "CH0 Saturated - Extended Lux CH1 Only";
                     else nLuxEqSaturation.Text = "CH0 >75% Saturated - Extended Lux CH1 Only";
                     if (mTSL2771_Sensor.APP_DEV_Saturated(ref Chip, Chip.mDevice.C1DATA))
@@ -169,7 +169,7 @@ namespace DigitalLightSensor
                         nLuxEqSaturation.Text = "CH1 Saturated - Lux Out of Range";
                         CalcLux = 0.0;
                     }
-                    else CalcLux = ((1 / Ratio) - CoefB) / CPL;
+                    else CalcLux = C1DATA * ((1 / Ratio) - CoefB) / CPL;
                 }
                 if (0 > CalcLux) CalcLux = 0;
                 // The count-zero messages are checked last so they overwrite any saturation text.
