@@ -214,6 +214,7 @@ namespace DigitalLightSensor
 
         private void Update_Track_Canvas(double azimuth, double elevation)
         {
+            Bitmap oldBitmap = CanvasBitmap;
             CanvasBitmap = new Bitmap(pbTrack_Canvas.Width, pbTrack_Canvas.Height);
             Graphics g = Graphics.FromImage(CanvasBitmap);
 
@@ -246,6 +247,12 @@ namespace DigitalLightSensor
             g.DrawLine(myPen, (float)x, (float)y, (float)xx, (float)yy);
 
             pbTrack_Canvas.Image = CanvasBitmap;
+            g.Dispose();
+            myPen.Dispose();
+            drawBrush.Dispose();
+            drawFont.Dispose();
+            if (oldBitmap != null)
+                oldBitmap.Dispose();
 
         }
 
