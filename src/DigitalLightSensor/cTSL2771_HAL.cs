@@ -486,7 +486,8 @@ namespace DigitalLightSensor
 
         public byte HAL_Dev_Get_Prox_Drive_mA(ref s_draderex_Device Device)
         {
-            return HAL_Dev_Get_Prox_rDrive(ref Device);
+            HAL_Dev_Get_Prox_rDrive(ref Device);
+            return (byte)Device.Prox_Drive_mA;
         }
         /// <summary>
         /// Rounds down to a supported drive: below 25 gives 12 mA (code 3), then 25, 50, and 100 mA
