@@ -1089,8 +1089,8 @@ namespace DigitalLightSensor
 		    // fresh device data.
 		    mTSL4531_Sensor.Poll_All();
 			
-		    // On a device error this closes the form. The rest of the tick still runs afterwards.
-		    Check_No_Error();
+		    // On a device error this closes the form and ends the tick with the timer left off.
+		    if (!Check_No_Error()) return;
 			
 			if(tabOutput.Visible) Do_Display_All();
 			if(tabOutputPlot.Visible) Do_Plot();
@@ -1222,15 +1222,15 @@ namespace DigitalLightSensor
                 for (int j = m_Log_Ptr - 1; j > m_Log_Ptr - last - 2; j--)
 				{
                     i = j % m_OffScreenPlotBM.Width;
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, mTSL4531_Sensor.m_LogData[j].Lux);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, mTSL4531_Sensor.m_LogData[j].Lux * m_Plot_Lux_Scale);
                 }
 			}
 			else
 			{
                 // While the log is shorter than the bitmap, sample i maps straight to column i.
-                // Unlike Do_Plot, these points are not multiplied by m_Plot_Lux_Scale.
+                // As in Do_Plot, these points are multiplied by m_Plot_Lux_Scale.
                 for (int i = 0; i < m_Log_Ptr; i++)
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, mTSL4531_Sensor.m_LogData[i].Lux);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, mTSL4531_Sensor.m_LogData[i].Lux * m_Plot_Lux_Scale);
 			}
 			
 		}
@@ -1798,18 +1798,18 @@ namespace DigitalLightSensor
             mTSL4531_Sensor.Log_Data(m_Log_Ptr++, nData.Text, nComments.Text, "Aperture_Test");
 			
 			// The diameter grows by one spot size each sample until it reaches the monitor height.
-			// The Paint_Spot calls here still pass m_Spot_Size, not m_Diameter.
+			// The Paint_Spot calls here pass m_Diameter as the spot size.
 			m_Diameter = m_Diameter + m_Spot_Size;
 			
 			if(m_Diameter >= Monitor2.Monitor2.Height)
 			{
 				m_Aperture_Test = false;
 				m_Diameter = m_Spot_Size;
-				Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
+				Monitor2.Paint_Spot(m_MX, m_MY, m_Diameter, m_Square_Size, ref m_OffScreenMonitor);
 				Save_Log_Data("Aperture_Test");
 				
 			}
-			else Monitor2.Paint_Spot(m_MX, m_MY, m_Spot_Size, m_Square_Size, ref m_OffScreenMonitor);
+			else Monitor2.Paint_Spot(m_MX, m_MY, m_Diameter, m_Square_Size, ref m_OffScreenMonitor);
 		}
 		
         private void bBlinkTest_Click(System.Object sender, System.EventArgs e)
