@@ -8,6 +8,7 @@ namespace DigitalLightSensor
 		private System.DateTime m_Last_Time = System.DateTime.Now;
 		public int m_Log_Index = 0;
 		private bool m_Log_Enable = false;
+		private bool m_Log_Single = false;
 		private string mCommentPrefix = "";
 		private enum AutoStates
 		{
@@ -269,10 +270,13 @@ namespace DigitalLightSensor
                     this.nTimeSpan.Text = tdif.TotalMinutes.ToString("F3") + " Minutes";
                     m_Log_Index += 1;
                     this.nLogCount.Text = m_Log_Index.ToString();
-					// On a valid sample, logging disables itself. Each trigger therefore records
+					// After a triggered sample, logging disables itself. Each trigger therefore records
 					// one sample after the skipped ones.
-					nFinished.Text = "Finished";
-					m_Log_Enable = false;
+					if (m_Log_Single)
+					{
+						nFinished.Text = "Finished";
+						m_Log_Enable = false;
+					}
 				}
 			}
         }
@@ -805,7 +809,8 @@ namespace DigitalLightSensor
             // "hh" is a 12-hour clock with no AM/PM, so files saved twelve hours apart can share a
             // name.
             filename += "_" + System.DateTime.Now.ToString("hh_mm_ss");
-			m_Util.Print_String_Array(filename, "DUT(B)-->", text1, "REF(A)-->", text2);
+			if (Sensor1_Ref) m_Util.Print_String_Array(filename, "REF(A)-->", text1, "DUT(B)-->", text2);
+			else m_Util.Print_String_Array(filename, "DUT(B)-->", text1, "REF(A)-->", text2);
             // When the index has reached the user maximum, logging restarts from zero after
             // saving.
             if (!(m_Log_Index < mTSL2771_Sensor1.userLogMax))
@@ -850,6 +855,7 @@ namespace DigitalLightSensor
 
 		private void bStartStopLog_Click(object sender, System.EventArgs e)
 		{
+            m_Log_Single = false;
             toggleStartStopBtn();
         }
 
@@ -1097,8 +1103,9 @@ namespace DigitalLightSensor
 			sStats s;
 			if (Sensor1_Ref) s = mTSL2771_Sensor1.Calc_Stats(count, mTSL2771_Sensor1.m_ALS_Index, mTSL2771_Sensor1.m_CH0_Arr);
 			else s = mTSL2771_Sensor2.Calc_Stats(count, mTSL2771_Sensor2.m_ALS_Index, mTSL2771_Sensor2.m_CH0_Arr);
-			// Unlike the DUT check, there is no zero-average guard here. With Avg 0, err is NaN or
-			// infinity, and NaN > percent is false, so the check passes with avg set to 0.
+			// A zero average means no usable reference samples yet; returning false here also
+			// avoids dividing by zero below.
+			if (s.Avg == 0) return false;
 			double err = 3 * s.Stdev / s.Avg;
 			if (err > percent) return false;
 			avg = s.Avg;
@@ -1213,6 +1220,7 @@ namespace DigitalLightSensor
 			// The first 4 polled samples after the trigger are skipped before one sample is
 			// logged.
 			m_SkipCount = 4;
+			m_Log_Single = true;
 			m_Log_Enable = true;
 			nFinished.Text = "Started";
 		}
