@@ -262,9 +262,9 @@ namespace DigitalLightSensor
                         }
 
 
-                        // With the system default code page, characters read by ReadExisting may
-                        // not map one-to-one to received bytes.
-                        SerialPort_CDC.Encoding = System.Text.Encoding.Default;
+                        // With code page 28591, each byte read by ReadExisting maps to one
+                        // character of the same value.
+                        SerialPort_CDC.Encoding = System.Text.Encoding.GetEncoding(28591);
 
 
 
