@@ -999,6 +999,7 @@ namespace DigitalLightSensor
                 for (int i = 0; i < word[1].Length; i++) multiplier *= 10;
                 fnum = num[1];
                 fnum /= multiplier;
+                if (word[0].Trim().StartsWith("-")) fnum = -fnum;
                 fnum += (double)num[0];
                 return fnum;
             }
