@@ -680,14 +680,23 @@ namespace DigitalLightSensor
         private void LinearStage_oscillate()
         {
             double point1_mm = ctools.string_to_double(ref this.IsValid, this.txtBx_LS_oscilatePoint1mm.Text);
+            if (!this.IsValid)
+                return;
             double point2_mm =ctools.string_to_double(ref this.IsValid, this. txtBx_LS_oscilatePoint2mm.Text);
+            if (!this.IsValid)
+                return;
 
-            // Every parse shares IsValid, so a failure in an earlier field can be overwritten by a
-            // later successful one.
-            int totalNumStepsInSlide_steps = ctools.string_to_int(ref this.IsValid, txBx_slideLengthSteps.Text, 10);
-            double slideLength_mm = ctools.string_to_double(ref this.IsValid, txBx_slideLengthmm.Text);
+            // Every parse shares IsValid, so each one is checked before the next runs.
             CheckForInitialization();
+            int totalNumStepsInSlide_steps = ctools.string_to_int(ref this.IsValid, txBx_slideLengthSteps.Text, 10);
+            if (!this.IsValid)
+                return;
+            double slideLength_mm = ctools.string_to_double(ref this.IsValid, txBx_slideLengthmm.Text);
+            if (!this.IsValid)
+                return;
             LinearStageSetOscillationPoints(point1_mm, point2_mm, totalNumStepsInSlide_steps,slideLength_mm);
+            if (!this.IsValid)
+                return;
             // The oscillation points go out in their own command first, and this command then
             // starts the motion.
             sendInstruction("OSCILLATE");
