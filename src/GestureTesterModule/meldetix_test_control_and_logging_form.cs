@@ -822,6 +822,8 @@ namespace GestureTesterModule
         {
             // Controller references are dropped before the port closes so nothing sends on a
             // closed port.
+            if (mGestureTestActive) StopGestureTest();
+            mGTestState = GestureTestState.NONE;
             mWiperArm = null;
             mVerticalArm = null;
             mDUTTable = null;   //first, stop talking to the gesture arm test tools.
