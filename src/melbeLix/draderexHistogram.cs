@@ -69,6 +69,7 @@ namespace melbeLix
             set
             {
                 this._showLimitLines = value;
+                SetLimitBars();
             }
         }
 
