@@ -123,8 +123,8 @@ namespace melbeLix
             if (allowSigned && (press.Equals(ps) || press.Equals(ns)) && !allowHex)
                 return;
 
-            // check for backspace
-            if (e.KeyChar == (Char)8)
+            // check for backspace and the select-all, copy, paste, cut and undo shortcuts
+            if (e.KeyChar == (Char)8 || "\u0001\u0003\u0016\u0018\u001A".IndexOf(e.KeyChar) != -1)
                 return;
 
             // check for space
