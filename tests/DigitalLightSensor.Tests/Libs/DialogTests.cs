@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -61,6 +62,18 @@ namespace DigitalLightSensor.Tests
                 };
                 Assert.Equal(result, f.ShowDialog());
                 Assert.Equal(12, f.DeviceNumber);
+            }
+        }
+
+        [Fact]
+        public void AutoTesterNewDUT_DeviceNumberBoxLetsPasteThrough()
+        {
+            using (cAutoTesterNewDUT_FORM f = new cAutoTesterNewDUT_FORM())
+            {
+                // Ctrl+V reaches the numeric box as the control character 0x16.
+                KeyPressEventArgs paste = new KeyPressEventArgs('\u0016');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>(f, "ntbDevNo"), new object[] { paste });
+                Assert.False(paste.Handled);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Reflection;
@@ -125,6 +126,26 @@ namespace DigitalLightSensor.Tests
             ps.Connect(Path.Combine(dir, "COM14"));
             Assert.False(ps.Open());
             Assert.NotEqual("", ps.ErrorMessage);
+        }
+
+        [Fact]
+        public void PowerSupply_OnAMachineWithADecimalComma_SetsTheVoltage()
+        {
+            string state = Path.Combine(dir, "PCR-LA.state");
+            var ps = new cPowerSupply(SupportedPowerSupply.PCR_LA);
+            ps.Connect(Start("COM14", "pcr-la", "PS_STATE", state));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.True(ps.Open(), ps.ErrorMessage);
+                ps.Set_ACVoltage(120);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Func<string> set = () => File.Exists(state) ? File.ReadAllText(state) : "";
+            for (int i = 0; i < 40 && !set().Contains("vset=120.0"); i++) Thread.Sleep(50);
+            Assert.Contains("vset=120.0", set());
+            ps.Close();
         }
 
         /// <summary>Opens the line as the gesture tester's Connect button does.</summary>

@@ -144,6 +144,16 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void BeltSlide_OscillateWithAnEmptyPointSendsNothing()
+        {
+            Click("b_linear_initStage");
+            Set("txtBx_LS_oscilatePoint1mm", "");
+            Click("b_linear_oscillate");
+            Assert.False(board.Received.Exists(f => f[0] == 0xF1 && f[1] == 0x06 && f[2] == 0x08));
+            Assert.False(board.Belt.Moving);
+        }
+
+        [Fact]
         public void Stepper_InitGoesToAnAngleAndReadsItBack()
         {
             Click("b_initializeMotor");

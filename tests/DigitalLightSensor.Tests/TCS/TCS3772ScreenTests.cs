@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Stubs.Board;
@@ -132,6 +133,36 @@ namespace DigitalLightSensor.Tests.TCS
                     Tick(form);
                 Assert.Equal(5, MB2Board.Current.DistanceMm);
                 Assert.True(form.m_Log_Index >= 2);     // each diode's power sweep at 0 mm is logged
+            }
+        }
+
+        [Fact]
+        public void CheckingOnePrefilterUnchecksTheOther()
+        {
+            using (cTCS3772_FORM form = Open())
+            {
+                Show<CheckBox>(form, "cbProxPrefilterFIR").Checked = true;
+                CheckBox iir = Get<CheckBox>(form, "cbProxPrefilterIIR");
+                iir.Checked = true;
+                Assert.True(iir.Checked);
+                Assert.False(Get<CheckBox>(form, "cbProxPrefilterFIR").Checked);
+                Assert.True(Get<cTCS3772_APP>(form, "mTCS3772_Sensor").m_Prox_PrefilterIIR);
+            }
+        }
+
+        [Fact]
+        public void ApertureTestGrowsTheSpotEachStep()
+        {
+            using (cTCS3772_FORM form = Open(Part, tests: true))
+            {
+                if (Screen.AllScreens.Length < 2)
+                    return;                             // the test needs the second screen
+                Show<ComboBox>(form, "cbSpotSize").Text = "10";
+                Get<ComboBox>(form, "cbSquareSize").Text = "40";
+                Click(form, "bApertureTest");
+                Tick(form, 5);                          // the first step: 10 px logged, 20 px painted
+                Bitmap spot = Get<Bitmap>(form, "m_OffScreenMonitor");
+                Assert.Equal(Color.White.ToArgb(), spot.GetPixel(spot.Width / 2 + 8, spot.Height / 2).ToArgb());
             }
         }
 

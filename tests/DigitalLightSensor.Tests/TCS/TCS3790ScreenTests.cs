@@ -139,6 +139,37 @@ namespace DigitalLightSensor.Tests.TCS
         }
 
         [Fact]
+        public void CheckingOnePrefilterUnchecksTheOther()
+        {
+            using (cTCS3790_FORM form = Open())
+            {
+                Show<CheckBox>(form, "cbProxPrefilterFIR").Checked = true;
+                CheckBox iir = Get<CheckBox>(form, "cbProxPrefilterIIR");
+                iir.Checked = true;
+                Assert.True(iir.Checked);
+                Assert.False(Get<CheckBox>(form, "cbProxPrefilterFIR").Checked);
+                Assert.True(Get<cTCS3790_APP>(form, "mTCS3790_Sensor").m_Prox_PrefilterIIR);
+            }
+        }
+
+        [Fact]
+        public void DistanceTestStartsEachDistanceWithDiode0()
+        {
+            using (cTCS3790_FORM form = Open(Part + ";distance=100", tests: true))
+            {
+                Carriage carriage = Carriage.Current;
+                Select(form, "cbTestProxSamples", "1");
+                Activate(form);
+                Click(form, "bDistTest");               // homes the carriage first
+                // At 0 mm the power sweep runs with diode 0, then diode 2; then the carriage moves.
+                for (int i = 0; i < 200 && carriage.Steps < 2; i++)
+                    Tick(form);
+                Assert.Equal(5, MB2Board.Current.DistanceMm);
+                Assert.Equal(0, (Chip.Regs[0x8F] >> 4) & 3);
+            }
+        }
+
+        [Fact]
         public void EepromTabReadsAndClearsTheAccessCodes()
         {
             using (cTCS3790_FORM form = Open(Part, tests: true))

@@ -86,6 +86,19 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void IrBeamRegisterTabShowsThe300mADriveItSet()
+        {
+            using (cTMD2972_FORM form = Open(Part))
+            {
+                Select(form, "cmb_irbeam_LDR", "300.0");
+                // Leaving the IR-beam register page and coming back reads the drive back.
+                Show<TabPage>(form, "tabInputsRegisterControl");
+                Show<TabPage>(form, "tabInputsRegisterIRBeam");
+                Assert.Equal("300.0", Get<ComboBox>(form, "cmb_irbeam_LDR").SelectedItem);
+            }
+        }
+
+        [Fact]
         public void FunctionalTabSetsGainTimeAndProxPower()
         {
             using (cTMD2972_FORM form = Open(Part))
@@ -219,6 +232,21 @@ namespace DigitalLightSensor.Tests
                 Assert.Equal(5, MB2Board.Current.DistanceMm);
                 Assert.True(form.m_Log_Index >= 2);     // each diode pass logs its power settings at 0 mm
                 Assert.Equal("5", Get<TextBox>(form, "nData").Text);
+            }
+        }
+
+        [Fact]
+        public void DistanceTestStartsEachNewDistanceWithDiode0()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";distance=100"))
+            {
+                Carriage carriage = Carriage.Current;
+                Select(form, "cbTestProxSamples", "1");
+                Click(form, "bDistTest");
+                for (int i = 0; i < 200 && carriage.Steps < 2; i++)
+                    Tick(form);
+                Assert.Equal(5, MB2Board.Current.DistanceMm);
+                Assert.Equal(0, Chip.Regs[0x8F] & 0x30);
             }
         }
     }

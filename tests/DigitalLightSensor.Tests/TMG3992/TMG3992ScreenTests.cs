@@ -305,6 +305,38 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void DisconnectDuringTheRobotTestEndsIt()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                ComboBox port = Show<ComboBox>(form, "cbGTComPort");
+                port.SelectedIndex = port.Items.Add(StartSCX11("COMGT"));
+                Click(form, "bGTConnect");
+                Get<TextBox>(form, "tbDistances").Text = "15";
+                AnswerFileDialog(Path.Combine(dir, "robot.csv"));
+                Click(form, "bTesterStart");
+                Click(form, "bGTDisconnect");
+                // The next poll finds no test left to step.
+                Tick(form);
+                Assert.Equal("Done", Get<Label>(form, "lTesterStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void IRBeamDefaultsShowTheDriveTheyWrite()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                Get<ToolStripMenuItem>(form, "miIRBeam").PerformClick();
+                Click(form, "b_SettingsTab_useDefaultSettings");
+                // 100 mA with the 200 % boost (CONFIG2 bits 5:4 = 2).
+                Assert.Equal(0, Part.Regs[0x8F] >> 6);
+                Assert.Equal(0x20, Part.Regs[0x90] & 0x30);
+                Assert.Equal("200.0", Get<ComboBox>(form, "cmb_SettingsTab_LDR").Text);
+            }
+        }
+
+        [Fact]
         public void IndependentTestLoggerTakesTheScreensReporters()
         {
             using (cTMG3992_FORM form = Open(proprietary: true))

@@ -142,6 +142,20 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void XmlScriptRunsPastAWriteWithNoPayload()
+        {
+            using (cTMD8800_FORM form = Open())
+            {
+                string script = Path.Combine(dir, "script.xml");
+                File.WriteAllText(script, "<aardvark>\n<i2c_write addr=\"0x39\" count=\"0\"/>\n" +
+                    "<i2c_write addr=\"0x39\" count=\"3\" radix=\"16\">40 07 00</i2c_write>\n</aardvark>");
+                Screens.AnswerFileDialog(script);
+                Screens.Click(form, "bRunScript");
+                Assert.Equal(7, MB2Board.Current.GetSensor(1, 0x39).Regs[0x40]);
+            }
+        }
+
+        [Fact]
         public void LuxCalibrationSavesAndLoads()
         {
             using (cTMD8800_FORM form = Open(true))

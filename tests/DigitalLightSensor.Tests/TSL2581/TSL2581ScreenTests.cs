@@ -49,6 +49,30 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void EmptyAttenuationBoxLeavesLuxUnscaled()
+        {
+            using (cTSL2581_FORM form = Open())
+            {
+                // The user clears the glass-attenuation factor while the lux display polls.
+                Screens.Show<TextBox>(form, "tGA").Text = "";
+                Screens.Tick(form);
+                Assert.Equal(Lux(form).ToString("F1"), Screens.Get<Label>(form, "nFcnLUX2").Text);
+            }
+        }
+
+        [Fact]
+        public void UnpluggedBoardClosesTheScreenAndStopsThePoll()
+        {
+            using (cTSL2581_FORM form = Open())
+            {
+                Stubs.Hid.EmulatedHid.Detach(MB2Board.Current);
+                Screens.Tick(form);
+                Assert.True(form.IsDisposed);
+                Assert.False(Screens.Get<System.Windows.Forms.Timer>(form, "timer1").Enabled);
+            }
+        }
+
+        [Fact]
         public void RegisterTabsWriteThePart()
         {
             using (cTSL2581_FORM form = Open())

@@ -32,6 +32,18 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void UnpluggedBoardClosesTheScreenAndStopsThePoll()
+        {
+            using (cTSL4531_FORM form = Open())
+            {
+                Stubs.Hid.EmulatedHid.Detach(MB2Board.Current);
+                Screens.Tick(form);
+                Assert.True(form.IsDisposed);
+                Assert.False(Screens.Get<System.Windows.Forms.Timer>(form, "timer1").Enabled);
+            }
+        }
+
+        [Fact]
         public void ModeTimeAndPowerSaveReachThePartAndSetThePoll()
         {
             using (cTSL4531_FORM form = Open())

@@ -267,6 +267,39 @@ namespace DigitalLightSensor.Tests
             }
         }
 
+        [Fact]
+        public void LuxEquationNearSaturationUsesTheChannelRatio()
+        {
+            // A bright light takes CH0 above 75% of its full scale, where the lux equation tab
+            // works from the stored CH1/CH0 ratio and CH1.
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=8000"))
+            {
+                Show<TabPage>(form, "tabOutputLuxEqPlot");
+                Tick(form, 2);
+                Assert.Equal("CH0 >75% Saturated - Extended Lux CH1 Only", Get<Label>(form, "nLuxEqSaturation").Text);
+                double ratio = Num(form, "nLuxEq_C1DATA") / Num(form, "nLuxEq_C0DATA");
+                Assert.InRange(Num(form, "nLuxEq_Ratio"), ratio - 0.01, ratio + 0.01);
+                double lux1 = Num(form, "nLuxEq_CalcLux1");
+                Assert.InRange(Num(form, "nLuxEq_CalcLux"), lux1 * 0.98, lux1 * 1.02);
+            }
+        }
+
+        [Fact]
+        public void PlotTabRedrawsTheLoggedLuxAsTheLivePlotDoes()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=100"))
+            {
+                Click(form, "bStartStopLog");
+                Tick(form, 3);
+                // Opening the plot tab redraws the logged samples; the next poll draws a live one.
+                Show<TabPage>(form, "tabOutputPlot");
+                Tick(form);
+                int wave = (int)form.GetType().GetField("m_Plot_Lux_Wave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Point[] lux = ((cDraw_Scope.PolyPoint[])Get<Array>(Get<cDraw_Scope>(form, "m_Scope"), "m_Poly"))[wave].pt;
+                Assert.InRange(lux[0].Y, lux[3].Y - 1, lux[3].Y + 1);              // sample 0 redrawn, sample 2 live
+            }
+        }
+
         /// <summary>Answers the next message boxes in turn, as a user clicking the named buttons.</summary>
         static void AnswerMessageBoxes(params string[] answers)
         {
@@ -284,6 +317,20 @@ namespace DigitalLightSensor.Tests
                     }
             };
             t.Start();
+        }
+
+        [Fact]
+        public void GestureDemoReportsAHeldSensorOncePerHalfSecond()
+        {
+            // A hand held still over the board presses every sensor of the demo.
+            using (cTSL2771_FORM form = Open("evm=Gesture3;distance=40"))
+            {
+                RichTextBox events = Get<RichTextBox>(form, "nGesText");       // the text lists button events
+                for (DateTime end = DateTime.Now.AddSeconds(1.8); DateTime.Now < end;)
+                    Tick(form);
+                Assert.Contains("0Pushed", events.Text);
+                Assert.InRange(events.Text.Split('\n').Count(l => l.StartsWith("0Held")), 1, 3);
+            }
         }
 
     }

@@ -237,6 +237,20 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void Lux_LightTestWithTheRefOnPort1_SavesPort1AsTheRef()
+        {
+            cTwoPortLux_FORM form = Open("1=TSL2771@39;2=TSL2771@39;lux=200", (d, e) => new cTwoPortLux_FORM(d, e, 0, new Demo_sFlags()));
+            MB2Board.Current.AddSensor(2, 0x39, Socket());
+            Answer(() => Click(form, "bStartTest"), DialogResult.OK);
+            Tick(form, 12);
+            Assert.Equal("1", Text(form, "nLogCount"));
+
+            string file = Path.Combine(dir, "light.csv");
+            Answer(() => Click(form, "bStartTest"), file);
+            Assert.All(File.ReadAllLines(file), r => Assert.StartsWith("\"REF(A)-->\",", r));
+        }
+
+        [Fact]
         public void Color_ReadsBothPortsTheMeterSetsTheGainAndTheWindowIsToldOfTheClose()
         {
             StartLamp(1000);
