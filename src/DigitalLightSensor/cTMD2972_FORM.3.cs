@@ -18,12 +18,11 @@ namespace DigitalLightSensor
             int x;
 
             // Wrapped case: walks backward from the newest entry, m_Log_Index-1, over
-            // Num_Logged_Items+1 entries. Example: width 100 and index 250 visit k = 249 down to
-            // 149, so x = 49 down to 0 and then 99 down to 49. The last point written lands on the
-            // same x as the newest one, so x 49 ends up showing entry 149.
+            // Num_Logged_Items entries. Example: width 100 and index 250 visit k = 249 down to
+            // 150, so x = 49 down to 0 and then 99 down to 50.
             if (m_Log_Index > Num_Logged_Items)
             {
-                for (int k = m_Log_Index - 1; k > (m_Log_Index - Num_Logged_Items - 2); k--)
+                for (int k = m_Log_Index - 1; k > (m_Log_Index - Num_Logged_Items - 1); k--)
                 {
                     x = k % m_Plot_Width;
 
@@ -35,7 +34,7 @@ namespace DigitalLightSensor
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.Prox * m_Plot_Prox_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].ProxStdev * 10);
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mAPP_ALS_Data.mLux * m_Plot_Lux_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mAPP_ALS_Data.mLux / 1000.0 * m_Plot_Lux_Scale);
 
                  }
             }
@@ -52,7 +51,7 @@ namespace DigitalLightSensor
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_Prox_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mDevice.Prox * m_Plot_Prox_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_ProxStdev_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].ProxStdev * 10);
-                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mAPP_ALS_Data.mLux * m_Plot_Lux_Scale);
+                    m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, (double)mTMD2972_sensor.m_LogArr[k].Chip.mAPP_ALS_Data.mLux / 1000.0 * m_Plot_Lux_Scale);
 
                 }
             }

@@ -328,7 +328,7 @@ namespace DigitalLightSensor {
             // with the same modulo rule Do_Plot uses.
             if(m_Log_Index > Num_Plot_Points) {
                 i = m_Log_Index - 1;
-                for(; i > m_Log_Index - Num_Plot_Points - 2; i--) {
+                for(; i > m_Log_Index - Num_Plot_Points - 1; i--) {
                     Index = i % m_Plot_Width;
                     m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, Index, mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C0DATA * m_Plot_Clear_Scale);
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, Index, mTSL2771_Sensor.m_LogArr[i].Chip.mDevice.C1DATA * m_Plot_IR_Scale);
