@@ -812,7 +812,7 @@ namespace DigitalLightSensor
                     nLuxEqSaturation.Text = "";
                 else
                 {
-                    ratio = Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 / 10;
+                    ratio = Chip.mAPP_ALS_Data.Last_C1C0_Ratio1000 / 1000.0;
                     if (mTMD2972_sensor.APP_DEV_Saturated(ref Chip, Chip.mDevice.C0DATA))
                         nLuxEqSaturation.Text = "CH0 Saturated - Extended Lux CH1 Only";
                     else
@@ -825,7 +825,7 @@ namespace DigitalLightSensor
                         calc = 0;
                     }
                     else
-                        calc = (1.0 / ratio - coefb) / cpl;
+                        calc = c1 * (1.0 / ratio - coefb) / cpl;
                 }
 
                 // A negative result from either segment is clamped to 0.
