@@ -662,12 +662,13 @@ namespace DigitalLightSensor
         #region "CONTROL___LEDC"
 
         /// <summary>
-        /// Returns the raw drive code (0..3), not milliamps, despite the name. The mA value goes
-        /// into Device.Prox_Drive_mA.
+        /// Returns the drive read from CONTROL in milliamps (100, 50, 25 or 12). The same value
+        /// goes into Device.Prox_Drive_mA.
         /// </summary>
         public byte HAL_Dev_Get_Prox_Drive_mA(ref s_draderex_Device Device)
         {
-            return (byte)HAL_Dev_Get_Prox_rDrive(ref Device);
+            HAL_Dev_Get_Prox_rDrive(ref Device);
+            return Device.Prox_Drive_mA;
         }
 
         /// <summary>
