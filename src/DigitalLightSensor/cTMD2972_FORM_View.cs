@@ -1001,14 +1001,16 @@ namespace DigitalLightSensor
         private void cbProxPrefilterIIR_CheckedChanged(object sender, EventArgs e)
         {
             mTMD2972_sensor.m_Prox_PrefilterIIR = cbProxPrefilterIIR.Checked;
-            cbProxPrefilterFIR.Checked = false;
+            if (cbProxPrefilterIIR.Checked)
+                cbProxPrefilterFIR.Checked = false;
             Reset_Log();
         }
 
         private void cbProxPrefilterFIR_CheckedChanged(object sender, EventArgs e)
         {
             mTMD2972_sensor.m_Prox_PrefilterFIR = cbProxPrefilterFIR.Checked;
-            cbProxPrefilterIIR.Checked = false;
+            if (cbProxPrefilterFIR.Checked)
+                cbProxPrefilterIIR.Checked = false;
             Reset_Log();
         }
         #endregion

@@ -269,14 +269,16 @@ namespace DigitalLightSensor
         {
             // IIR and FIR prefilters are kept mutually exclusive: checking one unchecks the other.
             mTSL2771_Sensor.m_Prox_PrefilterIIR = cbProxPrefilterIIR.Checked;
-            cbProxPrefilterFIR.Checked = false;
+            if (cbProxPrefilterIIR.Checked)
+                cbProxPrefilterFIR.Checked = false;
             Reset_Log();
         }
 
         private void cbProxPrefilterFIR_CheckedChanged(object sender, EventArgs e)
         {
             mTSL2771_Sensor.m_Prox_PrefilterFIR = cbProxPrefilterFIR.Checked;
-            cbProxPrefilterIIR.Checked = false;
+            if (cbProxPrefilterFIR.Checked)
+                cbProxPrefilterIIR.Checked = false;
             Reset_Log();
         }
         private void bDistTest_Click(object sender, EventArgs e)
