@@ -72,6 +72,11 @@ namespace DigitalLightSensor
         }
         private void LS2208_CDC_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)delegate { LS2208_CDC_DataReceived(sender, e); });
+                return;
+            }
             displayBarcodeScannerResults();
         }
         private void b_SettingsTab_RUN_Click(object sender, EventArgs e)

@@ -365,7 +365,8 @@ namespace DigitalLightSensor
                     digits = digits + Convert.ToString(charMessage[i]);
                 digits = digits ?? "";
 
-                // Either install this line of code or set the function to catch illegal cross thread calls
+                // Turns off the cross-thread call check; the control writes below already run on
+                // the UI thread.
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 // Store last value
