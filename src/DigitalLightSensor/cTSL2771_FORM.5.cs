@@ -893,12 +893,13 @@ namespace DigitalLightSensor
                 {
                     // A diode value of 0 is first switched to 2, and the method returns without
                     // moving the actuator. Distance only advances after diode 2 has also been
-                    // swept.
+                    // swept, and the diode goes back to 0 for the next distance.
                     if (Chip.mDevice.Prox_rDiode == 0)
                     {
                         mTSL2771_Sensor.HAL_Dev_Set_Prox_rDiode(ref Chip.mDevice, 2);
                         return;
                     }
+                    mTSL2771_Sensor.HAL_Dev_Set_Prox_rDiode(ref Chip.mDevice, 0);
 
                     // Next_Distance returns true only at the end of the sweep, and only then is
                     // the log written and the tests cleared.
