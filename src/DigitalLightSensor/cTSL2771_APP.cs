@@ -288,13 +288,13 @@ namespace DigitalLightSensor
 
             if (Risen)  //Prox Saturated
             {
-                Chip.mAPP_Prox_Data.Prox_Detect_Mode = true;
                 if (!Chip.mAPP_Prox_Data.Prox_Saturated)
                 {
                     Chip.mAPP_Prox_Data.Prox_Saturated = true;
                     APP_Dev_Set_Prox_Detect_Thresholds(ref Chip);
                     Chip.Callback.Event_Callback(sEvent.ProxSat, true);
                 }
+                Chip.mAPP_Prox_Data.Prox_Detect_Mode = true;
             }
             else
             {
