@@ -109,9 +109,9 @@ namespace DigitalLightSensor
             if (Chip.Device.C0DATA == 0) m_ALSOK = false;
             HAL_Dev_Get_C1Data(ref Chip.Device);
 
-            // The flag ends up as this test alone: true when channel 0 is at or above 80% of
-            // Get_Max_Count for the current step count.
-            m_ALSOK = CloseSaturation2581(ref Chip, 80);
+            // Not OK when channel 0 is at or above 80% of Get_Max_Count for the current step
+            // count; a zero reading also ends false.
+            if (CloseSaturation2581(ref Chip, 80)) m_ALSOK = false;
         }
 
 
