@@ -249,5 +249,52 @@ namespace DigitalLightSensor.Tests
                 Assert.Equal(0, Chip.Regs[0x8F] & 0x30);
             }
         }
+
+        [Fact]
+        public void LuxEquationNearSaturationUsesTheChannelRatio()
+        {
+            // A bright light takes CH0 above 75% of its full scale, where the lux equation tab
+            // works from the stored CH1/CH0 ratio and CH1.
+            using (cTMD2972_FORM form = Open(Part + ";lux=8000"))
+            {
+                Show<TabPage>(form, "tabOutputLuxEqPlot");
+                Tick(form, 2);
+                Assert.Equal("CH0 >75% Saturated - Extended Lux CH1 Only", Get<Label>(form, "nLuxEqSaturation").Text);
+                double ratio = double.Parse(Get<Label>(form, "nLuxEq_C1DATA").Text) / double.Parse(Get<Label>(form, "nLuxEq_C0DATA").Text);
+                Assert.InRange(double.Parse(Get<Label>(form, "nLuxEq_Ratio").Text), ratio - 0.01, ratio + 0.01);
+                double lux1 = double.Parse(Get<Label>(form, "nLuxEq_CalcLux1").Text);
+                Assert.InRange(double.Parse(Get<Label>(form, "nLuxEq_CalcLux").Text), lux1 * 0.98, lux1 * 1.02);
+            }
+        }
+
+        [Fact]
+        public void PlotTabRedrawsTheLoggedLuxAsTheLivePlotDoes()
+        {
+            using (cTMD2972_FORM form = Open(Part + ";lux=100"))
+            {
+                Click(form, "bStartStopLog");
+                Tick(form, 3);
+                // Opening the plot tab redraws the logged samples; the next poll draws a live one.
+                Show<TabPage>(form, "tabOutputPlot");
+                Tick(form);
+                int wave = (int)form.GetType().GetField("m_Plot_Lux_Wave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                System.Drawing.Point[] lux = ((cDraw_Scope.PolyPoint[])Get<Array>(Get<cDraw_Scope>(form, "m_Scope"), "m_Poly"))[wave].pt;
+                Assert.InRange(lux[0].Y, lux[3].Y - 1, lux[3].Y + 1);              // sample 0 redrawn, sample 2 live
+            }
+        }
+
+        [Fact]
+        public void CheckingOnePrefilterUnchecksTheOther()
+        {
+            using (cTMD2972_FORM form = Open(Part))
+            {
+                Show<CheckBox>(form, "cbProxPrefilterFIR").Checked = true;
+                CheckBox iir = Get<CheckBox>(form, "cbProxPrefilterIIR");
+                iir.Checked = true;
+                Assert.True(iir.Checked);
+                Assert.False(Get<CheckBox>(form, "cbProxPrefilterFIR").Checked);
+                Assert.True(Get<cTMD2972_APP>(form, "mTMD2972_sensor").m_Prox_PrefilterIIR);
+            }
+        }
     }
 }

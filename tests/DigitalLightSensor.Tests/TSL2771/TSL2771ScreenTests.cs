@@ -333,5 +333,54 @@ namespace DigitalLightSensor.Tests
             }
         }
 
+        [Fact]
+        public void CheckingOnePrefilterUnchecksTheOther()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;distance=40"))
+            {
+                Show<CheckBox>(form, "cbProxPrefilterFIR").Checked = true;
+                CheckBox iir = Get<CheckBox>(form, "cbProxPrefilterIIR");
+                iir.Checked = true;
+                Assert.True(iir.Checked);
+                Assert.False(Get<CheckBox>(form, "cbProxPrefilterFIR").Checked);
+                Assert.True(Get<cTSL2771_APP>(form, "mTSL2771_Sensor").m_Prox_PrefilterIIR);
+            }
+        }
+
+        [Fact]
+        public void DistanceTestStartsEachNewDistanceWithDiode0()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=0;distance=100", tests: true))
+            {
+                Carriage carriage = Carriage.Current;
+                Select(form, "cbTestProxSamples", "1");
+                Click(form, "bDistTest");                                      // homes the carriage first
+                // At 0 mm the power sweep runs with diode 0, then diode 2; then the carriage moves.
+                for (int i = 0; i < 200 && carriage.Steps < 2; i++)
+                    Tick(form);
+                Assert.Equal(5, MB2Board.Current.DistanceMm);
+                Assert.Equal(0, (MB2Board.Current.GetSensor(1, 0x39).Regs[0x0F] >> 4) & 3);
+            }
+        }
+
+        [Fact]
+        public void PlotTabRedrawsTheNewestLoggedSampleInItsColumn()
+        {
+            using (cTSL2771_FORM form = Open("1=TMD2771@39;lux=20"))
+            {
+                int width = (int)form.GetType().GetField("m_Plot_Width", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Click(form, "bStartStopLog");
+                Tick(form);                                                     // sample 0 at 20 lx
+                MB2Board.Current.Lux = 100;
+                Tick(form, width);                                              // samples 1..width at 100 lx
+                Click(form, "bStartStopLog");
+                // One sample more than the plot has columns: the newest, sample width, goes to column 0.
+                Show<TabPage>(form, "tabOutputPlot");
+                int wave = (int)form.GetType().GetField("m_Plot_Lux_Wave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Point[] lux = ((cDraw_Scope.PolyPoint[])Get<Array>(Get<cDraw_Scope>(form, "m_Scope"), "m_Poly"))[wave].pt;
+                Assert.Equal(lux[width - 1].Y, lux[0].Y);
+            }
+        }
+
     }
 }
