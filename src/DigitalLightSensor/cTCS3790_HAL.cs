@@ -1151,12 +1151,13 @@ namespace DigitalLightSensor
 
 
         /// <summary>
-        /// Get Level of field: PDRIVE...Use the front class property instead.On TVR 3782, just rDrive
+        /// Get Level of field: PDRIVE...Use the front class property instead.On TVR 3782, read through rDrive; returns mA
         /// </summary>
         /// <param name="x"></param>
         public byte HAL_Dev_Get_Prox_Drive_mA(ref s_draderex_Device Device)
         {
-            return HAL_Dev_Get_Prox_rDrive(ref Device);
+            HAL_Dev_Get_Prox_rDrive(ref Device);
+            return Device.Prox_Drive_mA;
         }
 
 
