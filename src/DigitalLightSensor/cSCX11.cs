@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -250,7 +251,7 @@ namespace DigitalLightSensor
         {
             // Positions are sent with three decimals, so finer values are rounded before they
             // reach the controller.
-            SendCmd("MA " + loc.ToString("F3"));
+            SendCmd("MA " + loc.ToString("F3", CultureInfo.InvariantCulture));
         }
 
         // PC property
@@ -268,7 +269,7 @@ namespace DigitalLightSensor
         }
         private void SetCurrentPosition(double value)
         {
-            SendCmd("PC=" + value.ToString("F3"));
+            SendCmd("PC=" + value.ToString("F3", CultureInfo.InvariantCulture));
             // Setters read one extra line after the echo so the reply does not remain buffered for
             // the next command.
             ReadLine();
@@ -286,7 +287,7 @@ namespace DigitalLightSensor
         }
         private void SetDistance(double value)
         {
-            SendCmd("DIS=" + value.ToString("F3"));
+            SendCmd("DIS=" + value.ToString("F3", CultureInfo.InvariantCulture));
             ReadLine();
         }
 
@@ -303,7 +304,7 @@ namespace DigitalLightSensor
         }
         private void SetAccelerationTime(double value)
         {
-            SendCmd("TA=" + value.ToString("F3"));
+            SendCmd("TA=" + value.ToString("F3", CultureInfo.InvariantCulture));
             ReadLine();
         }
 
@@ -318,7 +319,7 @@ namespace DigitalLightSensor
         }
         private void SetDecelerationTime(double value)
         {
-            SendCmd("TD=" + value.ToString("F3"));
+            SendCmd("TD=" + value.ToString("F3", CultureInfo.InvariantCulture));
             ReadLine();
         }
 
@@ -334,7 +335,7 @@ namespace DigitalLightSensor
         }
         private void SetStartingVelocity(double value)
         {
-            SendCmd("VS=" + value.ToString("F3"));
+            SendCmd("VS=" + value.ToString("F3", CultureInfo.InvariantCulture));
             ReadLine();
         }
 
@@ -350,7 +351,7 @@ namespace DigitalLightSensor
         }
         private void SetRunningVelocity(double value)
         {
-            SendCmd("VR=" + value.ToString("F3"));
+            SendCmd("VR=" + value.ToString("F3", CultureInfo.InvariantCulture));
             ReadLine();
         }
 
