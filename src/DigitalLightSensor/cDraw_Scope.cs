@@ -336,7 +336,6 @@ namespace DigitalLightSensor
         {
             // Nothing is drawn while there are no waves.
             if (m_Wave_Count + 1 == 0) return;
-            char[] s = new char[100];
 
             //draw scope titles
             //get and initalize scale to frame size
@@ -352,7 +351,7 @@ namespace DigitalLightSensor
                 Brush bz = new SolidBrush(m_Colors[m_TLColor[i]]);
                 sf.LineAlignment = StringAlignment.Near;
                 sf.Alignment = StringAlignment.Near;
-                m_Graphics.DrawString(m_LText[i], m_Font, bz, (float)(10+l), (float)(5+(int)(i*m_Space*m_Spacing)+t), (sf));
+                m_Graphics.DrawString(m_LText[i], m_Font, bz, 10+l, 5+(int)(i*m_Space*m_Spacing)+t, (sf));
             }
 
             //draw top text right
@@ -362,7 +361,7 @@ namespace DigitalLightSensor
                 sf.LineAlignment = StringAlignment.Far;
                 sf.Alignment = StringAlignment.Far;
                 Brush bz = new SolidBrush(m_Colors[m_TRColor[i]]);
-                m_Graphics.DrawString(m_RText[i], m_Font, bz, (float)(l+w-10), (float)(5+(int)(i*m_Space*m_Spacing)+t), (sf));
+                m_Graphics.DrawString(m_RText[i], m_Font, bz, l+w-10, 5+(int)(i*m_Space*m_Spacing)+t, (sf));
             }
            
             //get and initalize scale to whole graph size
@@ -376,25 +375,25 @@ namespace DigitalLightSensor
             StringFormat sfXText = new StringFormat(StringFormatFlags.NoClip);
             sfXText.LineAlignment = StringAlignment.Center;
             sfXText.Alignment = StringAlignment.Center;
-            m_Graphics.DrawString(m_XLable, m_Font, b, (float)(w / 2), (float)(t + h - SHRINKB + 5), sfXText);
+            m_Graphics.DrawString(m_XLable, m_Font, b, w / 2, t + h - SHRINKB + 5, sfXText);
             //draw Title top center
-            m_Graphics.DrawString(m_Title, m_LargeFont, b, (float)(w / 2), (float)(t + SHRINKT - 8-m_Space-2), sfXText);
+            m_Graphics.DrawString(m_Title, m_LargeFont, b, w / 2, t + SHRINKT - 8-m_Space-2, sfXText);
             //draw Y label left of hash
             StringFormat sfYText = new StringFormat(StringFormatFlags.DirectionVertical);
-            m_Graphics.DrawString(m_YLable, m_Font, b, (float)(l + SHRINKL - 12-m_Space), (float)(t + h / 2), sfYText);
+            m_Graphics.DrawString(m_YLable, m_Font, b, l + SHRINKL - 12-m_Space, t + h / 2, sfYText);
             
             //draw min/max scale markers
             sfXText.LineAlignment = StringAlignment.Near;
             sfXText.Alignment = StringAlignment.Near;
-            m_Graphics.DrawString(m_max_Yscale.ToString(), m_Font, b, (float)(l+5), (float)(t + SHRINKT - 8-m_Space), sfXText);
-            m_Graphics.DrawString(m_min_Yscale.ToString(), m_Font, b, (float)(l+5), (float)(t + h - SHRINKB - 20), sfXText);
-            m_Graphics.DrawString(m_min_Xscale.ToString(), m_Font, b, (float)(l+20), (float)(t + h - SHRINKB - 5), sfXText);
+            m_Graphics.DrawString(m_max_Yscale.ToString(), m_Font, b, l+5, t + SHRINKT - 8-m_Space, sfXText);
+            m_Graphics.DrawString(m_min_Yscale.ToString(), m_Font, b, l+5, t + h - SHRINKB - 20, sfXText);
+            m_Graphics.DrawString(m_min_Xscale.ToString(), m_Font, b, l+20, t + h - SHRINKB - 5, sfXText);
             sfXText.LineAlignment = StringAlignment.Far;
             sfXText.Alignment = StringAlignment.Far;
-            m_Graphics.DrawString(m_max_Xscale.ToString(), m_Font, b, (float)(w-l-5), (float)(t + h - SHRINKB+5), sfXText);
+            m_Graphics.DrawString(m_max_Xscale.ToString(), m_Font, b, w-l-5, t + h - SHRINKB+5, sfXText);
             sfXText.LineAlignment = StringAlignment.Center;
             sfXText.Alignment = StringAlignment.Center;
-            m_Graphics.DrawString((m_max_Xscale/2).ToString(), m_Font, b, (float)(w/2), (float)(t + h - SHRINKB+5), sfXText);
+            m_Graphics.DrawString((m_max_Xscale/2).ToString(), m_Font, b, w/2, t + h - SHRINKB+5, sfXText);
         }
         
         //remove all left/right top text

@@ -147,11 +147,11 @@ namespace DigitalLightSensor
 
             // Draws onto the shared myCanvas bitmap, which Get_New_Bitmap also draws onto, then
             // hands that same bitmap back to the PictureBox.
-            Graphics gg = Graphics.FromImage((Image)myCanvas);
+            Graphics gg = Graphics.FromImage(myCanvas);
             Rectangle r = new Rectangle(0, 0, TabCanvas.Width, TabCanvas.Height);
-            gg.DrawImage((Image)Pictures[i], r);
+            gg.DrawImage(Pictures[i], r);
 
-            TabCanvas.Image = (Image)myCanvas;
+            TabCanvas.Image = myCanvas;
         }
 
         public void InitMonitors()
@@ -188,9 +188,9 @@ namespace DigitalLightSensor
 
         public void Display_Background()
         {
-            Monitor1.BackgroundImage    = (Image)CanvasBitmap;
+            Monitor1.BackgroundImage    = CanvasBitmap;
             if (Monitor2Exists) 
-            Monitor2.BackgroundImage    = (Image)CanvasBitmap;
+            Monitor2.BackgroundImage    = CanvasBitmap;
 
            return;
         }
@@ -198,7 +198,7 @@ namespace DigitalLightSensor
 
         public Bitmap Get_New_Bitmap()
         {
-            Graphics gg = Graphics.FromImage((Image)myCanvas);
+            Graphics gg = Graphics.FromImage(myCanvas);
 
             int zoom = 1;
             Rectangle r;
@@ -214,9 +214,9 @@ namespace DigitalLightSensor
                 r = new Rectangle((-xoff) * zoom, (-yoff) * zoom, (int)(Monitor1.Width  * scale), (int)(Monitor1.Height * scale));
 
                 if (Gesture_Picture)
-                    gMonitor.DrawImage((Image)Picture1, r);
+                    gMonitor.DrawImage(Picture1, r);
                 else
-                    gMonitor.DrawImage((Image)Picture2, r);
+                    gMonitor.DrawImage(Picture2, r);
             }
 
 
@@ -227,9 +227,9 @@ namespace DigitalLightSensor
                 r = new Rectangle((-xoff) * zoom, (-yoff) * zoom, (int)(Monitor2.Width * scale), (int)(Monitor2.Height * scale));
 
                 if (Gesture_Picture)
-                    gMonitor.DrawImage((Image)Picture1, r);
+                    gMonitor.DrawImage(Picture1, r);
                 else
-                    gMonitor.DrawImage((Image)Picture2, r);
+                    gMonitor.DrawImage(Picture2, r);
             }
 
 
@@ -238,9 +238,9 @@ namespace DigitalLightSensor
             r = new Rectangle(-xoff, -yoff, (int)(TabCanvas.Width * scale), (int)(TabCanvas.Height * scale));
 
             if (Gesture_Picture )
-                gg.DrawImage((Image)Picture1, r);
+                gg.DrawImage(Picture1, r);
             else
-                gg.DrawImage((Image)Picture2, r);
+                gg.DrawImage(Picture2, r);
 
             return myCanvas;
         }
@@ -253,7 +253,7 @@ namespace DigitalLightSensor
 
             scale = 4.0;
 
-            TabCanvas.Image = (Image)Get_New_Bitmap();
+            TabCanvas.Image = Get_New_Bitmap();
             Display_Background();
         }
 
@@ -275,7 +275,7 @@ namespace DigitalLightSensor
 
             // Nothing is redrawn unless the event set is new, so repeated polls do not repaint.
             if (!G3.New_Event) return;
-            TabCanvas.Image = (Image)Get_New_Bitmap();
+            TabCanvas.Image = Get_New_Bitmap();
             if (G3.Button_TR_Down_Event || G3.Button_Right_Down_Event || G3.Button_Three_Down_Event)   Draw_Button(16, -1, 1);
             if (G3.Button_BR_Down_Event || G3.Button_Right_Down_Event || G3.Button_Bottom_Down_Event || G3.Button_Three_Down_Event) Draw_Button(16, -1, -1);
             if (G3.Button_BL_Down_Event || G3.Button_Bottom_Down_Event || G3.Button_Three_Down_Event) Draw_Button(16, 1, -1);

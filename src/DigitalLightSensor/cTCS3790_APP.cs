@@ -914,7 +914,7 @@ namespace DigitalLightSensor
         // Covert time in xTIME counts to microseconds
         public uint APP_Util_Conv_xTime_us(ref solveVex Chip, uint xTime)                          
         {
-            return (uint)xTime * Chip.APP_Setup.Min_Integ_Time_us;
+            return xTime * Chip.APP_Setup.Min_Integ_Time_us;
         }
 
         // Gets the als time in us
@@ -1957,19 +1957,19 @@ namespace DigitalLightSensor
         {
             if (reset)
             {
-                Set_Prox_Power2(ref Chip, (byte)(0));
+                Set_Prox_Power2(ref Chip, 0);
                 return true;
             }
                 byte index = Get_Prox_Power_Index(ref Chip);
-                index = (byte)(index + (byte)1);
+                index = (byte)(index + 1);
                 // The indexes 0 to 11 follow the table in Set_Prox_Power2. Passing 11 resets the
                 // index to 0 and returns true.
-                if (index <= (byte)(11))
+                if (index <= 11)
                 {
-                    Set_Prox_Power2(ref Chip, (byte)(index));
+                    Set_Prox_Power2(ref Chip, index);
                     return false;
                 }
-                Set_Prox_Power2(ref Chip, (byte)(0));        
+                Set_Prox_Power2(ref Chip, 0);        
             return true;
             }
 
@@ -1978,14 +1978,14 @@ namespace DigitalLightSensor
         {
             if (reset) //init in case somebody passed non-zero power
             {
-                HAL_Dev_Set_Prox_Drive_mA(ref Chip.Device, (byte)12);
+                HAL_Dev_Set_Prox_Drive_mA(ref Chip.Device, 12);
                 return true;
             }
 
             int LEDI = Chip.Device.Prox_Drive_mA;
             if (LEDI >= 100) //Wrap
             {
-                HAL_Dev_Set_Prox_Drive_mA(ref Chip.Device, (byte)12);
+                HAL_Dev_Set_Prox_Drive_mA(ref Chip.Device, 12);
                 return true;
             }
 
@@ -2068,12 +2068,12 @@ namespace DigitalLightSensor
             if (gain > 16) reset = true;
             if (reset)
             {
-                HAL_Dev_Set_Color_xGain(ref Chip.Device, (byte)1);
+                HAL_Dev_Set_Color_xGain(ref Chip.Device, 1);
                 return true;
             }
-            if (gain <= 4) HAL_Dev_Set_Color_xGain(ref Chip.Device, (byte)(8));
-            else if (gain <= 9) HAL_Dev_Set_Color_xGain(ref Chip.Device, (byte)(16));
-            else HAL_Dev_Set_Color_xGain(ref Chip.Device, (byte)(120));
+            if (gain <= 4) HAL_Dev_Set_Color_xGain(ref Chip.Device, 8);
+            else if (gain <= 9) HAL_Dev_Set_Color_xGain(ref Chip.Device, 16);
+            else HAL_Dev_Set_Color_xGain(ref Chip.Device, 120);
             return false;
         }
 

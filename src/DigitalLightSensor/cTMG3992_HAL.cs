@@ -636,7 +636,7 @@ namespace DigitalLightSensor
         public byte HAL_Dev_Get_Prox_Drive_mA(ref s_draderex_Gesture_Device Device)
         {
             HAL_Dev_Get_Prox_rDrive(ref Device);
-            return (byte)Device.Prox_Drive_mA;
+            return Device.Prox_Drive_mA;
         }
         
         /// <summary>
@@ -2327,7 +2327,7 @@ namespace DigitalLightSensor
         public byte HAL_Dev_Get_Gesture_Drive_mA(ref s_draderex_Gesture_Device Device)
         {
             HAL_Dev_Get_Gesture_rDrive(ref Device);
-            return (byte)Device.Gesture_Drive_mA;
+            return Device.Gesture_Drive_mA;
         }
 
         /// <summary>

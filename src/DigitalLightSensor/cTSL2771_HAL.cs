@@ -355,12 +355,11 @@ namespace DigitalLightSensor
 
         #region Control
         /// <summary>
-        /// Called for its side effect of refreshing Device.ALS_xGain from CONTROL bits 1:0. The
-        /// register code it returns is discarded.
+        /// Refreshes Device.ALS_xGain from CONTROL bits 1:0 and returns that gain.
         /// </summary>
         public byte HAL_Dev_Get_ALS_xGain(ref s_draderex_Device Device)
         {
-            byte rgain = HAL_Dev_Get_ALS_rGain(ref Device);
+            HAL_Dev_Get_ALS_rGain(ref Device);
             return Device.ALS_xGain;
         }
         /// <summary>
@@ -422,7 +421,7 @@ namespace DigitalLightSensor
         }
         public byte HAL_Dev_Get_Prox_xGain(ref s_draderex_Device Device)
         {
-            byte rg = HAL_Dev_Get_Prox_rGain(ref Device);
+            HAL_Dev_Get_Prox_rGain(ref Device);
             return Device.Prox_xGain; 
         }
         public byte HAL_Dev_Get_Prox_rGain(ref s_draderex_Device Device)
@@ -487,7 +486,7 @@ namespace DigitalLightSensor
         public byte HAL_Dev_Get_Prox_Drive_mA(ref s_draderex_Device Device)
         {
             HAL_Dev_Get_Prox_rDrive(ref Device);
-            return (byte)Device.Prox_Drive_mA;
+            return Device.Prox_Drive_mA;
         }
         /// <summary>
         /// Rounds down to a supported drive: below 25 gives 12 mA (code 3), then 25, 50, and 100 mA

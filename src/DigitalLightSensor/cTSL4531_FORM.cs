@@ -1146,7 +1146,7 @@ namespace DigitalLightSensor
             int i = m_Log_Ptr % m_OffScreenPlotBM.Width;
 			// Reads the entry at m_Log_Ptr-1, the last one Do_Log wrote. The guard above keeps the
 			// index at one or more.
-			double val = (double)  mTSL4531_Sensor.m_LogData[m_Log_Ptr-1].Lux;
+			double val = mTSL4531_Sensor.m_LogData[m_Log_Ptr-1].Lux;
 			m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, i, val * m_Plot_Lux_Scale);
 
             m_Scope.Paint();
@@ -1210,8 +1210,7 @@ namespace DigitalLightSensor
 
         private void Update_Plot_Data()
 		{
-			int last = 0;
-			last = m_OffScreenPlotBM.Width;
+			int last = m_OffScreenPlotBM.Width;
 			
 			if(m_Log_Ptr > last)
 			{
