@@ -53,35 +53,35 @@ namespace DigitalLightSensor
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_dot25":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_dot5":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_dot75":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_1dot0":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_1dot25":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_1dot5":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_getSpeed":
-                    BCD_UpdateSpeedGroupBox(ctools.string_to_double(txBx_BDC_radius_cm.Text));
+                    BDC_UpdateSpeedGroupBox(ctools.string_to_double(txBx_BDC_radius_cm.Text));
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_BDC_updateSettings":
-                    BCD_updateNonSpeedSettings(txBx_BDC_pwmFreq_kHz.Text, txBx_BDC_k_m.Text, txBx_BDC_k_f.Text, chkBx_BDC_usePIDcontrol.Checked);
+                    BDC_updateNonSpeedSettings(txBx_BDC_pwmFreq_kHz.Text, txBx_BDC_k_m.Text, txBx_BDC_k_f.Text, chkBx_BDC_usePIDcontrol.Checked);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
 
@@ -718,7 +718,7 @@ namespace DigitalLightSensor
             data_array[1] = "03";
 
             //	//	steps
-            data_temp = Convert.ToInt32(input);
+            data_temp = input;
             // The count is written as 4 hex digits, low byte first at index 17 and high byte at
             // 18. Example: 300 becomes "012C", so [17] is "2C" and [18] is "01". A count above
             // 65535 gives more than 4 digits, and only the last four are used.
@@ -823,7 +823,7 @@ namespace DigitalLightSensor
 
 
             //	//	steps
-            data_temp = Convert.ToInt32(input);
+            data_temp = input;
             // The sleep count uses the same low-byte-first layout, at indices 9 and 10. Example:
             // 1000 becomes "03E8", so [9] is "E8" and [10] is "03".
             str_ret = data_temp.ToString("X");

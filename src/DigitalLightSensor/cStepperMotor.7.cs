@@ -14,7 +14,7 @@ namespace DigitalLightSensor
         private double BDC_getRevperSec()
         {
             string[] inputString = ctools.createUSBCommandStringArray();
-            inputString[0] = "F3";
+            inputString[0] = BrushedDCMotor0;
             inputString[1] = "06";
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
@@ -25,7 +25,7 @@ namespace DigitalLightSensor
         private int BDC_getCCP4TimerValue()
         {
             string[] inputString = ctools.createUSBCommandStringArray();
-            inputString[0] = "F3";
+            inputString[0] = BrushedDCMotor0;
             inputString[1] = "05";
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
@@ -36,7 +36,7 @@ namespace DigitalLightSensor
 
 
 
-        private void BCD_UpdateSpeedGroupBox(double radius_cm)
+        private void BDC_UpdateSpeedGroupBox(double radius_cm)
         {
             double revPerSec = BDC_getRevperSec();
             BDC_recalculateMotorSpeedGroupBox(revPerSec, radius_cm);
@@ -44,10 +44,10 @@ namespace DigitalLightSensor
 
 
 
-        private bool BCD_updateNonSpeedSettings(string f_kHz, string k_m, string k_f, bool usedClosedLoopControl)
+        private bool BDC_updateNonSpeedSettings(string f_kHz, string k_m, string k_f, bool usedClosedLoopControl)
         {
             string[] inputString = ctools.createUSBCommandStringArray();
-            inputString[0] = "F3";
+            inputString[0] = BrushedDCMotor0;
             inputString[1] = "09";
             // Convert.ToSingle throws on text that is not a number. Gains go to offsets 20 and 24,
             // the frequency to offset 2, and the loop flag to byte 28.
@@ -72,8 +72,8 @@ namespace DigitalLightSensor
         private bool BDC_IsMoving()
         {
             string[] inputString = ctools.createUSBCommandStringArray();
-            inputString[0] = "F3";
-            inputString[1] = "0A";
+            inputString[0] = BrushedDCMotor0;
+            inputString[1] = BrushedDCMotor_GetStatus;
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
 
@@ -85,8 +85,8 @@ namespace DigitalLightSensor
         private bool BDC_IsInitialized()
         {
             string[] inputString = ctools.createUSBCommandStringArray();
-            inputString[0] = "F3";
-            inputString[1] = "0A";
+            inputString[0] = BrushedDCMotor0;
+            inputString[1] = BrushedDCMotor_GetStatus;
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
 
@@ -156,8 +156,8 @@ namespace DigitalLightSensor
             bool pidControl = false;
 
             string[] inputString = ctools.createUSBCommandStringArray();
-            inputString[0] = "F3";
-            inputString[1] = "0A";
+            inputString[0] = BrushedDCMotor0;
+            inputString[1] = BrushedDCMotor_GetStatus;
 
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
             if (!TxRxSuccess(outputString)) return false;
@@ -527,7 +527,6 @@ namespace DigitalLightSensor
             string[] inputString = ctools.createUSBCommandStringArray();
             inputString[0] = usbMotorControlCommand; inputString[1] = "07";
             float val = System.Convert.ToSingle(speed_us);
-            val = (float)val;
             ctools.single_to_bytesString(val, ref inputString, 3);
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
             return TxRxSuccess(outputString);
@@ -712,7 +711,6 @@ namespace DigitalLightSensor
             string[] inputString = ctools.createUSBCommandStringArray();
             inputString[0] = usbMotorControlCommand; inputString[1] = "08";
             float val = System.Convert.ToSingle(speed_s);
-            val = (float)val;
             ctools.single_to_bytesString(val, ref inputString, 30);
             string[] outputString = send_recieve_HID_Messsage64(ref IsValid, inputString);
         }

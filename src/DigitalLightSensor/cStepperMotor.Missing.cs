@@ -243,7 +243,7 @@ namespace DigitalLightSensor
                 case "b_test_1dot0":
                 case "b_test_1dot25":
                 case "b_test_1dot5":
-                    BCD_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
+                    BDC_fastSpeedButton(did_sender, txBx_BDC_pwmFreq_kHz.Text);
                     BDC_updateGUIwindowWithMotorParams();
                     break;
                 case "b_testReadCurrentWormPosition":

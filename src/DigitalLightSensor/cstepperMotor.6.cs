@@ -348,10 +348,10 @@ namespace DigitalLightSensor
             int sleepTimeOut = System.Convert.ToInt32(this.txtBx_LSsleepValue.Text , 10);
             // Initialization uses no position, oscillation or step count, so these fields are sent
             // as zero.
-            int desiredPosition = System.Convert.ToInt32("0");
-            int upperOscPoint = System.Convert.ToInt32("0");
-            int lowerOscPoint = System.Convert.ToInt32("0");
-            int numberOfSteps = System.Convert.ToInt32("0");
+            int desiredPosition = 0;
+            int upperOscPoint = 0;
+            int lowerOscPoint = 0;
+            int numberOfSteps = 0;
             LinearStageSetAllParms(instructionMode, stepTime_us, sleepTimeOut, desiredPosition, upperOscPoint, lowerOscPoint, numberOfSteps);
 
 
@@ -1160,7 +1160,7 @@ namespace DigitalLightSensor
         }
         //
         //select buttons for pwm
-        private bool BCD_fastSpeedButton(string whichButton, string f_kHz)
+        private bool BDC_fastSpeedButton(string whichButton, string f_kHz)
         {
             // The BDC panel and the test panel buttons share the same duty percentages. An unknown
             // name only shows a message and returns whatever IsValid already held.
@@ -1245,7 +1245,7 @@ namespace DigitalLightSensor
 
         //
         //miscellaneous helper
-        private double BCD_calc_pwmResolutionInBits(double f_osc_MHz, double pwm_percentage, double pwm_freq_kHz)
+        private double BDC_calc_pwmResolutionInBits(double f_osc_MHz, double pwm_percentage, double pwm_freq_kHz)
         {
 
             // Worked example: at 20 kHz and 50 percent, the period is 50 us times 0.5, which is 25
