@@ -92,9 +92,9 @@ namespace DigitalLightSensor
                 this.Changing_Range = true;
                 return false;
             }
-            byte num2 = this.ReadBuffer[6];
+            byte status = this.ReadBuffer[6];
             string text = "";
-            switch (num2)
+            switch (status)
             {
                 case 0x31:
                     text = "POWER OF SENSOR WAS OFF";
@@ -136,22 +136,22 @@ namespace DigitalLightSensor
         /// </summary>
         public double Convert_Data(int index, byte[] Buffer)
         {
-            double num = 0.0;
-            num = (Buffer[index + 1] & 15) * 0x3e8;
-            num += (Buffer[index + 2] & 15) * 100;
-            num += (Buffer[index + 3] & 15) * 10;
-            num += Buffer[index + 4] & 15;
-            int num2 = Buffer[index + 5] & 15;
-            num /= 10000.0;
-            for (int i = 0; i < num2; i++)
+            double value = 0.0;
+            value = (Buffer[index + 1] & 15) * 1000;
+            value += (Buffer[index + 2] & 15) * 100;
+            value += (Buffer[index + 3] & 15) * 10;
+            value += Buffer[index + 4] & 15;
+            int exponent = Buffer[index + 5] & 15;
+            value /= 10000.0;
+            for (int i = 0; i < exponent; i++)
             {
-                num *= 10.0;
+                value *= 10.0;
             }
             if (Buffer[index] != 0x2b)
             {
-                num = -num;
+                value = -value;
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -160,21 +160,21 @@ namespace DigitalLightSensor
         /// </summary>
         public void Format_WriteBuffer(string data)
         {
-            byte num = 0;
+            byte checksum = 0;
             for (int i = 0; i < 8; i++)
             {
                 this.WriteBuffer[i + 1] = (byte)data[i];
                 // The checksum is the XOR of the eight characters and the closing 3, sent as two
                 // nibbles each offset by 0x30. Example: an XOR of 0x4A is sent as 0x34 and 0x3A.
-                num = (byte)(num ^ ((byte)data[i]));
+                checksum = (byte)(checksum ^ ((byte)data[i]));
             }
             this.WriteBuffer[0] = 2;
             this.WriteBuffer[9] = 3;
-            num = (byte)(num ^ 3);
-            byte num2 = (byte)((num >> 4) + 0x30);
-            byte num3 = (byte)((num & 15) + 0x30);
-            this.WriteBuffer[10] = num2;
-            this.WriteBuffer[11] = num3;
+            checksum = (byte)(checksum ^ 3);
+            byte high = (byte)((checksum >> 4) + 0x30);
+            byte low = (byte)((checksum & 15) + 0x30);
+            this.WriteBuffer[10] = high;
+            this.WriteBuffer[11] = low;
             this.WriteBuffer[12] = 13;
             this.WriteBuffer[13] = 10;
         }
@@ -203,7 +203,7 @@ namespace DigitalLightSensor
             }
             // The frame is 19 bytes; HD450_Data_Not_Available has already confirmed that exactly
             // that many are buffered.
-            this.comPort.Read(this.ReadBuffer, 0, 0x13);
+            this.comPort.Read(this.ReadBuffer, 0, 19);
             if (this.HD450_Data_Not_OK())
             {
                 return 0.0;
@@ -235,28 +235,28 @@ namespace DigitalLightSensor
         private bool HD450_Data_Not_Available()
         {
             int bytesToRead = this.comPort.BytesToRead;
-            int num2 = 0;
+            int polls = 0;
             while (bytesToRead == 0)
             {
                 Thread.Sleep(100);
                 bytesToRead = this.comPort.BytesToRead;
-                if (num2++ == 2)
+                if (polls++ == 2)
                 {
                     this.comPort.ReadExisting();
                     return true;
                 }
             }
-            while (bytesToRead < 0x13)
+            while (bytesToRead < 19)
             {
                 Thread.Sleep(100);
                 bytesToRead = this.comPort.BytesToRead;
-                if (num2++ == 5)
+                if (polls++ == 5)
                 {
                     this.comPort.ReadExisting();
                     return true;
                 }
             }
-            if (bytesToRead > 0x13)
+            if (bytesToRead > 19)
             {
                 this.comPort.ReadExisting();
                 return true;
@@ -449,7 +449,7 @@ namespace DigitalLightSensor
                 MessageBox.Show("Failed to open Lux meter on " + this.ComPortName);
                 return false;
             }
-            this.comPort.ReadTimeout = 0x1f4;
+            this.comPort.ReadTimeout = 500;
             this.comPort.DataBits = 7;
             this.comPort.Parity = Parity.Even;
             this.CL200_Meter_Started = true;
@@ -476,27 +476,27 @@ namespace DigitalLightSensor
 
         public void Get_CL200_Data(bool PC)
         {
-            bool flag;
+            bool ok;
             if (PC)
             {
-                flag = this.Write_Read_CL200_Short("00541   ");
-                flag = this.Read_CL200_Data();
-                flag = this.Write_Read_CL200_Short("00540   ");
+                ok = this.Write_Read_CL200_Short("00541   ");
+                ok = this.Read_CL200_Data();
+                ok = this.Write_Read_CL200_Short("00540   ");
             }
             else
             {
                 // While the meter reports a range change, the measurement is repeated, up to four
                 // attempts in all. X, Y and Z keep the last attempt's result.
-                flag = this.Perform_Measurement();
+                ok = this.Perform_Measurement();
                 if (this.Changing_Range)
                 {
-                    flag = this.Perform_Measurement();
+                    ok = this.Perform_Measurement();
                     if (this.Changing_Range)
                     {
-                        flag = this.Perform_Measurement();
+                        ok = this.Perform_Measurement();
                         if (this.Changing_Range)
                         {
-                            flag = this.Perform_Measurement();
+                            ok = this.Perform_Measurement();
                         }
                     }
                 }
@@ -508,16 +508,16 @@ namespace DigitalLightSensor
         /// </summary>
         public void Get_CL200_LuxCT_Data()
         {
-            bool flag = this.Perform_LuxCT_Measurement();
+            bool ok = this.Perform_LuxCT_Measurement();
             if (this.Changing_Range)
             {
-                flag = this.Perform_LuxCT_Measurement();
+                ok = this.Perform_LuxCT_Measurement();
                 if (this.Changing_Range)
                 {
-                    flag = this.Perform_LuxCT_Measurement();
+                    ok = this.Perform_LuxCT_Measurement();
                     if (this.Changing_Range)
                     {
-                        flag = this.Perform_LuxCT_Measurement();
+                        ok = this.Perform_LuxCT_Measurement();
                     }
                 }
             }
@@ -571,7 +571,7 @@ namespace DigitalLightSensor
             }
             this.X = this.Convert_Data(9, this.ReadBuffer);
             this.Y = this.Convert_Data(15, this.ReadBuffer);
-            this.Z = this.Convert_Data(0x15, this.ReadBuffer);
+            this.Z = this.Convert_Data(21, this.ReadBuffer);
             this.XYZ_OK = true;
             return this.XYZ_OK;
         }
@@ -588,7 +588,7 @@ namespace DigitalLightSensor
             }
             this.X = this.Convert_Data(9, this.ReadBuffer);
             this.Y = this.Convert_Data(15, this.ReadBuffer);
-            this.Z = this.Convert_Data(0x15, this.ReadBuffer);
+            this.Z = this.Convert_Data(21, this.ReadBuffer);
             this.XYZ_OK = true;
             return this.XYZ_OK;
         }
@@ -713,7 +713,7 @@ namespace DigitalLightSensor
                 this.Write_Read_CL200_Short("004010  ");
                 return false;
             }
-            Thread.Sleep(0xaf);
+            Thread.Sleep(175);
             return true;
         }
 
@@ -732,16 +732,16 @@ namespace DigitalLightSensor
                 MessageBox.Show("Failed to open " + this.ComPortName);
                 return false;
             }
-            this.comPort.ReadTimeout = 0x1f4;
+            this.comPort.ReadTimeout = 500;
             this.comPort.DataBits = 7;
             this.comPort.Parity = Parity.Even;
-            bool flag = this.Write_Read_CL200_Short("00541   ");
+            bool ok = this.Write_Read_CL200_Short("00541   ");
             Thread.Sleep(500);
-            if (flag)
+            if (ok)
             {
                 this.T10_Meter_Started = true;
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
@@ -769,7 +769,7 @@ namespace DigitalLightSensor
             }
             this.X = this.Convert_Data(9, this.ReadBuffer);
             this.Y = this.Convert_Data(15, this.ReadBuffer);
-            this.Z = this.Convert_Data(0x15, this.ReadBuffer);
+            this.Z = this.Convert_Data(21, this.ReadBuffer);
             this.XYZ_OK = true;
             return this.XYZ_OK;
         }
@@ -792,8 +792,8 @@ namespace DigitalLightSensor
                     return false;
                 }
             }
-            this.comPort.ReadTimeout = 0x1f4;
-            this.Write_Comm((byte)0x11);
+            this.comPort.ReadTimeout = 500;
+            this.Write_Comm((byte)17);
             return true;
         }
 
@@ -812,17 +812,17 @@ namespace DigitalLightSensor
         /// </summary>
         public bool Write_Comm(int count)
         {
-            bool flag = this.Write_Comm(this.WriteBuffer, count);
-            if (!flag)
+            bool ok = this.Write_Comm(this.WriteBuffer, count);
+            if (!ok)
             {
                 Thread.Sleep(500);
-                flag = this.Write_Comm(this.WriteBuffer, count);
+                ok = this.Write_Comm(this.WriteBuffer, count);
             }
-            if (!flag)
+            if (!ok)
             {
                 return false;
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
