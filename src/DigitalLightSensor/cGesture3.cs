@@ -47,8 +47,8 @@ namespace DigitalLightSensor {
             b[2] = Get_Button_Event(2, g.rt);
             // Samples with no pushed, held or released change on any zone return cleared events
             // straight away.
-            bool boo = (b[0].button_event || b[1].button_event) || b[2].button_event;
-            if (boo == false) {
+            bool changed = (b[0].button_event || b[1].button_event) || b[2].button_event;
+            if (changed == false) {
                 return ge;
             }
             bool held = ((b[0].button_held || b[1].button_held) || b[2].button_held);

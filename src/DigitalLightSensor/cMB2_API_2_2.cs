@@ -627,7 +627,7 @@ namespace DigitalLightSensor
                 
             for (int i = 0; i < length; i++)
                 txmsg[7 + i] = data[i];
-            bool err = Send_Receive_Check_HID_Message();
+            bool ok = Send_Receive_Check_HID_Message();
 
             // The reply has to echo the length byte that was sent. If it does not, the method
             // returns false and entries is left unchanged, even when the exchange itself
@@ -637,7 +637,7 @@ namespace DigitalLightSensor
             else
             {
                 entries = rxmsg[7];
-                return err;
+                return ok;
             };
         }
         //****************************************************************************
@@ -646,12 +646,12 @@ namespace DigitalLightSensor
         {
             byte[] data = new byte[65];
             byte length = 0;
-            bool err = Read_LinkedList_HID(port, ref entry, ref entries, ref length, data);
+            bool ok = Read_LinkedList_HID(port, ref entry, ref entries, ref length, data);
             s= Encoding.ASCII.GetString(data);
             // Only the reported length is kept from the decoded 65-byte buffer. Because data
             // starts zeroed, a failed read leaves length at 0 and gives an empty string.
             s = s.Remove(length);
-            return err;
+            return ok;
         }
         //****************************************************************************
         public bool Read_LinkedList_HID(byte port, ref byte entry, ref byte entries, ref byte length, byte[] data)
@@ -896,12 +896,12 @@ namespace DigitalLightSensor
             txmsg[8] = 0x00;
             txmsg[9] = 0x00;
             txmsg[10] = 0x00;
-            bool err = Send_Receive_Check_HID_Message();
-            if(err)
+            bool ok = Send_Receive_Check_HID_Message();
+            if(ok)
                 PVal = (uint)(rxmsg[10] << 24 | rxmsg[9] << 16 | rxmsg[8] << 8 | rxmsg[7]);
             else
                 PVal = 0;
-            return err;
+            return ok;
         }
         //****************************************************************************
         public bool Start_AtoD(byte start)
@@ -1081,7 +1081,6 @@ namespace DigitalLightSensor
             txmsg[1] = 0x01;
             txmsg[2] = command_number++;
             txmsg[3] = (byte)(0x10 + Active_Device.Port);
-            int rows = var.GetLength(0);
             // The count is written before the type is known. For any type that is not supported,
             // nothing is sent, the sequence number is still used up, and the method returns false.
             txmsg[6] = System.Convert.ToByte(var.GetLength(0));
@@ -1200,7 +1199,7 @@ namespace DigitalLightSensor
         //****************************************************************************
         public bool writeSingleReadMultiple_HID(byte[] TxData, ref byte[,] RxData, int timeOut_milliseconds, ref int numberOfActualFramesRecieved)
         {
-            bool err = true; 
+            bool ok = true; 
             MessageBox.Show("this function is not verfied yet  JDO 1/2013");
             
             //aprior knowledge
@@ -1222,28 +1221,26 @@ namespace DigitalLightSensor
                 for (int i = 0; i < TxData.Length; i++) Txmsg[i + 1] = TxData[i];//pad the data to 65 byte length
                 Txmsg[0] = 0x00;//report number, set to zero, pad it on the beginning
             }
-            err = MB2_HID.Send_HID_Message(Txmsg);
+            ok = MB2_HID.Send_HID_Message(Txmsg);
 
             //rx section
-            if (err)
+            if (ok)
             {
                 byte[] RxMsg = new byte[65];
                 byte[,] _data = new byte[RxData.GetLength(0), 65];
-                DateTime nowTime;
                 DateTime startTime = DateTime.Now;
                 DateTime endTime = DateTime.Now.AddMilliseconds(timeOut_milliseconds);
                 Boolean isTimeOut = false;
                 while (!isTimeOut)//if no timeout
                 {
-                    nowTime = DateTime.Now;
-                    err = MB2_HID.Receive_HID_Message(ref RxMsg);
-                    if (err)//received good message
+                    ok = MB2_HID.Receive_HID_Message(ref RxMsg);
+                    if (ok)//received good message
                     {
                         // Frames are collected until rxframes have been stored. The loop ends as
                         // soon as the last one is stored.
                         if (framesReceived >= rxframes)//we have all the frames
                         {
-                            err = true;
+                            ok = true;
                             isTimeOut = true;//fn call time
                             break;
                         }
@@ -1252,7 +1249,7 @@ namespace DigitalLightSensor
                         framesReceived++;
                         if (framesReceived >= rxframes)//we have all the frames
                         {
-                            err = true;
+                            ok = true;
                             break;
                         }
                     }
@@ -1261,7 +1258,7 @@ namespace DigitalLightSensor
                     // receive can make the call last longer than the timeout.
                     if (DateTime.Now >= endTime)
                     {
-                        err = false;
+                        ok = false;
                         isTimeOut = true;//time's up, break while
                     }
                 }
@@ -1289,7 +1286,7 @@ namespace DigitalLightSensor
 
             }
             numberOfActualFramesRecieved = framesReceived;
-            return err;
+            return ok;
         }
         
         //end of source

@@ -74,7 +74,7 @@ namespace DigitalLightSensor
             Get_C1DATA();
             // Not OK when channel 0 is at or above 80% of full scale (52428 of 65535); a zero
             // reading also ends false.
-            if (CloseSaturation2581(80)) m_ALSOK = false;
+            if (CloseSaturation(80)) m_ALSOK = false;
         }
 
         public bool Get_ALS_Interrupt_EnableB()
@@ -236,7 +236,7 @@ namespace DigitalLightSensor
             if (Device.C0DATA < 500)
                 status = Inc_ALS_xGain();
 
-            if (CloseSaturation2581(75))
+            if (CloseSaturation(75))
                 status = Dec_ALS_xGain();
 
             // Waits after a gain change so the next reading uses the new gain.
@@ -245,7 +245,7 @@ namespace DigitalLightSensor
             return status;
         }
 
-        public bool CloseSaturation2581(uint percent)
+        public bool CloseSaturation(uint percent)
         {
             uint ScaledMaximumCount = 0; // Max count is 65535
 
@@ -327,7 +327,7 @@ namespace DigitalLightSensor
             // saturated light reads as 0.
             if (Device.C0DATA == 0)
                 return 0;
-            else if (CloseSaturation2581(90))
+            else if (CloseSaturation(90))
                 return 0;
 
             int IAC = Calc_IAC_DSx1000(Device.C0DATA, Device.C1DATA);
@@ -385,12 +385,12 @@ namespace DigitalLightSensor
         {
             uint uiLux1000;
 
-            uiLux1000 = ConvertLux2581_DGx1000(GA);
+            uiLux1000 = ConvertLux_DGx1000(GA);
 
             return uiLux1000;
         }
 
-        public uint ConvertLux2581_DGx1000(uint GA1000)
+        public uint ConvertLux_DGx1000(uint GA1000)
         {
             ulong IAC1000;
             ulong Lux1000;
@@ -399,7 +399,7 @@ namespace DigitalLightSensor
 
             if (Clear == 0)
                 return 0;
-            else if (CloseSaturation2581(90))
+            else if (CloseSaturation(90))
                 return 0;
 
             IAC1000 = Calc_IAC_DGx1000(Clear, IR);

@@ -326,12 +326,12 @@ namespace DigitalLightSensor
             mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID = "None";
             byte nodeA = 0;
             byte nodeB = 0;
-            bool bOops = mTSL2581_Sensor.Read_Device_LinkedList(ref nodeA, ref nodeB, ref mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID);
+            bool ok = mTSL2581_Sensor.Read_Device_LinkedList(ref nodeA, ref nodeB, ref mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID);
             // An empty ID read from the link list is shown as "None", the same as when no list is
             // found.
             if (mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID == "")
                 mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID = "None";
-            if (!bOops) return false;
+            if (!ok) return false;
 
             // A first node of 0xFF is treated as an unwritten board, so nodeB is forced to 0 and
             // the new-board path runs.
@@ -351,8 +351,8 @@ namespace DigitalLightSensor
                 mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID = deltams.ToString();
                 // The ID is written first, then the part name, each at the node returned by the
                 // call before it. Only the result of the second write is returned.
-                bOops = mTSL2581_Sensor.Write_Device_LinkedList(ref nodeB, mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID);
-                bOops = mTSL2581_Sensor.Write_Device_LinkedList(ref nodeB, mTSL2581_Sensor.MB2_API.Active_Device.PartName);
+                ok = mTSL2581_Sensor.Write_Device_LinkedList(ref nodeB, mTSL2581_Sensor.MB2_API.Active_Device.Flags.EEPROM_ID);
+                ok = mTSL2581_Sensor.Write_Device_LinkedList(ref nodeB, mTSL2581_Sensor.MB2_API.Active_Device.PartName);
             }
             else // old board read the detailed part number.
             {
@@ -360,11 +360,11 @@ namespace DigitalLightSensor
                 // An existing board is read again from node 1 to get the part name. An empty
                 // result leaves the detected part name unchanged.
                 nodeA = 1;
-                bOops = mTSL2581_Sensor.Read_Device_LinkedList(ref nodeA, ref nodeB, ref PartName);
+                ok = mTSL2581_Sensor.Read_Device_LinkedList(ref nodeA, ref nodeB, ref PartName);
                 if (PartName != "")
                     mTSL2581_Sensor.MB2_API.Active_Device.PartName = PartName;
             }
-            return bOops;
+            return ok;
         }
 
         #region Startup and Init Form
@@ -523,11 +523,11 @@ namespace DigitalLightSensor
             // The plot column wraps around the bitmap width. With a width of 400, sample 405 draws
             // at column 5 and overwrites the old point there.
             var pt = m_Log_Ptr % m_OffScreenPlotBM.Width;
-            double v = (double)mTSL2581_Sensor.m_LogData[m_Log_Ptr - 1].Chip.Device.C0DATA;
+            double v = mTSL2581_Sensor.m_LogData[m_Log_Ptr - 1].Chip.Device.C0DATA;
             m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, pt, v * m_Plot_Clear_Scale);
-            v = (double)mTSL2581_Sensor.m_LogData[m_Log_Ptr - 1].Chip.Device.C1DATA;
+            v = mTSL2581_Sensor.m_LogData[m_Log_Ptr - 1].Chip.Device.C1DATA;
             m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, pt, v * m_Plot_IR_Scale);
-            v = (double)mTSL2581_Sensor.m_LogData[m_Log_Ptr - 1].Lux;
+            v = mTSL2581_Sensor.m_LogData[m_Log_Ptr - 1].Lux;
             m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, pt, v * m_Plot_Lux_Scale);
             m_Scope.Paint();
             m_PlotScreen.DrawImage(m_OffScreenPlotBM, 0, 0);
@@ -537,8 +537,8 @@ namespace DigitalLightSensor
             if (!m_Log_Enable) return;
             
             // If logging fails, the log is reset instead of advancing the pointer.
-            var bOops = mTSL2581_Sensor.Log_Data(ref Chip, m_Log_Ptr, nData.Text, nComments.Text, "Log");
-            if (!bOops)
+            var ok = mTSL2581_Sensor.Log_Data(ref Chip, m_Log_Ptr, nData.Text, nComments.Text, "Log");
+            if (!ok)
             {
                 Reset_Log(true);
             }
@@ -643,23 +643,23 @@ namespace DigitalLightSensor
         }
         private void Update_Plot_Data()
         {
-            var ts = m_OffScreenPlotBM.Width;
+            var width = m_OffScreenPlotBM.Width;
             // With more samples than columns, the loop redraws from the newest sample backwards
             // over width + 1 entries. With a width of 400 and a pointer of 1000, it covers entries
             // 999 down to 599.
-            if (m_Log_Ptr > ts)
+            if (m_Log_Ptr > width)
             {
                 // The counts and lux are written back one sample per column, wrapped by the same
                 // modulo as Do_Plot, so live plotting continues on the same columns.
-                for (int x = m_Log_Ptr - 1; x > m_Log_Ptr - ts - 2; x--)
+                for (int x = m_Log_Ptr - 1; x > m_Log_Ptr - width - 2; x--)
                 {
                     var pt = x % m_OffScreenPlotBM.Width;
 
-                    double v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C0DATA;
+                    double v = mTSL2581_Sensor.m_LogData[x].Chip.Device.C0DATA;
                     m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, pt, v * m_Plot_Clear_Scale);
-                    v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C1DATA;
+                    v = mTSL2581_Sensor.m_LogData[x].Chip.Device.C1DATA;
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, pt, v * m_Plot_IR_Scale);
-                    v = (double)mTSL2581_Sensor.m_LogData[x].Lux;
+                    v = mTSL2581_Sensor.m_LogData[x].Lux;
                     m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, pt, v * m_Plot_Lux_Scale);
                 }
             }
@@ -667,11 +667,11 @@ namespace DigitalLightSensor
             {
                 for (int x = 0; x < m_Log_Ptr; x++)
                 {
-                    double v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C0DATA;
+                    double v = mTSL2581_Sensor.m_LogData[x].Chip.Device.C0DATA;
                     m_Scope.Replace_Point_Wave(m_Plot_Clear_Wave, x, v * m_Plot_Clear_Scale);
-                    v = (double)mTSL2581_Sensor.m_LogData[x].Chip.Device.C1DATA;
+                    v = mTSL2581_Sensor.m_LogData[x].Chip.Device.C1DATA;
                     m_Scope.Replace_Point_Wave(m_Plot_IR_Wave, x, v * m_Plot_IR_Scale);
-                    v = (double)mTSL2581_Sensor.m_LogData[x].Lux;
+                    v = mTSL2581_Sensor.m_LogData[x].Lux;
                     m_Scope.Replace_Point_Wave(m_Plot_Lux_Wave, x, v * m_Plot_Lux_Scale);
                 }
             }

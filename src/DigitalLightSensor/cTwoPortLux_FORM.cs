@@ -230,11 +230,11 @@ namespace DigitalLightSensor
 
 		public void Do_Interval()
 		{
-			// Ticks are 100 ns units, so dividing the difference by 10000 gives milliseconds
-			// despite the variable names. Example: 2,000,000 ticks / 10000 = 200 ms.
-			long lastTime_milliseconds = this.m_Last_Time.Ticks;
-			long currentTime_milliseconds = System.DateTime.Now.Ticks;
-			long stepTime_milliseconds = (currentTime_milliseconds - lastTime_milliseconds)/10000;
+			// Ticks are 100 ns units, so dividing the difference by 10000 gives milliseconds.
+			// Example: 2,000,000 ticks / 10000 = 200 ms.
+			long lastTime_ticks = this.m_Last_Time.Ticks;
+			long currentTime_ticks = System.DateTime.Now.Ticks;
+			long stepTime_milliseconds = (currentTime_ticks - lastTime_ticks)/10000;
 			this.nActualInterval.Text = stepTime_milliseconds.ToString() + " ms";
 			this.m_Last_Time = System.DateTime.Now;
 		}
