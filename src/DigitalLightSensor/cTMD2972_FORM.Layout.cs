@@ -8,7 +8,7 @@ namespace DigitalLightSensor
     {
         // The layout that InitializeComponent calls for and no file held: the rest of the input
         // tabs (Part2 to Part6), then the bottom bar, the menu, the form itself and the resumed
-        // layout (Part8). Part7 (cTMD2972_FORM.2.cs) lays out the output tabs.
+        // layout (Part8). Part7 (cTMD2972_FORM.OutputLayout.cs) lays out the output tabs.
 
         private void InitializeComponentPart2()
         {
