@@ -17,7 +17,7 @@ namespace DigitalLightSensor
         private Button bStop;
         private IContainer components = null;
         private Label label1;
-        private talroTia ntbDevNo;
+        private draderexNumericTextBox ntbDevNo;
         private Label lDevNoLabel;
 
         public cAutoTesterNewDUT_FORM()
@@ -44,7 +44,7 @@ namespace DigitalLightSensor
             this.bNext = new System.Windows.Forms.Button();
             this.bStop = new System.Windows.Forms.Button();
             this.bLog = new System.Windows.Forms.Button();
-            this.ntbDevNo = new melbeLix.talroTia();
+            this.ntbDevNo = new melbeLix.draderexNumericTextBox();
             this.lDevNoLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -20,7 +20,7 @@ namespace DigitalLightSensor
         /// </summary>
         public struct sLog
         {
-            public solveVex Chip;
+            public s_draderex_Color_Prox_Chip Chip;
             public DateTime Time;
             public double DTime;
             public double ProxAvg;
@@ -65,7 +65,7 @@ namespace DigitalLightSensor
         /// API_APP_Init_Sensor identifies the chip. It also sets prox thresholds of 550/450, DGF
         /// 245 and a 3x3 calibration matrix.
         /// </summary>
-        public cTCS3772_APP(ref solveVex Chip)
+        public cTCS3772_APP(ref s_draderex_Color_Prox_Chip Chip)
         {
             m_LogArr = new sLog[LOGMAX];
             m_ProxArr = new int[LOGMAX]; m_ProxPreArr = new int[LOGMAX];
@@ -98,7 +98,7 @@ namespace DigitalLightSensor
             SetLEDState(state);
         }
 
-        public bool Init_Sensor_Min(ref solveVex Chip)
+        public bool Init_Sensor_Min(ref s_draderex_Color_Prox_Chip Chip)
         {
             bool out1 = API_APP_Init_Sensor(ref Chip, true, true);
             // The prox power index starts at 0, the lowest drive and one pulse.
@@ -106,7 +106,7 @@ namespace DigitalLightSensor
             return out1;
         }
 
-        public void Poll_Device(ref solveVex Chip)
+        public void Poll_Device(ref s_draderex_Color_Prox_Chip Chip)
         {
             API_APP_Poll_Device(ref Chip);
             // The ring wraps to SAMPLES rather than 0, so the first SAMPLES slots are never
@@ -119,7 +119,7 @@ namespace DigitalLightSensor
         }
 
 
-        public bool AutoPowerProx(ref solveVex Chip)
+        public bool AutoPowerProx(ref s_draderex_Color_Prox_Chip Chip)
         {
             // Prox 0 is treated as no reading, so the power index is left unchanged.
             ushort val = Chip.Device.Prox;
@@ -155,7 +155,7 @@ namespace DigitalLightSensor
             return false;
         }
 
-        public double Calc_Relative_Distance(ref solveVex Chip, uint Prox)
+        public double Calc_Relative_Distance(ref s_draderex_Color_Prox_Chip Chip, uint Prox)
         {
             double power = Calc_Ref_Power(Prox);
             double ref_dist = 1 / power;
@@ -179,7 +179,7 @@ namespace DigitalLightSensor
             return pow;
         }
 
-        public bool API_APP_Init_Sensor(ref solveVex Chip, bool On, bool Int_Enable)
+        public bool API_APP_Init_Sensor(ref s_draderex_Color_Prox_Chip Chip, bool On, bool Int_Enable)
         {
             byte id = HAL_Dev_Get_ID(ref Chip.Device);
 
@@ -223,7 +223,7 @@ namespace DigitalLightSensor
             HAL_Dev_Set_Enable(ref Chip.Device, state);
             return HAL_I2C_Get_Last_I2C_Status();
         }
-        public void Init_Sensor_Fast(ref solveVex Chip)
+        public void Init_Sensor_Fast(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Chip.APP_Setup.Dev_TCS3x90) Chip.APP_Setup.Min_Integ_Time_us = 2700;
 
@@ -243,7 +243,7 @@ namespace DigitalLightSensor
             HAL_Dev_Set_Enable(ref Chip.Device, 0x07);
         }
 
-        bool APP_DEV_Get_Part_Type(ref solveVex Chip, byte ID)
+        bool APP_DEV_Get_Part_Type(ref s_draderex_Color_Prox_Chip Chip, byte ID)
         {
             // The upper nibble of the ID selects the family. More than one flag can be set; none
             // set means an unknown part.
@@ -260,7 +260,7 @@ namespace DigitalLightSensor
                  Chip.APP_Setup.Dev_TCS3x71 == false) return false;
             return true;
         }
-        bool APP_DEV_Get_Part_Function(ref solveVex Chip, byte ID)
+        bool APP_DEV_Get_Part_Function(ref s_draderex_Color_Prox_Chip Chip, byte ID)
         {
             // Colour and prox are assumed present. They are narrowed only when the ID says so, and
             // the method returns false when no rule matches.
@@ -276,7 +276,7 @@ namespace DigitalLightSensor
             if (ID == 0x84) return true;
             return false;
         }
-        public void APP_DEV_UpdateDeviceAll(ref solveVex Chip)
+        public void APP_DEV_UpdateDeviceAll(ref s_draderex_Color_Prox_Chip Chip)
         {
             HAL_Dev_Get_Color_xGain(ref Chip.Device);
             HAL_Dev_Get_Color_xTime(ref Chip.Device);
@@ -294,7 +294,7 @@ namespace DigitalLightSensor
             HAL_Dev_Get_Prox(ref Chip.Device);
         }
 
-        public void API_APP_Poll_Device(ref solveVex Chip)
+        public void API_APP_Poll_Device(ref s_draderex_Color_Prox_Chip Chip)
         {
             Chip.APP_Color_Data.Lux_OK = false;
             Chip.APP_Prox_Data.Prox_OK = false;
@@ -320,17 +320,17 @@ namespace DigitalLightSensor
             }
         }
         //  event callback(const:draderex_APP_eEvent_Type Event_Type, const:int Value)
-        public void Set_Error_Handler(ref solveVex Chip, Error_Handler EH)
+        public void Set_Error_Handler(ref s_draderex_Color_Prox_Chip Chip, Error_Handler EH)
         {
             Chip.Callback.Error_Callback = EH;
         }
-        public void Set_Event_Handler(ref solveVex Chip, Event_Handler IH)
+        public void Set_Event_Handler(ref s_draderex_Color_Prox_Chip Chip, Event_Handler IH)
         {
             Chip.Callback.Event_Callback = IH;
         }
 
         //  Application Layer - Device - Core Interface - APP_DEV_Process_Status  *************************************
-        public void APP_DEV_Process_Status(ref solveVex Chip)
+        public void APP_DEV_Process_Status(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte status = Chip.Device.Status;
             bool prox_int = false;
@@ -369,7 +369,7 @@ namespace DigitalLightSensor
             }
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Check_Prox_Change  ***********************************
-        void APP_DEV_Check_Prox_Change(ref solveVex Chip)
+        void APP_DEV_Check_Prox_Change(ref s_draderex_Color_Prox_Chip Chip)
         {
             //  Position change set by Process_Status
             if (Chip.APP_Prox_Data.Prox_Mode_Changed)
@@ -413,7 +413,7 @@ namespace DigitalLightSensor
         }
 
         //  Application Layer - Device - Core Interface - APP_DEV_Set_Prox_Detect_Thresholds  *********************************
-        void APP_DEV_Set_Prox_Detect_Thresholds(ref solveVex Chip)
+        void APP_DEV_Set_Prox_Detect_Thresholds(ref s_draderex_Color_Prox_Chip Chip)
         {
             // Nothing is done if already in detect mode, so repeated calls do not rewrite the
             // threshold registers.
@@ -424,7 +424,7 @@ namespace DigitalLightSensor
             Chip.APP_Prox_Data.Prox_Detect_Mode = true;
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Set_Prox_Release_Thresholds
-        void APP_DEV_Set_Prox_Release_Thresholds(ref solveVex Chip)
+        void APP_DEV_Set_Prox_Release_Thresholds(ref s_draderex_Color_Prox_Chip Chip)
         {
             // Nothing is done if already in release mode.
             if (!Chip.APP_Prox_Data.Prox_Detect_Mode) return;
@@ -434,7 +434,7 @@ namespace DigitalLightSensor
             Chip.APP_Prox_Data.Prox_Detect_Mode = false;
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Process_Prox  *********************************
-        void APP_DEV_Process_Prox(ref solveVex Chip)
+        void APP_DEV_Process_Prox(ref s_draderex_Color_Prox_Chip Chip)
         {
             bool end = (Chip.Device.Enable & 0x05) == 0x05;
             if (!end) return;
@@ -450,7 +450,7 @@ namespace DigitalLightSensor
             Chip.APP_Prox_Data.Prox_OK = true;
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Get_Max_Prox_Count   *********************************
-        ushort APP_DEV_Get_Max_Prox_Count(ref solveVex Chip)
+        ushort APP_DEV_Get_Max_Prox_Count(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Chip.Device.Prox_xTime > 63) return 65535;
             // Prox full scale follows the same rule, xTime * 1024 - 1. Example: xTime 1 gives
@@ -458,7 +458,7 @@ namespace DigitalLightSensor
             return (ushort)(Chip.Device.Prox_xTime * 1024 - 1);
         }
         //  Application Layer - Device - Core Interface - APP_Set_Prox_Detect_Release_Thresholds
-        void API_APP_Set_Prox_Detect_Release_Threshold(ref solveVex Chip, ushort detect, ushort release)
+        void API_APP_Set_Prox_Detect_Release_Threshold(ref s_draderex_Color_Prox_Chip Chip, ushort detect, ushort release)
         {
             ushort max = APP_DEV_Get_Max_Prox_Count(ref Chip);
             if (detect > max) detect = max;
@@ -467,7 +467,7 @@ namespace DigitalLightSensor
             Chip.APP_Prox_Setup.Release_Threshold = release;
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Get_Last_Prox_Interrupt
-        int API_APP_Get_Last_Prox_Interrupt(ref solveVex Chip)
+        int API_APP_Get_Last_Prox_Interrupt(ref s_draderex_Color_Prox_Chip Chip)
         {
             return HAL_Dev_Get_Last_PINT(ref Chip.Device);
         }
@@ -477,7 +477,7 @@ namespace DigitalLightSensor
             HAL_Dev_Clear_Prox_Interrupt();
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Process_ALS  **********************************
-        public void APP_DEV_Process_ALS(ref solveVex Chip)
+        public void APP_DEV_Process_ALS(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (!Chip.APP_Setup.Dev_Color) return;
             bool end = (Chip.Device.Enable & 0x03) == 0x03;
@@ -493,7 +493,7 @@ namespace DigitalLightSensor
             if (Chip.APP_Color_Setup.Auto_Gain_Enable) APP_DEV_AutoGainALS(ref Chip);
         }
 
-        public bool APP_DEV_AutoGainALS(ref solveVex Chip)
+        public bool APP_DEV_AutoGainALS(ref s_draderex_Color_Prox_Chip Chip)
         {
             bool out1 = false;
             // The increase and decrease checks both run. When the clear count is below the low
@@ -506,7 +506,7 @@ namespace DigitalLightSensor
         }
         public ushort AutoGainLowPoint = 100;
 
-        public bool APP_DEV_Inc_Color_xGain(ref solveVex Chip)
+        public bool APP_DEV_Inc_Color_xGain(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte Gain = Chip.Device.ALS_xGain;
             // The gain steps 1 to 4 to 16 to 60. Above 16 no increase is possible and false is
@@ -524,7 +524,7 @@ namespace DigitalLightSensor
             return true;
         }
 
-        public bool APP_DEV_Dec_Color_xGain(ref solveVex Chip)
+        public bool APP_DEV_Dec_Color_xGain(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte Gain = Chip.Device.ALS_xGain;
             // Gain 1 is the floor, so false is returned without touching the device.
@@ -538,13 +538,13 @@ namespace DigitalLightSensor
             return true;
         }
 
-        public bool APP_DEV_Saturated(ref solveVex Chip, uint data)
+        public bool APP_DEV_Saturated(ref s_draderex_Color_Prox_Chip Chip, uint data)
         {
             uint max = APP_DEV_Get_Max_Color_Count(ref Chip);
             if (data >= max) return true;
             return false;
         }
-        public bool APP_DEV_CloseSaturation75(ref solveVex Chip, uint data)
+        public bool APP_DEV_CloseSaturation75(ref s_draderex_Color_Prox_Chip Chip, uint data)
         {
             uint max = APP_DEV_Get_Max_Color_Count(ref Chip);
             // This threshold is 75 % of full scale: max minus a quarter. Example: 65535 - 16383 =
@@ -553,7 +553,7 @@ namespace DigitalLightSensor
             if (data >= max) return true;
             return false;
         }
-        public bool APP_DEV_CloseSaturation_P(ref solveVex Chip, uint percent, uint data)
+        public bool APP_DEV_CloseSaturation_P(ref s_draderex_Color_Prox_Chip Chip, uint percent, uint data)
         {
             uint max = APP_DEV_Get_Max_Color_Count(ref Chip);
             // The percentage scales full scale by integer division. Example: 90 % of 20479 is
@@ -562,7 +562,7 @@ namespace DigitalLightSensor
             if (data >= max) return true;
             return false;
         }
-        public uint APP_DEV_Get_Max_Color_Count(ref solveVex Chip)
+        public uint APP_DEV_Get_Max_Color_Count(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Chip.Device.ALS_xTime > 63) return 65535;
             // Full scale is 1024 counts per integration step minus 1. Example: xTime 20 gives
@@ -571,11 +571,11 @@ namespace DigitalLightSensor
         }
 
         //  Application Layer - Device - Core Interface - APP_DEV_Set_DGF  *****************************
-        public void API_APP_Set_DGF(ref solveVex Chip, int DGF)
+        public void API_APP_Set_DGF(ref s_draderex_Color_Prox_Chip Chip, int DGF)
         {
             Chip.APP_Color_Setup.DGF = DGF;
         }
-        public void API_APP_Set_CalArray(ref solveVex Chip, int rr, int rg, int rb, int gr, int gg, int gb, int br, int bg, int bb)
+        public void API_APP_Set_CalArray(ref s_draderex_Color_Prox_Chip Chip, int rr, int rg, int rb, int gr, int gg, int gb, int br, int bg, int bb)
         {
             Chip.APP_Color_Setup.CalArray[0, 0] = rr;
             Chip.APP_Color_Setup.CalArray[0, 1] = rg;
@@ -587,13 +587,13 @@ namespace DigitalLightSensor
             Chip.APP_Color_Setup.CalArray[2, 1] = bg;
             Chip.APP_Color_Setup.CalArray[2, 2] = bb;
         }
-        public void API_APP_Set_CT_Coef(ref solveVex Chip, int CT_Coef, int CT_Offset)
+        public void API_APP_Set_CT_Coef(ref s_draderex_Color_Prox_Chip Chip, int CT_Coef, int CT_Offset)
         {
             Chip.APP_Color_Setup.CT_Coef1 = CT_Coef;
             Chip.APP_Color_Setup.CT_Offset1 = CT_Offset;
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Set_Color_Thresholds   ********************************
-        void API_APP_Set_Color_Thresholds(ref solveVex Chip, uint percent)  // fraction * 100
+        void API_APP_Set_Color_Thresholds(ref s_draderex_Color_Prox_Chip Chip, uint percent)  // fraction * 100
         {
             uint clear = Chip.Device.Clear;
             //  Flip-Flop
@@ -630,17 +630,17 @@ namespace DigitalLightSensor
 
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Get_Last_Color_Interrupt
-        int API_APP_Get_Last_Color_Interrupt(ref solveVex Chip)
+        int API_APP_Get_Last_Color_Interrupt(ref s_draderex_Color_Prox_Chip Chip)
         {
             return HAL_Dev_Get_Last_AINT(ref Chip.Device);
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Clear_Color_Interrupt
-        void API_APP_Clear_Color_Interrupt(ref solveVex Chip)
+        void API_APP_Clear_Color_Interrupt(ref s_draderex_Color_Prox_Chip Chip)
         {
             HAL_Dev_Clear_Color_Interrupt();
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Process_Color  **********************************
-        public void APP_DEV_Process_Color(ref solveVex Chip)
+        public void APP_DEV_Process_Color(ref s_draderex_Color_Prox_Chip Chip)
         {
             // Order matters here. IR is computed first, RGBi is derived from IR, and the lux and
             // CT steps read RGBi and Lux_OK.
@@ -721,12 +721,12 @@ namespace DigitalLightSensor
         }
 
         //  Application Layer - Device - Core Interface - APP_DEV_Get_mLUX   ****************************
-        public void API_APP_Get_Last_mLUX(ref solveVex Chip)
+        public void API_APP_Get_Last_mLUX(ref s_draderex_Color_Prox_Chip Chip)
         {
             API_APP_Get_Last_mLUX(ref Chip, Chip.APP_Color_Setup.DGF, Chip.APP_Color_Setup.CalArray[1, 0],
                 Chip.APP_Color_Setup.CalArray[1, 1], Chip.APP_Color_Setup.CalArray[1, 2]);
         }
-        public void API_APP_Get_Last_mLUX(ref solveVex Chip, int DGF, int R_Coef, int G_Coef, int B_Coef)
+        public void API_APP_Get_Last_mLUX(ref s_draderex_Color_Prox_Chip Chip, int DGF, int R_Coef, int G_Coef, int B_Coef)
         {
             Chip.APP_Color_Data.Lux_OK = false;
             // A saturated green channel makes every lux path unusable. Lux_OK stays false and mLux
@@ -802,7 +802,7 @@ namespace DigitalLightSensor
             Chip.APP_Color_Data.mLux = (int)(lux);
         }
         //  Application Layer - Device - Core Interface - APP_DEV_Get_BR_CTi   ************************************
-        public void APP_DEV_Get_BR_CTi(ref solveVex Chip)
+        public void APP_DEV_Get_BR_CTi(ref s_draderex_Color_Prox_Chip Chip)
         {
             Chip.APP_Color_Data.CT_OK = false;
             if (Chip.APP_Color_Data.RGBi.Red == 0) return;
@@ -817,7 +817,7 @@ namespace DigitalLightSensor
 
 
         //  Application Layer - Device - Core Interface - APP_DEV_Get_Total_Time_ms   *********************************
-        public double API_APP_Get_Total_Time_ms(ref solveVex Chip)
+        public double API_APP_Get_Total_Time_ms(ref s_draderex_Color_Prox_Chip Chip)
         {
             double Color_ms = 0, Prox_ms = 0, Wait_ms = 0, min_int_us = 2400;
             // With power off, 1 ms is returned instead of 0, so callers dividing by the cycle time
@@ -868,7 +868,7 @@ namespace DigitalLightSensor
             return avg;
         }
 
-        public uint APP_Util_Conv_us_xTime(ref solveVex Chip, uint time_us)
+        public uint APP_Util_Conv_us_xTime(ref s_draderex_Color_Prox_Chip Chip, uint time_us)
         {
             // Requests above 614400 us return 256 steps without rounding.
             if (time_us > 1024 * 600) return 256;         //  614400
@@ -880,42 +880,42 @@ namespace DigitalLightSensor
             return ((time_us + Chip.APP_Setup.Min_Integ_Time_us / 2) / Chip.APP_Setup.Min_Integ_Time_us);
         }
         //  Application Layer - Device - Core Parse - APP_DEV_Conv_xTime_us   ************************************
-        public uint APP_Util_Conv_xTime_us(ref solveVex Chip, uint xTime)
+        public uint APP_Util_Conv_xTime_us(ref s_draderex_Color_Prox_Chip Chip, uint xTime)
         {
             return xTime * Chip.APP_Setup.Min_Integ_Time_us;
         }
         //  Application Layer - Device - Core Register - APP_DEV_Get_ALS_Time_us   ************************************
-        public uint APP_DEV_Get_ALS_Time_us(ref solveVex Chip)
+        public uint APP_DEV_Get_ALS_Time_us(ref s_draderex_Color_Prox_Chip Chip)
         {
             return APP_Util_Conv_xTime_us(ref Chip, HAL_Dev_Get_Color_xTime(ref Chip.Device));
         }
         //  Application Layer - Device - Core Register - APP_DEV_Set_ALS_Time_us   ************************************
-        public void APP_DEV_Set_ALS_Time_us(ref solveVex Chip, uint time_us)
+        public void APP_DEV_Set_ALS_Time_us(ref s_draderex_Color_Prox_Chip Chip, uint time_us)
         {
             HAL_Dev_Set_Color_xTime(ref Chip.Device, APP_Util_Conv_us_xTime(ref Chip, time_us));
         }
         //  Application Layer - Device - Core Register - APP_DEV_Get_Prox_Time_us   ************************************
-        public uint APP_DEV_Get_Prox_Time_us(ref solveVex Chip)
+        public uint APP_DEV_Get_Prox_Time_us(ref s_draderex_Color_Prox_Chip Chip)
         {
             return APP_Util_Conv_xTime_us(ref Chip, HAL_Dev_Get_Prox_xTime(ref Chip.Device));
         }
         //  Application Layer - Device - Core Register - APP_DEV_Set_Prox_Time_us   ************************************
-        public void APP_DEV_Set_Prox_Time_us(ref solveVex Chip, uint time_us)
+        public void APP_DEV_Set_Prox_Time_us(ref s_draderex_Color_Prox_Chip Chip, uint time_us)
         {
             HAL_Dev_Set_Prox_xTime(ref Chip.Device, APP_Util_Conv_us_xTime(ref Chip, time_us));
         }
         //  Application Layer - Device - Core Register - APP_DEV_Get_Wait_Time_us  *************************************
-        public uint APP_DEV_Get_Wait_Time_us(ref solveVex Chip)
+        public uint APP_DEV_Get_Wait_Time_us(ref s_draderex_Color_Prox_Chip Chip)
         {
             return APP_Util_Conv_xTime_us(ref Chip, HAL_Dev_Get_Wait_xTime(ref Chip.Device));
         }
         //  Application Layer - Device - Core Register - APP_DEV_Set_Wait_Time_us  *************************************
-        public void APP_DEV_Set_Wait_Time_us(ref solveVex Chip, uint time_us)
+        public void APP_DEV_Set_Wait_Time_us(ref s_draderex_Color_Prox_Chip Chip, uint time_us)
         {
             HAL_Dev_Set_Wait_xTime(ref Chip.Device, APP_Util_Conv_us_xTime(ref Chip, time_us));
         }
         //  Application Layer - Device - Core Register - APP_DEV_Get_Prox_Pulse_us ***********************************
-        public uint APP_DEV_Get_Prox_Pulse_us(ref solveVex Chip)
+        public uint APP_DEV_Get_Prox_Pulse_us(ref s_draderex_Color_Prox_Chip Chip)
         {
             // One pulse lasts 0.5 plus Min_Integ_Time_us * 6 / 1024. With 2400 that is 14.56, and
             // the cast truncates it to 14 us before multiplying by the pulse count.
@@ -923,7 +923,7 @@ namespace DigitalLightSensor
             return HAL_Dev_Get_Prox_Pulse(ref Chip.Device) * ((uint)(pulse_len));
         }
 
-        public bool Process_Last_Prox(ref solveVex Chip)
+        public bool Process_Last_Prox(ref s_draderex_Color_Prox_Chip Chip)
         {
             int i;
             int val = (int)Chip.Device.Prox;
@@ -980,7 +980,7 @@ namespace DigitalLightSensor
         }
 
         // Enable
-        void Write_Enable_Mask(ref solveVex Chip, byte mask, byte data)
+        void Write_Enable_Mask(ref s_draderex_Color_Prox_Chip Chip, byte mask, byte data)
         {
             byte val = Chip.Device.Enable;
             // Only the bits in mask are replaced. All other Enable bits keep their cached values.
@@ -990,171 +990,171 @@ namespace DigitalLightSensor
             HAL_Dev_Set_Enable(ref Chip.Device, val);
         }
 
-        public void Set_Power_On(ref solveVex Chip, byte y)
+        public void Set_Power_On(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y &= 0x01;
             byte mask = 0x01;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_Color_Enable(ref solveVex Chip, byte y)
+        public void Set_Color_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x01);
             byte mask = 0x02;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_Prox_Enable(ref solveVex Chip, byte y)
+        public void Set_Prox_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x02);
             byte mask = 0x04;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_Wait_Enable(ref solveVex Chip, byte y)
+        public void Set_Wait_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x03);
             byte mask = 0x08;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_Color_Interrupt_Enable(ref solveVex Chip, byte y)
+        public void Set_Color_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x04);
             byte mask = 0x10;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_Prox_Interrupt_Enable(ref solveVex Chip, byte y)
+        public void Set_Prox_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x05);
             byte mask = 0x20;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_SAI_Enable(ref solveVex Chip, byte y)
+        public void Set_SAI_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x06);
             byte mask = 0x40;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public void Set_IRB_Enable(ref solveVex Chip, byte y)
+        public void Set_IRB_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             y = (byte)((y & 0x01) << 0x07);
             byte mask = 0x80;
             Write_Enable_Mask(ref Chip, mask, y);
         }
-        public byte Get_Power_On(ref solveVex Chip)
+        public byte Get_Power_On(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte x = HAL_Dev_Get_Enable(ref Chip.Device);
             x &= 0x01;
             return x;
         }
-        public byte Get_Color_Enable(ref solveVex Chip)
+        public byte Get_Color_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte x = HAL_Dev_Get_Enable(ref Chip.Device);
             x &= 0x02;
             return x;
         }
-        public byte Get_Prox_Enable(ref solveVex Chip)
+        public byte Get_Prox_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte x = HAL_Dev_Get_Enable(ref Chip.Device);
             x &= 0x04;
             return x;
         }
-        public byte Get_Wait_Enable(ref solveVex Chip)
+        public byte Get_Wait_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte x = HAL_Dev_Get_Enable(ref Chip.Device);
             x &= 0x08;
             return x;
         }
-        public byte Get_Color_Interrupt_Enable(ref solveVex Chip)
+        public byte Get_Color_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte x = HAL_Dev_Get_Enable(ref Chip.Device);
             x &= 0x10;
             return x;
         }
-        public byte Get_Prox_Interrupt_Enable(ref solveVex Chip)
+        public byte Get_Prox_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte x = HAL_Dev_Get_Enable(ref Chip.Device);
             x &= 0x20;
             return x;
         }
-        public bool Get_Color_Interrupt_EnableB(ref solveVex Chip)
+        public bool Get_Color_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Color_Interrupt_Enable(ref Chip) == 0) return false;
             else return true;
         }
-        public void Set_Color_Interrupt_EnableB(ref solveVex Chip, bool value)
+        public void Set_Color_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) Set_Color_Interrupt_Enable(ref Chip, 1);
             else Set_Color_Interrupt_Enable(ref Chip, 0);
         }
-        public bool Get_Prox_Interrupt_EnableB(ref solveVex Chip)
+        public bool Get_Prox_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Prox_Interrupt_Enable(ref Chip) == 0) return false;
             else return true;
         }
-        public void Set_Prox_Interrupt_EnableB(ref solveVex Chip, bool value)
+        public void Set_Prox_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) Set_Prox_Interrupt_Enable(ref Chip, 1);
             else Set_Prox_Interrupt_Enable(ref Chip, 0);
         }
-        public bool Get_SatDetB(ref solveVex Chip)
+        public bool Get_SatDetB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (HAL_Dev_Get_rSatDet(ref Chip.Device) == 0) return false;
             else return true;
         }
-        public void Set_SatDetB(ref solveVex Chip, bool value)
+        public void Set_SatDetB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) HAL_Dev_Set_rSatDet(ref Chip.Device, 1);
             else HAL_Dev_Set_rSatDet(ref Chip.Device, 0);
         }
-        public bool Get_Wait_EnableB(ref solveVex Chip)
+        public bool Get_Wait_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Wait_Enable(ref Chip) == 0) return false;
             else return true;
         }
-        public void Set_Wait_EnableB(ref solveVex Chip, bool value)
+        public void Set_Wait_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) Set_Wait_Enable(ref Chip, 1);
             else Set_Wait_Enable(ref Chip, 0);
         }
-        public bool Get_Color_EnableB(ref solveVex Chip)
+        public bool Get_Color_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Color_Enable(ref Chip) == 0) return false;
             else return true;
         }
-        public void Set_Color_EnableB(ref solveVex Chip, bool value)
+        public void Set_Color_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) Set_Color_Enable(ref Chip, 1);
             else Set_Color_Enable(ref Chip, 0);
         }
-        public bool Get_Prox_EnableB(ref solveVex Chip)
+        public bool Get_Prox_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Prox_Enable(ref Chip) == 0) return false;
             else return true;
         }
-        public void Set_Prox_EnableB(ref solveVex Chip, bool value)
+        public void Set_Prox_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) Set_Prox_Enable(ref Chip, 1);
             else Set_Prox_Enable(ref Chip, 0);
         }
-        public bool Get_Power_OnB(ref solveVex Chip)
+        public bool Get_Power_OnB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Power_On(ref Chip) == 0) return false;
             else return true;
         }
-        public void Set_Power_OnB(ref solveVex Chip, bool value)
+        public void Set_Power_OnB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) Set_Power_On(ref Chip, 1);
             else Set_Power_On(ref Chip, 0);
         }
-        public bool Get_Wait_LongB(ref solveVex Chip)
+        public bool Get_Wait_LongB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (HAL_Dev_Get_Wait_Long(ref Chip.Device) == 0) return false;
             else return true;
         }
-        public void Set_Wait_LongB(ref solveVex Chip, bool value)
+        public void Set_Wait_LongB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value) HAL_Dev_Set_Wait_Long(ref Chip.Device, 1);
             else HAL_Dev_Set_Wait_Long(ref Chip.Device, 0);
         }
-        public double Get_Total_Time(ref solveVex Chip)
+        public double Get_Total_Time(ref s_draderex_Color_Prox_Chip Chip)
         {
             double Color_ms = 0, Prox_ms = 0, Wait_ms = 0, min_int_us = 2400;
             if ((Chip.Device.Enable & 1) == 0) return 1;
@@ -1173,7 +1173,7 @@ namespace DigitalLightSensor
             double tt = (min_int_us + Color_ms + Prox_ms + Wait_ms) / 1000;
             return tt;
         }
-        public string Get_Prox_Diode_Type(ref solveVex Chip)
+        public string Get_Prox_Diode_Type(ref s_draderex_Color_Prox_Chip Chip)
         {
             switch (HAL_Dev_Get_Prox_rDiode(ref Chip.Device))
             {
@@ -1183,7 +1183,7 @@ namespace DigitalLightSensor
                 default: return "Both";
             }
         }
-        public void Set_Prox_Diode_Type(ref solveVex Chip, string value)
+        public void Set_Prox_Diode_Type(ref s_draderex_Color_Prox_Chip Chip, string value)
         {
             switch (value)
             {
@@ -1222,7 +1222,7 @@ namespace DigitalLightSensor
             }
         }
 
-        public bool Log_Data(ref solveVex Chip, int lastcount, string text1, string text2, string testname,
+        public bool Log_Data(ref s_draderex_Color_Prox_Chip Chip, int lastcount, string text1, string text2, string testname,
             double measLux=0, double measCCT=0)
         {
             // Indices at or above userLogMax are refused. userLogMax must not exceed LOGMAX,
@@ -1261,28 +1261,28 @@ namespace DigitalLightSensor
             return true;
         }
 
-        public string Main_Color_Prox_Header(ref solveVex Chip)
+        public string Main_Color_Prox_Header(ref s_draderex_Color_Prox_Chip Chip)
         {
             return Main_Header() + "," + Color_Header(ref Chip) + "," + Prox_Header();
         }
-        public string Color_Prox_Log_to_Text(ref solveVex Chip, int i)
+        public string Color_Prox_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i)
         {
             string out1 = Main_Log_to_Text(ref Chip, i);
             out1 += "," + Color_Device_to_Text(ref Chip, m_LogArr[i]);
             out1 += "," + Prox_Device_to_Text(m_LogArr[i]);
             return out1;
         }
-        public string Main_Color_Header(ref solveVex Chip)
+        public string Main_Color_Header(ref s_draderex_Color_Prox_Chip Chip)
         {
             return Main_Header() + "," + Color_Header(ref Chip);
         }
-        public string Color_Log_to_Text(ref solveVex Chip, int i)
+        public string Color_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i)
         {
             string out1 = Main_Log_to_Text(ref Chip, i);
             out1 += "," + Color_Device_to_Text(ref Chip, m_LogArr[i]);
             return out1;
         }
-        public string TwoPortLux_Log_to_Text(ref solveVex Chip, int i, int count, int pack)
+        public string TwoPortLux_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i, int count, int pack)
         {
             string out1 = Main_TwoPortLux_Log_to_Text(ref Chip, i, pack);
             // Each row holds up to pack consecutive samples. Math.Min stops the last row at count.
@@ -1298,7 +1298,7 @@ namespace DigitalLightSensor
         {
             return Main_Header() + "," + Prox_Header();
         }
-        public string Prox_Log_to_Text(ref solveVex Chip, int i)
+        public string Prox_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i)
         {
             string out1 = Main_Log_to_Text(ref Chip, i);
             out1 += "," + Prox_Device_to_Text(m_LogArr[i]);
@@ -1309,7 +1309,7 @@ namespace DigitalLightSensor
         {
             return "Sample,Device,EEPROM_ID,DeltaTime,Enable,WTIME_ms,ID,Rev,Text1,Text2,TestName";
         }
-        public string Main_Log_to_Text(ref solveVex Chip, int i)
+        public string Main_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i)
         {
             string out1 = i.ToString();
             out1 += "," + Get_PartName();
@@ -1329,11 +1329,11 @@ namespace DigitalLightSensor
             return out1;
         }
 
-        public string Color_Header(ref solveVex Chip)
+        public string Color_Header(ref s_draderex_Color_Prox_Chip Chip)
         {
             return "xGain,ATIME_ms,AILT,AIHT,Clear,Red,Green,Blue,Red-IR,Green-IR,Blue-IR,IR,TransRed,TransGreen,TransBlue,Lux,CT,Ratio,Saturation,MeasLux,MeasCCT";
         }
-        public string Color_Device_to_Text(ref solveVex Chip, sLog Log)
+        public string Color_Device_to_Text(ref s_draderex_Color_Prox_Chip Chip, sLog Log)
         {
             string out1 = Log.Chip.Device.ALS_xGain.ToString();
             out1 += "," + (APP_Util_Conv_xTime_us(ref Chip, Log.Chip.Device.ALS_xTime) / 1000.0).ToString("F1");
@@ -1371,7 +1371,7 @@ namespace DigitalLightSensor
         {
             return "No.,Count";
         }
-        public string Main_TwoPortLux_Log_to_Text(ref solveVex Chip, int i, int pack)
+        public string Main_TwoPortLux_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i, int pack)
         {
             // The row number is the one-based pack index. Example: i = 36 with pack 18 gives 3.
             string out1 = ((int)(i / pack)+1).ToString();
@@ -1382,7 +1382,7 @@ namespace DigitalLightSensor
         {
             return "Gain,C,R,G,B,MeasLux,CalcLux,CCT";
         }
-        public string TwoPortLux_Device_to_Text(ref solveVex Chip, sLog Log)
+        public string TwoPortLux_Device_to_Text(ref s_draderex_Color_Prox_Chip Chip, sLog Log)
         {
             string out1 = Log.Chip.Device.ALS_xGain.ToString();
             out1 += "," + Log.Chip.Device.Clear.ToString();
@@ -1412,7 +1412,7 @@ namespace DigitalLightSensor
         {
             return "Gain,C,R,G,B,MeasLux,CalcLux,MeasCCT,CalcCCT";
         }
-        public string Color_AutoTest_Log_to_Text(ref solveVex Chip, int i, int count, int pack)
+        public string Color_AutoTest_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i, int count, int pack)
         {
             string out1 = Main_Color_AutoTest_Log_to_Text(ref Chip, i, pack);
             for (int j = Math.Min(i + pack, count), k = i; k < j; k++)
@@ -1421,13 +1421,13 @@ namespace DigitalLightSensor
             }
             return out1;
         }
-        public string Main_Color_AutoTest_Log_to_Text(ref solveVex Chip, int i, int pack)
+        public string Main_Color_AutoTest_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i, int pack)
         {
             string out1 = ((int)(i / pack)+1).ToString();
             out1 += "," + "\"\"";
             return out1;
         }
-        public string Color_AutoTest_Device_to_Text(ref solveVex Chip, sLog Log)
+        public string Color_AutoTest_Device_to_Text(ref s_draderex_Color_Prox_Chip Chip, sLog Log)
         {
             string out1 = Log.Chip.Device.ALS_xGain.ToString();
             out1 += "," + Log.Chip.Device.Clear.ToString();
@@ -1466,7 +1466,7 @@ namespace DigitalLightSensor
             return out1;
         }
 
-        public void Color_Prox_Data_to_Text(ref solveVex Chip, int count, ref ArrayList Out, bool includeDate = true)
+        public void Color_Prox_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, int count, ref ArrayList Out, bool includeDate = true)
         {
             int i;
             string out1 = Main_Color_Prox_Header(ref Chip);
@@ -1478,7 +1478,7 @@ namespace DigitalLightSensor
                 Out.Add(Color_Prox_Log_to_Text(ref Chip, i));
             }
         }
-        public void Color_Prox_Data_to_Text(ref solveVex Chip, string test, int count, ref ArrayList Out, bool includeDate = true)
+        public void Color_Prox_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, string test, int count, ref ArrayList Out, bool includeDate = true)
         {
             int i;
             string out1 = Main_Color_Prox_Header(ref Chip);
@@ -1491,7 +1491,7 @@ namespace DigitalLightSensor
                 if(test== m_LogArr[i].TestName) Out.Add(Color_Prox_Log_to_Text(ref Chip, i));
             }
         }
-        public void Color_Data_to_Text(ref solveVex Chip, int count, ref ArrayList Out, bool includeDate = true)
+        public void Color_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, int count, ref ArrayList Out, bool includeDate = true)
         {
             int i;
             string out1 = Main_Color_Header(ref Chip);
@@ -1502,7 +1502,7 @@ namespace DigitalLightSensor
                 Out.Add(Color_Log_to_Text(ref Chip, i));
             }
         }
-        public void TwoPortLux_Data_to_Text(ref solveVex Chip, int count, ref ArrayList Out, bool includeDate = true, int pack=18)
+        public void TwoPortLux_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, int count, ref ArrayList Out, bool includeDate = true, int pack=18)
         {
             int i = 0;
             string out1 = TwoPortLux_Header(pack);
@@ -1513,7 +1513,7 @@ namespace DigitalLightSensor
                 Out.Add(TwoPortLux_Log_to_Text(ref Chip, i,count,pack));
             }
         }
-        public void Color_AutoTest_Data_to_Text(ref solveVex Chip, int count, ref ArrayList Out, bool includeDate = true, int pack = 18)
+        public void Color_AutoTest_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, int count, ref ArrayList Out, bool includeDate = true, int pack = 18)
         {
             int i = 0;
             string out1 = Color_AutoTest_Header(pack);
@@ -1525,7 +1525,7 @@ namespace DigitalLightSensor
             }
         }
 
-        public bool Next_Prox_Pulse(ref solveVex Chip, bool reset)
+        public bool Next_Prox_Pulse(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1548,7 +1548,7 @@ namespace DigitalLightSensor
             HAL_Dev_Set_Prox_Pulse(ref Chip.Device, (byte)(j));
             return false;
         }
-        public int Next_Prox_PulseS2(ref solveVex Chip, bool reset)
+        public int Next_Prox_PulseS2(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1579,7 +1579,7 @@ namespace DigitalLightSensor
             return 0;
         }
 
-        public int Next_Prox_Pulse2(ref solveVex Chip, bool reset)
+        public int Next_Prox_Pulse2(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1603,7 +1603,7 @@ namespace DigitalLightSensor
             return 0;
         }
 
-        public bool Next_Prox_Power2(ref solveVex Chip, bool reset)
+        public bool Next_Prox_Power2(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1622,7 +1622,7 @@ namespace DigitalLightSensor
             return true;
         }
 
-        public bool Next_Prox_Drive(ref solveVex Chip, bool reset)
+        public bool Next_Prox_Drive(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1643,7 +1643,7 @@ namespace DigitalLightSensor
             return false;
         }
 
-        public bool Next_Prox_Diode(ref solveVex Chip, bool init)
+        public bool Next_Prox_Diode(ref s_draderex_Color_Prox_Chip Chip, bool init)
         {
             byte diode = Chip.Device.Prox_rDiode;
             if (init)
@@ -1667,7 +1667,7 @@ namespace DigitalLightSensor
             }
         }
 
-        public bool Next_ATime(ref solveVex Chip,bool reset)
+        public bool Next_ATime(ref s_draderex_Color_Prox_Chip Chip,bool reset)
         {
             // pTime is in whole milliseconds. The steps run through about 2.7, 10, 50, 100, 200
             // and 400 ms, then wrap.
@@ -1690,7 +1690,7 @@ namespace DigitalLightSensor
 
         }
 
-        public bool Next_AGain(ref solveVex Chip, bool reset)
+        public bool Next_AGain(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             byte gain = Chip.Device.ALS_xGain;
             // Any gain above 16 forces a reset to 1, so the sweep runs 1, 8, 16, 120 and back to
@@ -1707,7 +1707,7 @@ namespace DigitalLightSensor
             return false;
         }
         byte Prox_Power_Index = 0; //0是最小功率，11是最强功率
-        public byte Get_Prox_Power_Index(ref solveVex Chip)
+        public byte Get_Prox_Power_Index(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte outi;
 
@@ -1732,7 +1732,7 @@ namespace DigitalLightSensor
             Prox_Power_Index = outi;
             return outi;
         }
-        public void Set_Prox_Power2(ref solveVex Chip, byte index)
+        public void Set_Prox_Power2(ref s_draderex_Color_Prox_Chip Chip, byte index)
         {
             byte delta = 100;//delta电流值为100
             Prox_Power_Index = index;

@@ -404,7 +404,7 @@ namespace DigitalLightSensor
             tDriver_Gain.Text = Chip.Device.ALS_xGain.ToString()+ "x";  // xgain to text
         }
 
-        private void Update_States_Display(ref solveVex Chip)
+        private void Update_States_Display(ref s_draderex_Color_Prox_Chip Chip)
         {
             nTestATime.Text = "ATIME " + ((mTCS3772_Sensor.APP_DEV_Get_ALS_Time_us(ref Chip)) / 1000).ToString() ;
             nTestAGain.Text = "AGain " + (Chip.Device.ALS_xGain).ToString();

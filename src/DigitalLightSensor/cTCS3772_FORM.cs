@@ -22,7 +22,7 @@ namespace DigitalLightSensor
         // --------------------------------
         // External Classes
         // --------------------------------
-        public lanvoVel.APIStructures.solveVex Chip = new lanvoVel.APIStructures.solveVex();
+        public lanvoVel.APIStructures.s_draderex_Color_Prox_Chip Chip = new lanvoVel.APIStructures.s_draderex_Color_Prox_Chip();
         /// <summary>
         /// Each form constructs its own sensor application object, so two open instances of this
         /// form do not share sensor state through this field.

@@ -16,7 +16,7 @@ namespace DigitalLightSensor
         #region Log Variables
         public struct sLog
         {
-            public solveVex Chip;
+            public s_draderex_Color_Prox_Chip Chip;
             public DateTime Time;
             public double DTime;
             public double ProxAvg;
@@ -55,7 +55,7 @@ namespace DigitalLightSensor
 
 
         #region TCS3790_APP
-        public cTCS3790_APP(ref solveVex Chip) //constructor
+        public cTCS3790_APP(ref s_draderex_Color_Prox_Chip Chip) //constructor
         {
             // All three arrays share LOGMAX, so log entries and prox samples use the same index
             // range.
@@ -99,7 +99,7 @@ namespace DigitalLightSensor
         }
 
         // Initialize the sensor to zero power but maintaining configuration
-        public bool Init_Sensor_Min(ref solveVex Chip)
+        public bool Init_Sensor_Min(ref s_draderex_Color_Prox_Chip Chip)
         {
             bool flag = API_APP_Init_Sensor(ref Chip, true, true); //Power on and Enable Interrupts
             // Power index 0 sets the lowest LED drive, 12 mA with a single pulse.
@@ -107,7 +107,7 @@ namespace DigitalLightSensor
             return flag;
         }
 
-        public void Poll_Device(ref solveVex Chip)
+        public void Poll_Device(ref s_draderex_Color_Prox_Chip Chip)
         {
             API_APP_Poll_Device(ref Chip);
             Process_Last_Prox(ref Chip);
@@ -117,7 +117,7 @@ namespace DigitalLightSensor
 
 
 
-        public bool API_APP_Init_Sensor(ref solveVex Chip, bool On, bool Int_Enable)
+        public bool API_APP_Init_Sensor(ref s_draderex_Color_Prox_Chip Chip, bool On, bool Int_Enable)
         {
             byte reg;
             byte ID = HAL_Dev_Get_ID(ref Chip.Device);
@@ -169,7 +169,7 @@ namespace DigitalLightSensor
         }
 
         // Initialize the sensor with default fastest integration time and lowest gain
-        public void Init_Sensor_Fast(ref solveVex Chip)
+        public void Init_Sensor_Fast(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Chip.APP_Setup.Dev_TCS3x90) Chip.APP_Setup.Min_Integ_Time_us = 2700;
             HAL_Dev_Set_Color_xGain(ref Chip.Device, (byte)16);
@@ -189,7 +189,7 @@ namespace DigitalLightSensor
             HAL_Dev_Set_Enable(ref Chip.Device, 0x07); 
         }
 
-        private bool APP_DEV_Get_Part_Type(ref solveVex Chip, byte ID)
+        private bool APP_DEV_Get_Part_Type(ref s_draderex_Color_Prox_Chip Chip, byte ID)
         {
             if ((ID & 0xF0) == 0x10) Chip.APP_Setup.Dev_TCS3x71 = true;
             if ((ID & 0xF0) == 0x40) Chip.APP_Setup.Dev_TCS3x72 = true;
@@ -203,7 +203,7 @@ namespace DigitalLightSensor
             return true;
         }
 
-        private bool APP_DEV_Get_Part_Function(ref solveVex Chip, byte ID, byte REV)
+        private bool APP_DEV_Get_Part_Function(ref s_draderex_Color_Prox_Chip Chip, byte ID, byte REV)
         {
             Chip.APP_Setup.Dev_Color = true;
             Chip.APP_Setup.Dev_Prox = true;
@@ -231,7 +231,7 @@ namespace DigitalLightSensor
         /// <summary>
         /// Read all device registers to update the chip mirror.
         /// </summary>
-        public void APP_DEV_UpdateDeviceAll(ref solveVex Chip)
+        public void APP_DEV_UpdateDeviceAll(ref s_draderex_Color_Prox_Chip Chip)
         {
             HAL_Dev_Get_Color_xGain(ref Chip.Device);
             HAL_Dev_Get_Color_xTime(ref Chip.Device);
@@ -254,7 +254,7 @@ namespace DigitalLightSensor
 
         #region Color & Prox Interupt Process and Auto-Range
         // If interrupt polling then read and process the incoming interrupt
-        public void API_APP_Poll_Device(ref solveVex Chip)
+        public void API_APP_Poll_Device(ref s_draderex_Color_Prox_Chip Chip)
         {
             Chip.APP_Color_Data.Lux_OK = false;
             Chip.APP_Prox_Data.Prox_OK = false;
@@ -283,19 +283,19 @@ namespace DigitalLightSensor
         }
 
         // Set the driver error handler
-        public void Set_Error_Handler(ref solveVex Chip, Error_Handler EH)
+        public void Set_Error_Handler(ref s_draderex_Color_Prox_Chip Chip, Error_Handler EH)
         {
             Chip.Callback.Error_Callback = EH;
         }
 
-        public void Set_Event_Handler(ref solveVex Chip, Event_Handler IH)
+        public void Set_Event_Handler(ref s_draderex_Color_Prox_Chip Chip, Event_Handler IH)
         {
             Chip.Callback.Event_Callback = IH;
         }
 
 
         // Read the status register to determine what caused the interrupt
-        public void APP_DEV_Process_Status(ref solveVex Chip)    
+        public void APP_DEV_Process_Status(ref s_draderex_Color_Prox_Chip Chip)    
         {
             byte Status = Chip.Device.Status;
             bool ALS = false;
@@ -333,7 +333,7 @@ namespace DigitalLightSensor
         }
 
         // Close the detection gap if change has occurred as the event handler cannot be used here (DLL)
-        private void APP_DEV_Check_Prox_Change(ref solveVex Chip)                                                                             
+        private void APP_DEV_Check_Prox_Change(ref s_draderex_Color_Prox_Chip Chip)                                                                             
         {
             // Prox_Mode_Changed acts as a one-shot flag. The first call after a mode change only
             // clears it, so the thresholds just written are left alone for one interrupt.
@@ -371,7 +371,7 @@ namespace DigitalLightSensor
         }
 
         // Set the thresholds so interrupts keep occurring (Detect)
-        private void APP_DEV_Set_Prox_Detect_Thresholds(ref solveVex Chip)  
+        private void APP_DEV_Set_Prox_Detect_Thresholds(ref s_draderex_Color_Prox_Chip Chip)  
         {
             if (Chip.APP_Prox_Data.Prox_Detect_Mode) return;
             ushort low = 0;
@@ -383,7 +383,7 @@ namespace DigitalLightSensor
         }
 
         // Set the thresholds so interrupts keep occurring (Release)                 
-        private void APP_DEV_Set_Prox_Release_Thresholds(ref solveVex Chip)
+        private void APP_DEV_Set_Prox_Release_Thresholds(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (!Chip.APP_Prox_Data.Prox_Detect_Mode) return;
             ushort low = (ushort)(Chip.APP_Prox_Setup.Release_Threshold + Chip.APP_Prox_Setup.Min_Prox_Count_Offset);
@@ -393,7 +393,7 @@ namespace DigitalLightSensor
         }
 
         // Read Prox data and process if available
-        private void APP_DEV_Process_Prox(ref solveVex Chip)
+        private void APP_DEV_Process_Prox(ref s_draderex_Color_Prox_Chip Chip)
         {
             // Both power (0x01) and prox enable (0x04) must be set before a sample is read.
             bool pon = ((Chip.Device.Enable & 0x05) == 0x05);
@@ -413,7 +413,7 @@ namespace DigitalLightSensor
         }
 
         // Returns the maximum prox value based on the integration time (Advanced feature)
-        private ushort APP_DEV_Get_Max_Prox_Count(ref solveVex Chip)        
+        private ushort APP_DEV_Get_Max_Prox_Count(ref s_draderex_Color_Prox_Chip Chip)        
         {
             // Above 63 cycles, xTime * 1024 would pass 65535, so the 16-bit register limit is used
             // instead. For example, xTime 1 gives 1023 and xTime 19 gives 19455.
@@ -422,7 +422,7 @@ namespace DigitalLightSensor
         }
 
         // Set the prox detect and release thresholds with validity checks (Advanced Feature)
-        private void API_APP_Set_Prox_Detect_Release_Threshold(ref solveVex Chip, ushort detect, ushort release)
+        private void API_APP_Set_Prox_Detect_Release_Threshold(ref s_draderex_Color_Prox_Chip Chip, ushort detect, ushort release)
         {
             ushort max_count = APP_DEV_Get_Max_Prox_Count(ref Chip);
             // Both thresholds are clamped to the count reachable at the current prox integration
@@ -434,7 +434,7 @@ namespace DigitalLightSensor
             Chip.APP_Prox_Setup.Release_Threshold = release;
         }
 
-        private int API_APP_Get_Last_Prox_Interrupt(ref solveVex Chip)
+        private int API_APP_Get_Last_Prox_Interrupt(ref s_draderex_Color_Prox_Chip Chip)
         {
             return HAL_Dev_Get_Last_PINT(ref Chip.Device);
         }
@@ -449,7 +449,7 @@ namespace DigitalLightSensor
         #region ALS Basic First Start-Up Functions
 
         // Read ALS data and process if available
-        public void APP_DEV_Process_ALS(ref solveVex Chip)
+        public void APP_DEV_Process_ALS(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Chip.APP_Setup.Dev_Color == false) return;
             // Both power (0x01) and ALS enable (0x02) must be set before a sample is read.
@@ -467,7 +467,7 @@ namespace DigitalLightSensor
             }
         }
 
-        public bool APP_DEV_AutoGainALS(ref solveVex Chip)
+        public bool APP_DEV_AutoGainALS(ref s_draderex_Color_Prox_Chip Chip)
         {
             bool change = false;
             // The increase is tried first and the saturation check runs afterwards. If the clear
@@ -481,7 +481,7 @@ namespace DigitalLightSensor
 
         // Increment the color gain keeping the device enable register bits stable during the 12msec change time
         // Returns false if hit the wall
-        public bool APP_DEV_Inc_Color_xGain(ref solveVex Chip)
+        public bool APP_DEV_Inc_Color_xGain(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte gain = Chip.Device.ALS_xGain;
             // The gain steps are 1, 4, 16 and 60. Once the gain is above 16 (that is, at 60) there
@@ -503,7 +503,7 @@ namespace DigitalLightSensor
 
         // Decrement the color gain keeping the device enable register bits stable during the 12msec change time
         // Returns false if hit the wall
-        public bool APP_DEV_Dec_Color_xGain(ref solveVex Chip)
+        public bool APP_DEV_Dec_Color_xGain(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte gain = Chip.Device.ALS_xGain;
             // A gain of 1 is the floor. Going down, the steps are 60 to 16, then 16 to 4, then 4
@@ -521,7 +521,7 @@ namespace DigitalLightSensor
         }
 
         // Return true if the clear value is greater than the saturation threshold
-        public bool APP_DEV_Saturated(ref solveVex Chip,uint data) 
+        public bool APP_DEV_Saturated(ref s_draderex_Color_Prox_Chip Chip,uint data) 
         {
             uint max_count = (uint)APP_DEV_Get_Max_Color_Count(ref Chip);
             if (data >= max_count) return true;
@@ -529,7 +529,7 @@ namespace DigitalLightSensor
         }
 
         // Returns true if the clear value is greater than 3/4 of the maximum
-        public bool APP_DEV_CloseSaturation75(ref solveVex Chip, uint data)
+        public bool APP_DEV_CloseSaturation75(ref s_draderex_Color_Prox_Chip Chip, uint data)
         {
             uint max_count = (uint)APP_DEV_Get_Max_Color_Count(ref Chip);
             // This takes 75% of full scale by subtracting a quarter. For example, a full scale of
@@ -540,7 +540,7 @@ namespace DigitalLightSensor
         }
 
         // Returns true if the clear value is greater than percent of the maximum value
-        public bool APP_DEV_CloseSaturation_P(ref solveVex Chip, uint percent, uint data)
+        public bool APP_DEV_CloseSaturation_P(ref s_draderex_Color_Prox_Chip Chip, uint percent, uint data)
         {
             uint max_count = (uint)APP_DEV_Get_Max_Color_Count(ref Chip);
             // The multiplication comes before the division, which keeps precision. For example,
@@ -553,21 +553,21 @@ namespace DigitalLightSensor
 
 
         // Get the saturation count based on the current integration timing
-        public uint APP_DEV_Get_Max_Color_Count(ref solveVex Chip) 
+        public uint APP_DEV_Get_Max_Color_Count(ref s_draderex_Color_Prox_Chip Chip) 
         {
             if (Chip.Device.ALS_xTime > 63) return 0xFFFF;
             else return (uint)(Chip.Device.ALS_xTime * 1024 - 1);
         }
 
         // Set the Device Glass Factor. if zero then the calculation is lux = clear
-        public void API_APP_Set_DGF(ref solveVex Chip, int DGF)
+        public void API_APP_Set_DGF(ref s_draderex_Color_Prox_Chip Chip, int DGF)
         {
             Chip.APP_Color_Setup.DGF = DGF;
         }
 
         // Set the Calibration Matrix before first use.
         // green_gain must be unity!!!!
-        public void API_APP_Set_CalArray(ref solveVex Chip,
+        public void API_APP_Set_CalArray(ref s_draderex_Color_Prox_Chip Chip,
                                     int rr, int rg, int rb,
                                     int gr, int gg, int gb,
                                     int br, int bg, int bb)
@@ -587,7 +587,7 @@ namespace DigitalLightSensor
         }
 
         // Set the CT coefficients
-        public void API_APP_Set_CT_Coef(ref solveVex Chip, int CT_Coef1, int CT_Offset1, int BR_Thresh, int CT_Coef2, int CT_Offset2)
+        public void API_APP_Set_CT_Coef(ref s_draderex_Color_Prox_Chip Chip, int CT_Coef1, int CT_Offset1, int BR_Thresh, int CT_Coef2, int CT_Offset2)
         {
             Chip.APP_Color_Setup.CT_Coef1 = CT_Coef1;
             Chip.APP_Color_Setup.CT_Offset1 = CT_Offset1;
@@ -599,7 +599,7 @@ namespace DigitalLightSensor
 
         // Set a hysterisis window based on passed percentage with wall checks.   
         // Assumes the applications has auto-gain disabled but must poll for correct/available values
-        private void API_APP_Set_Color_Thresholds(ref solveVex Chip, uint percent) 
+        private void API_APP_Set_Color_Thresholds(ref s_draderex_Color_Prox_Chip Chip, uint percent) 
         {
             uint clear = Chip.Device.Clear;
             // The direction is judged against the previous threshold centre before that centre is
@@ -628,12 +628,12 @@ namespace DigitalLightSensor
         }
 
 
-        private int API_APP_Get_Last_Color_Interrupt(ref solveVex Chip)                                        
+        private int API_APP_Get_Last_Color_Interrupt(ref s_draderex_Color_Prox_Chip Chip)                                        
         {
             return HAL_Dev_Get_Last_AINT(ref Chip.Device);
         }
 
-        private void API_APP_Clear_Color_Interrupt(ref solveVex Chip)
+        private void API_APP_Clear_Color_Interrupt(ref s_draderex_Color_Prox_Chip Chip)
         {
             HAL_Dev_Clear_Color_Interrupt();
         }
@@ -643,7 +643,7 @@ namespace DigitalLightSensor
 
         #region Utility Functions (TMD3xxx - Replace for TCS3400)
         // Calculate frequently used ALS metrics
-        public void APP_DEV_Process_Color(ref solveVex Chip)
+        public void APP_DEV_Process_Color(ref s_draderex_Color_Prox_Chip Chip)
         {
            
            Chip.APP_Color_Data.IR = APP_Util_Get_RGBC_IR(Chip.Device.Clear, Chip.Device.Color);
@@ -741,14 +741,14 @@ namespace DigitalLightSensor
         }
 
         // Calculate LUX using defaults
-        public void API_APP_Get_Last_mLUX(ref solveVex Chip)
+        public void API_APP_Get_Last_mLUX(ref s_draderex_Color_Prox_Chip Chip)
         {
             API_APP_Get_Last_mLUX(ref Chip, Chip.APP_Color_Setup.DGF, Chip.APP_Color_Setup.CalArray[1, 0],
                 Chip.APP_Color_Setup.CalArray[1, 1], Chip.APP_Color_Setup.CalArray[1, 2]);
         }
 
         // Calculate LUX with non-default but then there could be validity problems
-        public void API_APP_Get_Last_mLUX(ref solveVex Chip, int DGF, int R_Coef, int G_Coef, int B_Coef)
+        public void API_APP_Get_Last_mLUX(ref s_draderex_Color_Prox_Chip Chip, int DGF, int R_Coef, int G_Coef, int B_Coef)
         {
             Chip.APP_Color_Data.Lux_OK = false;
             // A saturated green channel leaves Lux_OK false and keeps the previous mLux.
@@ -816,7 +816,7 @@ namespace DigitalLightSensor
         }
 
         // Calculate BR and CTi (Blue-Red ratio and Color Temperature,IR) metrics
-        public void APP_DEV_Get_BR_CTi(ref solveVex Chip)
+        public void APP_DEV_Get_BR_CTi(ref s_draderex_Color_Prox_Chip Chip)
         {
             Chip.APP_Color_Data.CT_OK = false;
             // CT needs a valid lux and a non-zero red channel, because red is the divisor of the
@@ -837,7 +837,7 @@ namespace DigitalLightSensor
         #region Common Device Functions
 
         // Calculate the total integration time based on the current enabled functions
-        public double API_APP_Get_Total_Time_ms(ref solveVex Chip)  
+        public double API_APP_Get_Total_Time_ms(ref s_draderex_Color_Prox_Chip Chip)  
         {
             double atime = 0;
             double ptime = 0;
@@ -901,7 +901,7 @@ namespace DigitalLightSensor
         }
 
         // Convert time in microseconds to xTIME values
-        public uint APP_Util_Conv_us_xTime(ref solveVex Chip, uint time_us) 
+        public uint APP_Util_Conv_us_xTime(ref s_draderex_Color_Prox_Chip Chip, uint time_us) 
         {
             if (time_us > 614400) return 256;
             if (time_us < Chip.APP_Setup.Min_Integ_Time_us) return 1;
@@ -912,46 +912,46 @@ namespace DigitalLightSensor
         }
 
         // Covert time in xTIME counts to microseconds
-        public uint APP_Util_Conv_xTime_us(ref solveVex Chip, uint xTime)                          
+        public uint APP_Util_Conv_xTime_us(ref s_draderex_Color_Prox_Chip Chip, uint xTime)                          
         {
             return xTime * Chip.APP_Setup.Min_Integ_Time_us;
         }
 
         // Gets the als time in us
-        public uint APP_DEV_Get_ALS_Time_us(ref solveVex Chip)                                     
+        public uint APP_DEV_Get_ALS_Time_us(ref s_draderex_Color_Prox_Chip Chip)                                     
         {
             return APP_Util_Conv_xTime_us(ref Chip, HAL_Dev_Get_Color_xTime(ref Chip.Device));
         }
 
         // Sets the als time in us
-        public void APP_DEV_Set_ALS_Time_us(ref solveVex Chip, uint time_us)                       
+        public void APP_DEV_Set_ALS_Time_us(ref s_draderex_Color_Prox_Chip Chip, uint time_us)                       
         {
             HAL_Dev_Set_Color_xTime(ref Chip.Device, APP_Util_Conv_us_xTime(ref Chip, time_us));
         }
 
         // Gets the prox time in us
-        public uint APP_DEV_Get_Prox_Time_us(ref solveVex Chip)                                    
+        public uint APP_DEV_Get_Prox_Time_us(ref s_draderex_Color_Prox_Chip Chip)                                    
         {
             return APP_Util_Conv_xTime_us(ref Chip, HAL_Dev_Get_Prox_xTime(ref Chip.Device));
         }
         // Sets the prox time in us
-        public void APP_DEV_Set_Prox_Time_us(ref solveVex Chip, uint time_us)          
+        public void APP_DEV_Set_Prox_Time_us(ref s_draderex_Color_Prox_Chip Chip, uint time_us)          
         {
             HAL_Dev_Set_Prox_xTime(ref Chip.Device, APP_Util_Conv_us_xTime(ref Chip, time_us));
         }
         // Gets the wait time in us
-        public uint APP_DEV_Get_Wait_Time_us(ref solveVex Chip)                      
+        public uint APP_DEV_Get_Wait_Time_us(ref s_draderex_Color_Prox_Chip Chip)                      
         {
             return APP_Util_Conv_xTime_us(ref Chip, HAL_Dev_Get_Wait_xTime(ref Chip.Device));
         }
         // Sets the wait time in us
-        public void APP_DEV_Set_Wait_Time_us(ref solveVex Chip, uint time_us)     
+        public void APP_DEV_Set_Wait_Time_us(ref s_draderex_Color_Prox_Chip Chip, uint time_us)     
         {
             HAL_Dev_Set_Wait_xTime(ref Chip.Device, APP_Util_Conv_us_xTime(ref Chip, time_us));
         }
 
         // Gets the prox pulse emission time in us
-        public uint APP_DEV_Get_Prox_Pulse_us(ref solveVex Chip)                     
+        public uint APP_DEV_Get_Prox_Pulse_us(ref s_draderex_Color_Prox_Chip Chip)                     
         {
             // The result is rounded to whole µs per pulse before it is multiplied. For example,
             // 2700 * 6 / 1024 = 15.8, plus 0.5 gives 16 per pulse.
@@ -961,7 +961,7 @@ namespace DigitalLightSensor
         #endregion
 
         #region Device Prox Logging Functions
-        public bool Process_Last_Prox(ref solveVex Chip)
+        public bool Process_Last_Prox(ref s_draderex_Color_Prox_Chip Chip)
         {
             int myprox = Chip.Device.Prox;
             // When the index reaches the buffer end it restarts at SAMPLES rather than 0, so the
@@ -1034,7 +1034,7 @@ namespace DigitalLightSensor
         #endregion
 
         #region Enable Register Functions
-        private void Write_Enable_Mask(ref solveVex Chip, byte mask, byte data)
+        private void Write_Enable_Mask(ref s_draderex_Color_Prox_Chip Chip, byte mask, byte data)
         {
             byte reg;
             reg = Chip.Device.Enable;
@@ -1046,134 +1046,134 @@ namespace DigitalLightSensor
             return;
         }
 
-        public void Set_Power_On(ref solveVex Chip, byte y)
+        public void Set_Power_On(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x01;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 0));
         }
-        public void Set_Color_Enable(ref solveVex Chip, byte y)
+        public void Set_Color_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x02;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 1));
         }
-        public void Set_Prox_Enable(ref solveVex Chip, byte y)
+        public void Set_Prox_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x04;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 2));
         }
-        public void Set_Wait_Enable(ref solveVex Chip, byte y)
+        public void Set_Wait_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x08;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 3));
         }
-        public void Set_Color_Interrupt_Enable(ref solveVex Chip, byte y)
+        public void Set_Color_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
 
             byte mask_bit = (byte)0x10;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 4));
         }
-        public void Set_Prox_Interrupt_Enable(ref solveVex Chip, byte y)
+        public void Set_Prox_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
 
             byte mask_bit = (byte)0x20;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 5));
         }
-        public void Set_SAI_Enable(ref solveVex Chip, byte y)
+        public void Set_SAI_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
 
             byte mask_bit = (byte)0x40;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 6));
         }
-        public void Set_IRB_Enable(ref solveVex Chip, byte y)
+        public void Set_IRB_Enable(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
 
             byte mask_bit = (byte)0x80;
             Write_Enable_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 7));
         }
-        public void Set_Power_OnB(ref solveVex Chip, bool value)
+        public void Set_Power_OnB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_Power_On(ref Chip, (byte)(1)); else Set_Power_On(ref Chip, (byte)(0));
         }
-        public void Set_Color_EnableB(ref solveVex Chip, bool value)
+        public void Set_Color_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_Color_Enable(ref Chip, (byte)(1)); else Set_Color_Enable(ref Chip, (byte)(0));
         }
-        public void Set_Prox_EnableB(ref solveVex Chip, bool value)
+        public void Set_Prox_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_Prox_Enable(ref Chip, (byte)(1)); else Set_Prox_Enable(ref Chip, (byte)(0));
         }
-        public void Set_Wait_EnableB(ref solveVex Chip, bool value)
+        public void Set_Wait_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_Wait_Enable(ref Chip, (byte)(1)); else Set_Wait_Enable(ref Chip, (byte)(0));
         }
-        public void Set_Color_Interrupt_EnableB(ref solveVex Chip, bool value)
+        public void Set_Color_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_Color_Interrupt_Enable(ref Chip, (byte)(1)); else Set_Color_Interrupt_Enable(ref Chip, (byte)(0));
         }
-        public void Set_Prox_Interrupt_EnableB(ref solveVex Chip, bool value)
+        public void Set_Prox_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_Prox_Interrupt_Enable(ref Chip, (byte)(1)); else Set_Prox_Interrupt_Enable(ref Chip, (byte)(0));
         }
-        public void Set_SAI_EnableB(ref solveVex Chip, bool value)
+        public void Set_SAI_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_SAI_Enable(ref Chip, (byte)(1)); else Set_SAI_Enable(ref Chip, (byte)(0));
         }
-        public void Set_IRB_EnableB(ref solveVex Chip, bool value)
+        public void Set_IRB_EnableB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             if (value == true) Set_IRB_Enable(ref Chip, (byte)(1)); else Set_IRB_Enable(ref Chip, (byte)(0));
         }
-        public byte Get_Power_On(ref solveVex Chip)
+        public byte Get_Power_On(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Enable(ref Chip.Device) & (byte)0x01);
         }
-        public byte Get_Color_Enable(ref solveVex Chip)
+        public byte Get_Color_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Enable(ref Chip.Device) & (byte)0x02);
         }
-        public byte Get_Prox_Enable(ref solveVex Chip)
+        public byte Get_Prox_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Enable(ref Chip.Device) & (byte)0x04);
         }
-        public byte Get_Wait_Enable(ref solveVex Chip)
+        public byte Get_Wait_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Enable(ref Chip.Device) & (byte)0x08);
         }
-        public byte Get_Color_Interrupt_Enable(ref solveVex Chip)
+        public byte Get_Color_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Enable(ref Chip.Device) & (byte)0x10);
         }
-        public byte Get_Prox_Interrupt_Enable(ref solveVex Chip)
+        public byte Get_Prox_Interrupt_Enable(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Enable(ref Chip.Device) & (byte)0x20);
         }
-        public bool Get_Power_OnB(ref solveVex Chip)
+        public bool Get_Power_OnB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Power_On(ref Chip) == 0) return false; else return true;
         }
-        public bool Get_Color_EnableB(ref solveVex Chip)
+        public bool Get_Color_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Color_Enable(ref Chip) == 0) return false; else return true;
         }
-        public bool Get_Prox_EnableB(ref solveVex Chip)
+        public bool Get_Prox_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Prox_Enable(ref Chip) == 0) return false; else return true;
         }
-        public bool Get_Wait_EnableB(ref solveVex Chip)
+        public bool Get_Wait_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Wait_Enable(ref Chip) == 0) return false; else return true;
         }
-        public bool Get_Color_Interrupt_EnableB(ref solveVex Chip)
+        public bool Get_Color_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Color_Interrupt_Enable(ref Chip) == 0) return false; else return true;
         }
-        public bool Get_Prox_Interrupt_EnableB(ref solveVex Chip)
+        public bool Get_Prox_Interrupt_EnableB(ref s_draderex_Color_Prox_Chip Chip)
         {
             if (Get_Prox_Interrupt_Enable(ref Chip) == 0) return false; else return true;
         }
         #endregion
 
         #region AUX Register Functions
-        private void Write_AUX_Mask(ref solveVex Chip, byte mask, byte data)
+        private void Write_AUX_Mask(ref s_draderex_Color_Prox_Chip Chip, byte mask, byte data)
         {
             byte reg;
             reg = Chip.Device.AUX;
@@ -1186,152 +1186,152 @@ namespace DigitalLightSensor
             return;
         }
 
-        public byte Get_PAG2x(ref solveVex Chip)
+        public byte Get_PAG2x(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x80);
         }
-        public byte Get_PSIEN(ref solveVex Chip)
+        public byte Get_PSIEN(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x40);
         }
-        public byte Get_ASIEN(ref solveVex Chip)
+        public byte Get_ASIEN(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x20);
         }
-        public byte Get_LEDB(ref solveVex Chip)
+        public byte Get_LEDB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x10);
         }
-        public byte Get_AGL(ref solveVex Chip)
+        public byte Get_AGL(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x08);
         }
-        public byte Get_TEMP(ref solveVex Chip)
+        public byte Get_TEMP(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x04);
         }
-        public byte Get_ALS2X(ref solveVex Chip)
+        public byte Get_ALS2X(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x02);
         }
-        public byte Get_GAIN2X(ref solveVex Chip)
+        public byte Get_GAIN2X(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_rConfig_A1(ref Chip.Device) & (byte)0x01);
         }
 
-        public void Set_PAG2x(ref solveVex Chip, byte y)
+        public void Set_PAG2x(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x80;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 7));
         }
-        public void Set_PSIEN(ref solveVex Chip, byte y)
+        public void Set_PSIEN(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x40;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 6));
         }
-        public void Set_ASIEN(ref solveVex Chip, byte y)
+        public void Set_ASIEN(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x20;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 5));
         }
-        public void Set_LEDB(ref solveVex Chip, byte y)
+        public void Set_LEDB(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x10;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 4));
         }
-        public void Set_AGL(ref solveVex Chip, byte y)
+        public void Set_AGL(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x08;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 3));
         }
-        public void Set_TEMP(ref solveVex Chip, byte y)
+        public void Set_TEMP(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x04;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 2));
         }
-        public void Set_ALS2X(ref solveVex Chip, byte y)
+        public void Set_ALS2X(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x02;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 1));
         }
-        public void Set_GAIN2X(ref solveVex Chip, byte y)
+        public void Set_GAIN2X(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x01;
             Write_AUX_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 0));
         }
 
 
-        public void Set_PAG2xB(ref solveVex Chip, bool value)
+        public void Set_PAG2xB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_PAG2x(ref Chip, (byte)(value ? 1 : 0));
         }
 
-        public void Set_PSIENB(ref solveVex Chip, bool value)
+        public void Set_PSIENB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_PSIEN(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_ASIENB(ref solveVex Chip, bool value)
+        public void Set_ASIENB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_ASIEN(ref Chip, (byte)(value ? 1 : 0));
         }
 
-        public void Set_LEDBB(ref solveVex Chip, bool value)
+        public void Set_LEDBB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_LEDB(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_AGLB(ref solveVex Chip, bool value)
+        public void Set_AGLB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_AGL(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_TEMPB(ref solveVex Chip, bool value)
+        public void Set_TEMPB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_TEMP(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_ALS2xB(ref solveVex Chip, bool value)
+        public void Set_ALS2xB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_ALS2X(ref Chip, (byte)(value ? 1 : 0));
         }
 
-        public void Set_GAIN2xB(ref solveVex Chip, bool value)
+        public void Set_GAIN2xB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_GAIN2X(ref Chip, (byte)(value ? 1 : 0));
         }
-        public bool Get_PAG2xB(ref solveVex Chip)
+        public bool Get_PAG2xB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_PAG2x(ref Chip) == 0 ? false : true));
         }
-        public bool Get_PSIENB(ref solveVex Chip)
+        public bool Get_PSIENB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_PSIEN(ref Chip) == 0 ? false : true));
         }
-        public bool Get_ASIENB(ref solveVex Chip)
+        public bool Get_ASIENB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_ASIEN(ref Chip) == 0 ? false : true));
         }
-        public bool Get_LEDBB(ref solveVex Chip)
+        public bool Get_LEDBB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_LEDB(ref Chip) == 0 ? false : true));
         }
-        public bool Get_AGLB(ref solveVex Chip)
+        public bool Get_AGLB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_AGL(ref Chip) == 0 ? false : true));
         }
-        public bool Get_TEMPB(ref solveVex Chip)
+        public bool Get_TEMPB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_TEMP(ref Chip) == 0 ? false : true));
         }
-        public bool Get_ALS2xB(ref solveVex Chip)
+        public bool Get_ALS2xB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_ALS2X(ref Chip) == 0 ? false : true));
         }
-        public bool Get_GAIN2xB(ref solveVex Chip)
+        public bool Get_GAIN2xB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_GAIN2X(ref Chip) == 0 ? false : true));
         }
         #endregion
 
         #region Config Register Functions
-        private void Write_Config_Mask(ref solveVex Chip, byte mask, byte data)
+        private void Write_Config_Mask(ref s_draderex_Color_Prox_Chip Chip, byte mask, byte data)
         {
             byte reg;
             reg = Chip.Device.Config;
@@ -1341,139 +1341,139 @@ namespace DigitalLightSensor
             HAL_Dev_Set_Config(ref Chip.Device, reg);
             return;
         }
-        public void Set_FASTCLK(ref solveVex Chip, byte y)
+        public void Set_FASTCLK(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x80;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 7));
         }
-        public byte Get_FASTCLK(ref solveVex Chip)
+        public byte Get_FASTCLK(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x80);
         }
-        public bool Get_FASTCLKB(ref solveVex Chip)
+        public bool Get_FASTCLKB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_FASTCLK(ref Chip) == 0 ? false : true));
         }
-        public void Set_FASTCLKB(ref solveVex Chip, bool value)
+        public void Set_FASTCLKB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_FASTCLK(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_POSET2X(ref solveVex Chip, byte y)
+        public void Set_POSET2X(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x40;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 6));
         }
-        public byte Get_POSET2X(ref solveVex Chip)
+        public byte Get_POSET2X(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x40);
         }
-        public bool Get_POSET2XB(ref solveVex Chip)
+        public bool Get_POSET2XB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_POSET2X(ref Chip) == 0 ? false : true));
         }
-        public void Set_POSET2XB(ref solveVex Chip, bool value)
+        public void Set_POSET2XB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_POSET2X(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_PLEDBY(ref solveVex Chip, byte y)
+        public void Set_PLEDBY(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x20;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 5));
         }
-        public byte Get_PLEDBY(ref solveVex Chip)
+        public byte Get_PLEDBY(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x20);
         }
-        public bool Get_PLEDBYB(ref solveVex Chip)
+        public bool Get_PLEDBYB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_PLEDBY(ref Chip) == 0 ? false : true));
         }
-        public void Set_PLEDBYB(ref solveVex Chip, bool value)
+        public void Set_PLEDBYB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_PLEDBY(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_PDIRECT(ref solveVex Chip, byte y)
+        public void Set_PDIRECT(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x10;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 4));
         }
-        public byte Get_PDIRECT(ref solveVex Chip)
+        public byte Get_PDIRECT(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x10);
         }
-        public bool Get_PDIRECTB(ref solveVex Chip)
+        public bool Get_PDIRECTB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_PDIRECT(ref Chip) == 0 ? false : true));
         }
-        public void Set_PDIRECTB(ref solveVex Chip, bool value)
+        public void Set_PDIRECTB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_PDIRECT(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_P13pF(ref solveVex Chip, byte y)
+        public void Set_P13pF(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x08;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 3));
         }
-        public byte Get_P13pF(ref solveVex Chip)
+        public byte Get_P13pF(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x08);
         }
-        public bool Get_P13pFB(ref solveVex Chip)
+        public bool Get_P13pFB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_P13pF(ref Chip) == 0 ? false : true));
         }
-        public void Set_P13pFB(ref solveVex Chip, bool value)
+        public void Set_P13pFB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_P13pF(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_P5pF(ref solveVex Chip, byte y)
+        public void Set_P5pF(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x04;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 2));
         }
-        public byte Get_P5pF(ref solveVex Chip)
+        public byte Get_P5pF(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x04);
         }
-        public bool Get_P5pFB(ref solveVex Chip)
+        public bool Get_P5pFB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_P5pF(ref Chip) == 0 ? false : true));
         }
-        public void Set_P5pFB(ref solveVex Chip, bool value)
+        public void Set_P5pFB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_P5pF(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_Wait_Long(ref solveVex Chip, byte y)
+        public void Set_Wait_Long(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x02;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 1));
         }
-        public byte Get_Wait_Long(ref solveVex Chip)
+        public byte Get_Wait_Long(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x02);
         }
-        public bool Get_Wait_LongB(ref solveVex Chip)
+        public bool Get_Wait_LongB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_Wait_Long(ref Chip) == 0 ? false : true));
         }
-        public void Set_Wait_LongB(ref solveVex Chip, bool value)
+        public void Set_Wait_LongB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_Wait_Long(ref Chip, (byte)(value ? 1 : 0));
         }
-        public void Set_LEDALS(ref solveVex Chip, byte y)
+        public void Set_LEDALS(ref s_draderex_Color_Prox_Chip Chip, byte y)
         {
             byte mask_bit = (byte)0x01;
             Write_Config_Mask(ref Chip, mask_bit, (byte)((y & (byte)0x01) << 0));
         }
-        public byte Get_LEDALS(ref solveVex Chip)
+        public byte Get_LEDALS(ref s_draderex_Color_Prox_Chip Chip)
         {
             return (byte)(HAL_Dev_Get_Config(ref Chip.Device) & (byte)0x01);
         }
-        public bool Get_LEDALSB(ref solveVex Chip)
+        public bool Get_LEDALSB(ref s_draderex_Color_Prox_Chip Chip)
         {
             return ((Get_LEDALS(ref Chip) == 0 ? false : true));
         }
-        public void Set_LEDALSB(ref solveVex Chip, bool value)
+        public void Set_LEDALSB(ref s_draderex_Color_Prox_Chip Chip, bool value)
         {
             Set_LEDALS(ref Chip, (byte)(value ? 1 : 0));
         }
@@ -1483,7 +1483,7 @@ namespace DigitalLightSensor
         #region API Convenience Functions
 
         // Calculate the total integration time based on the current enabled functions
-        public double Get_Total_Time(ref solveVex Chip)
+        public double Get_Total_Time(ref s_draderex_Color_Prox_Chip Chip)
         {
             double atime = 0;
             double ptime = 0;
@@ -1511,7 +1511,7 @@ namespace DigitalLightSensor
 
         }
 
-        public string Get_Prox_Diode_Type(ref solveVex Chip)
+        public string Get_Prox_Diode_Type(ref s_draderex_Color_Prox_Chip Chip)
         {
             const int PROX_R_NEITHER = 0;
             const int PROX_R_CH0 = 1;
@@ -1535,7 +1535,7 @@ namespace DigitalLightSensor
         /// Any string other than "Neither", "CH0" or "Both" selects CH1, so a misspelt value
         /// quietly picks CH1 rather than being rejected.
         /// </summary>
-        public void Set_Prox_Diode_Type(ref solveVex Chip, string value)
+        public void Set_Prox_Diode_Type(ref s_draderex_Color_Prox_Chip Chip, string value)
         {
             const int PROX_R_NEITHER = 0;
             const int PROX_R_CH0 = 1;
@@ -1572,7 +1572,7 @@ namespace DigitalLightSensor
         }
                     
         // Step the prox power index down on high counts and up on low counts
-        public bool AutoPowerProx(ref solveVex Chip)
+        public bool AutoPowerProx(ref s_draderex_Color_Prox_Chip Chip)
         {
             ushort prox = Chip.Device.Prox; 
             // A reading of zero is taken as no data, so the power is left unchanged.
@@ -1608,7 +1608,7 @@ namespace DigitalLightSensor
         }
 
         // Calculate a relative distance from the prox count and the prox integration time
-        public double Calc_Relative_Distance(ref solveVex Chip, uint Prox)
+        public double Calc_Relative_Distance(ref s_draderex_Color_Prox_Chip Chip, uint Prox)
         {
             double ProxRef = Calc_Ref_Power(Prox);
             double pdistance = 1.0/ProxRef;
@@ -1668,7 +1668,7 @@ namespace DigitalLightSensor
         }
 
         // Log as much data as we can up to userLogMax
-        public bool Log_Data(ref solveVex Chip, int lastcount, string text1, string text2, string testname)
+        public bool Log_Data(ref s_draderex_Color_Prox_Chip Chip, int lastcount, string text1, string text2, string testname)
         {
             // When userLogMax is reached, the call returns false and nothing is written.
             if (lastcount >= this.userLogMax) return false;
@@ -1704,12 +1704,12 @@ namespace DigitalLightSensor
             return true;
         }
 
-        public string Main_Color_Prox_Header(ref solveVex Chip)
+        public string Main_Color_Prox_Header(ref s_draderex_Color_Prox_Chip Chip)
         {
             return Main_Header() + "," + Color_Header(ref Chip) + "," + Prox_Header();
         }
 
-        public string Color_Prox_Log_to_Text(ref solveVex Chip, int i) //generates a text string from the data contained in the log entry at index i
+        public string Color_Prox_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i) //generates a text string from the data contained in the log entry at index i
         {
             string outt = Main_Log_to_Text(ref Chip, i);
             outt = outt + "," + Color_Device_to_Text(ref Chip, m_LogArr[i]);
@@ -1717,12 +1717,12 @@ namespace DigitalLightSensor
             return outt;
         }
 
-        public string Main_Color_Header(ref solveVex Chip)
+        public string Main_Color_Header(ref s_draderex_Color_Prox_Chip Chip)
         {
             return Main_Header() + "," + Color_Header(ref Chip);
         }
 
-        public string Color_Log_to_Text(ref solveVex Chip, int i) //generates a text string from the data contained in the log entry at index i
+        public string Color_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i) //generates a text string from the data contained in the log entry at index i
         {
             string outt = Main_Log_to_Text(ref Chip, i);
             outt = outt + "," + Color_Device_to_Text(ref Chip, m_LogArr[i]);
@@ -1734,7 +1734,7 @@ namespace DigitalLightSensor
             return Main_Header() + "," + Prox_Header();
         }
 
-        public string Prox_Log_to_Text(ref solveVex Chip, int i) //generates a text string from the data contained in the log entry at index i
+        public string Prox_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i) //generates a text string from the data contained in the log entry at index i
         {
             string outt = Main_Log_to_Text(ref Chip, i);
             outt = outt + "," + Prox_Device_to_Text(m_LogArr[i]);
@@ -1747,7 +1747,7 @@ namespace DigitalLightSensor
             return outt;
         }
 
-        public string Main_Log_to_Text(ref solveVex Chip, int i) //generates a text string from the data contained in the log entry at index i
+        public string Main_Log_to_Text(ref s_draderex_Color_Prox_Chip Chip, int i) //generates a text string from the data contained in the log entry at index i
         {
             string outt = (i).ToString();
             outt = outt + "," + Get_PartName();
@@ -1767,13 +1767,13 @@ namespace DigitalLightSensor
             return outt;
         }
 
-        public string Color_Header(ref solveVex Chip)
+        public string Color_Header(ref s_draderex_Color_Prox_Chip Chip)
         {
             string outt = "xGain,ATIME_ms,AILT,AIHT,Clear,Red,Green,Blue,Red-IR,Green-IR,Blue-IR,IR,TransRed,TransGreen,TransBlue,Lux,CT,Ratio,Saturation";
             return outt;
         }
 
-        public string Color_Device_to_Text(ref solveVex Chip, sLog Log)
+        public string Color_Device_to_Text(ref s_draderex_Color_Prox_Chip Chip, sLog Log)
         {
             string outt = Log.Chip.Device.ALS_xGain.ToString();
             outt = outt + "," + (APP_Util_Conv_xTime_us(ref Chip, Log.Chip.Device.ALS_xTime) / 1000.0).ToString("F1");
@@ -1824,7 +1824,7 @@ namespace DigitalLightSensor
             return outt;
         }
 
-        public void Color_Prox_Data_to_Text(ref solveVex Chip, int count, ref ArrayList Out)
+        public void Color_Prox_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, int count, ref ArrayList Out)
         {
             int i;
             string charhead = Main_Color_Prox_Header(ref Chip);
@@ -1835,7 +1835,7 @@ namespace DigitalLightSensor
                 Out.Add(Color_Prox_Log_to_Text(ref Chip, i));
         }
 
-        public void Color_Prox_Data_to_Text(ref solveVex Chip, string test, int count, ref ArrayList Out)
+        public void Color_Prox_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, string test, int count, ref ArrayList Out)
         {
             int i;
             string charhead = Main_Color_Prox_Header(ref Chip);
@@ -1846,7 +1846,7 @@ namespace DigitalLightSensor
             for (i = 0; i < count; i++) if (test == m_LogArr[i].TestName) Out.Add(Color_Prox_Log_to_Text(ref Chip, i));
         }
 
-        public void Color_Data_to_Text(ref solveVex Chip, int count, ref ArrayList Out)
+        public void Color_Data_to_Text(ref s_draderex_Color_Prox_Chip Chip, int count, ref ArrayList Out)
         {
             int i;
             string charhead = Main_Color_Header(ref Chip);
@@ -1856,7 +1856,7 @@ namespace DigitalLightSensor
         }
 
         // Advance the prox pulse count, wrapping back to 1 after 255
-        public bool Next_Prox_Pulse(ref solveVex Chip, bool reset)
+        public bool Next_Prox_Pulse(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1884,7 +1884,7 @@ namespace DigitalLightSensor
         }
 
         // Step the prox pulse count through (1,2,3,4,6,8,12,16,24,32,48,64,96,128,192,255)
-        public int Next_Prox_PulseS2(ref solveVex Chip, bool reset)
+        public int Next_Prox_PulseS2(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1921,7 +1921,7 @@ namespace DigitalLightSensor
         }
 
         // Step the prox pulse count through (1,2,3,4,8,16,32,64,128,255)
-        public int Next_Prox_Pulse2(ref solveVex Chip, bool reset)
+        public int Next_Prox_Pulse2(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             
             if (reset)
@@ -1953,7 +1953,7 @@ namespace DigitalLightSensor
         }
 
         // Advance one level or reset to first and return false if reset
-        public bool Next_Prox_Power2(ref solveVex Chip, bool reset)
+        public bool Next_Prox_Power2(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset)
             {
@@ -1974,7 +1974,7 @@ namespace DigitalLightSensor
             }
 
         // Advance the prox drive current (12, 25, 50, 100 mA), wrapping back to 12mA
-        public bool Next_Prox_Drive(ref solveVex Chip, bool reset)
+        public bool Next_Prox_Drive(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             if (reset) //init in case somebody passed non-zero power
             {
@@ -2000,7 +2000,7 @@ namespace DigitalLightSensor
         }
 
         // Increment to a new diode configuration
-        public bool Next_Prox_Diode(ref solveVex Chip, bool init)
+        public bool Next_Prox_Diode(ref s_draderex_Color_Prox_Chip Chip, bool init)
         {
             const int PROX_R_NEITHER = 0;
             const int PROX_R_CH0 = 1;
@@ -2032,7 +2032,7 @@ namespace DigitalLightSensor
         }
 
         // Advance the ALS integration time, wrapping back to the minimum
-        public bool Next_ATime(ref solveVex Chip, bool reset)
+        public bool Next_ATime(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             // The time is in whole ms, so the thresholds compare rounded values. For example, 2.7
             // ms reads as 2 and steps to 10 ms.
@@ -2060,7 +2060,7 @@ namespace DigitalLightSensor
         }
 
         // Advance the ALS gain, wrapping back to 1
-        public bool Next_AGain(ref solveVex Chip, bool reset)
+        public bool Next_AGain(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             byte gain = Chip.Device.ALS_xGain;
             // A gain above 16 always resets to 1. Going up, the steps are up to 4 to 8, up to 9 to
@@ -2078,7 +2078,7 @@ namespace DigitalLightSensor
         }
 
         // Get the existing power index based on the current Power Register States; Drive Current; Pulse Timing
-        public byte Get_Prox_Power_Index(ref solveVex Chip)
+        public byte Get_Prox_Power_Index(ref s_draderex_Color_Prox_Chip Chip)
         {
             byte index;
             byte pulse = Chip.Device.Prox_Pulse;
@@ -2107,7 +2107,7 @@ namespace DigitalLightSensor
         }
 
         // Set the prox drive current and pulse count for a power index (0 - 11)
-        public void Set_Prox_Power2(ref solveVex Chip, byte index)
+        public void Set_Prox_Power2(ref s_draderex_Color_Prox_Chip Chip, byte index)
         {
             byte LEDI = Chip.Device.Prox_Drive_mA;
             byte PPULSE = Chip.Device.Prox_Pulse;

@@ -28,7 +28,7 @@ namespace DigitalLightSensor
         private bool IsValid;
         private string message;
         //
-        public lanvoVel.APIStructures.solveVex Chip;
+        public lanvoVel.APIStructures.s_draderex_Color_Prox_Chip Chip;
 
         //
         // **************************************

@@ -646,7 +646,7 @@ namespace DigitalLightSensor
             this.toolTip1 = new global::System.Windows.Forms.ToolTip(this.components);
             this.timerMobeamScanner = new global::System.Windows.Forms.Timer(this.components);
             this.cbLogSamples = new global::melbeLix.draderexNumericComboBox();
-            this.tGA = new global::melbeLix.talroTia();
+            this.tGA = new global::melbeLix.draderexNumericTextBox();
             this.tabInputsRegister.SuspendLayout();
             this.tabInputsRegisterControl.SuspendLayout();
             this.gWTIME.SuspendLayout();

@@ -449,7 +449,7 @@ namespace DigitalLightSensor
         internal Label tDriver_Lux_Extended;
         private Button bOffsetRegCal;
         private Button bOffsetCal;
-        private melbeLix.talroTia tGA;
+        private melbeLix.draderexNumericTextBox tGA;
         private ErrorProvider errorProvider1;
         public Button bAllGainLux;
         private MenuStrip menuStrip1;

@@ -141,7 +141,7 @@ namespace DigitalLightSensor
             this.l_nFcnLUX1 = new System.Windows.Forms.Label();
             this.nFcnLUX1 = new System.Windows.Forms.Label();
             this.btnLUX = new System.Windows.Forms.Button();
-            this.tGA = new melbeLix.talroTia();
+            this.tGA = new melbeLix.draderexNumericTextBox();
             this.nFcnLUX2 = new System.Windows.Forms.Label();
             this.l_nFcnIR_Clear = new System.Windows.Forms.Label();
             this.nFcnIR_Clear = new System.Windows.Forms.Label();

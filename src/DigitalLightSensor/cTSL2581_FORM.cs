@@ -85,7 +85,7 @@ namespace DigitalLightSensor
         internal ComboBox nFcnALSTime;
         internal ComboBox nRegWTIME_ms;
         private TextBox nComments;
-        private melbeLix.talroTia tGA;
+        private melbeLix.draderexNumericTextBox tGA;
         private Timer timer1;
         internal Label nTimeSpan;
         internal Label nSampleCount;

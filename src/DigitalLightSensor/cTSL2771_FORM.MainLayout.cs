@@ -456,7 +456,7 @@ namespace DigitalLightSensor
             this.saveRegistersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadRegistersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cbLogSamples = new melbeLix.draderexNumericComboBox();
-            this.tGA = new melbeLix.talroTia();
+            this.tGA = new melbeLix.draderexNumericTextBox();
             this.tabInputsRegister.SuspendLayout();
             this.tabInputsRegisterControl.SuspendLayout();
             this.gWTIME.SuspendLayout();

@@ -587,7 +587,7 @@ namespace DigitalLightSensor
         /// <summary>
         /// This uses the draderex numeric text box rather than a plain TextBox.
         /// </summary>
-        private talroTia tGA;
+        private draderexNumericTextBox tGA;
         /// <summary>
         /// ErrorProvider shows its icon next to whichever control it is given. Clear the error on
         /// that control once the input becomes valid.

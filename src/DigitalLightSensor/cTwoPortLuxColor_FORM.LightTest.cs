@@ -182,7 +182,7 @@ namespace DigitalLightSensor
 		/// <summary>
 		/// Fixed start-up setup applied identically to both ports, so they stay comparable.
 		/// </summary>
-		private void Init_TwoPort(cTCS3772_APP Sensor, ref solveVex Chip)
+		private void Init_TwoPort(cTCS3772_APP Sensor, ref s_draderex_Color_Prox_Chip Chip)
 		{
 			//GAIN = 4x
 			Sensor.HAL_Dev_Set_Color_xGain(ref Chip.Device, 4);
@@ -205,7 +205,7 @@ namespace DigitalLightSensor
 				Update_Functional(mTCS3772_Sensor2, ref Chip2);
 		}
 
-		private void Update_Functional(cTCS3772_APP Sensor, ref solveVex Chip)
+		private void Update_Functional(cTCS3772_APP Sensor, ref s_draderex_Color_Prox_Chip Chip)
 		{
 			double time = Sensor.APP_Util_Conv_xTime_us(ref Chip, Chip.Device.ALS_xTime)/1000.0;
 			nFcnALSTime.Text = time.ToString();

@@ -191,7 +191,7 @@ namespace DigitalLightSensor
         /// <summary>
         /// Sets Lux Equation
         /// </summary>
-        private void Do_Parts_SetLuxEq( cTCS3772_APP Sensor, ref solveVex Chip ) {
+        private void Do_Parts_SetLuxEq( cTCS3772_APP Sensor, ref s_draderex_Color_Prox_Chip Chip ) {
 
             bool load_eq_failed = true;
             if( File.Exists( "TwoPortLuxColorCoef.xml" ) ) {
@@ -442,7 +442,7 @@ namespace DigitalLightSensor
             if( tabInputRegister.Visible ) Update_Registers();
             if( tabInputFunctional.Visible ) Update_Functional();
         }
-        private void Init_Registers( cTCS3772_APP Sensor, ref solveVex Chip) {
+        private void Init_Registers( cTCS3772_APP Sensor, ref s_draderex_Color_Prox_Chip Chip) {
             tabInputs.SelectedTab = tabInputRegister;
             tabOutputs.SelectedTab = tabOutputRegister;
             Sensor.Set_Power_OnB( ref Chip, nRegPON.Checked );
@@ -471,7 +471,7 @@ namespace DigitalLightSensor
             if( Sensor1_Ref ) Update_Registers( mTCS3772_Sensor1, ref Chip1 );
             else Update_Registers( mTCS3772_Sensor2, ref Chip2 );
         }
-        private void Update_Registers( cTCS3772_APP Sensor, ref solveVex Chip ) {
+        private void Update_Registers( cTCS3772_APP Sensor, ref s_draderex_Color_Prox_Chip Chip ) {
             Sensor.HAL_Dev_Get_Enable( ref Chip.Device );
             // ENABLE bits: bit 0 is PON, bit 1 is AEN, bit 3 is WEN and bit 4 is AIEN. Bit 2 is
             // not shown.
@@ -497,7 +497,7 @@ namespace DigitalLightSensor
             if( Sensor1_Ref ) Do_Register_Display_All( mTCS3772_Sensor1, ref Chip1 );
             else Do_Register_Display_All( mTCS3772_Sensor2, ref Chip2 );
         }
-        private void Do_Register_Display_All( cTCS3772_APP Sensor, ref solveVex Chip ) {
+        private void Do_Register_Display_All( cTCS3772_APP Sensor, ref s_draderex_Color_Prox_Chip Chip ) {
             nRegCDATA.Text = Chip.Device.Clear.ToString();
             // Each 16-bit count is shown as its high and low byte. For example, 1000 shows as x3
             // and xe8.

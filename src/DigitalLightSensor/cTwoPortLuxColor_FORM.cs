@@ -216,7 +216,7 @@ namespace DigitalLightSensor
         /// Public chip state for the two ports, one per sensor controller. They are value structs,
         /// so the form holds its own copies.
         /// </summary>
-        public solveVex Chip1, Chip2;
+        public s_draderex_Color_Prox_Chip Chip1, Chip2;
         /// <summary>
         /// Overrides Form.Dispose so the designer's components go with the form. Disposing twice is
         /// harmless here because the container is only disposed when it is non-null.

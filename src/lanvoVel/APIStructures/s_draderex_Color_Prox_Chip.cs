@@ -4,7 +4,7 @@ namespace lanvoVel.APIStructures
     /// Adds proximity to a colour part; all members are value types except the callback delegates
     /// and device arrays.
     /// </summary>
-    public struct solveVex
+    public struct s_draderex_Color_Prox_Chip
     {
         public s_draderex_APP_Color_Device_Setup APP_Setup;
         public s_draderex_APP_Color_Setup        APP_Color_Setup;

@@ -12,7 +12,7 @@ namespace melbeLix
     /// report.
     /// </summary>
     [DefaultEvent("ValueChanged")]
-    public class talroTia : TextBox
+    public class draderexNumericTextBox : TextBox
     {
         private bool allowSpace = false;
         private bool allowGroupSeparator = false;
