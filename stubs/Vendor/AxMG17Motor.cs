@@ -1,7 +1,7 @@
 // Stand-in for the Thorlabs APT motor ActiveX control (AxMG17MotorLib.AxMG17Motor, the interop wrapper
 // of MG17Motor.ocx), which needs Windows, COM and the vendor's controller. It keeps one stage's
 // position per channel and raises MoveComplete / HomeComplete when a move it was given ends.
-// Only the members that LinearStage (src/DigitalLightSensor/DiagitalLightSensor.cs) calls are here, plus
+// Only the members that LinearStage (src/DigitalLightSensor/LinearStage.cs) calls are here, plus
 // GetPosition/GetVelParams, which let a test see what the stage holds.
 using System.Collections.Generic;
 

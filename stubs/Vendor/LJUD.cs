@@ -1,7 +1,7 @@
 // Stand-in for the LabJack UD driver's .NET wrapper (LabJack.LabJackUD.LJUD over LabJackUD.dll), which
 // needs Windows and a LabJack U3/U6/UE9 on USB. It keeps the level of each digital line that
 // ePut(PUT_DIGITAL_BIT) writes, per device handle. Only what PowerSwitch
-// (src/DigitalLightSensor/DiagitalLightSensor.cs) calls is here.
+// (src/DigitalLightSensor/LinearStage.cs) calls is here.
 using System.Collections.Generic;
 
 namespace LabJack.LabJackUD
