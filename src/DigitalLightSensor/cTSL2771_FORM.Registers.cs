@@ -174,13 +174,12 @@ namespace DigitalLightSensor {
 
         /// <summary>
         /// Shows the real time between ticks. DateTime ticks are 100 ns, so dividing by 10000 gives
-        /// ms: 150000 ticks is 15 ms. The local names are swapped: new_ticks holds the previous
-        /// time.
+        /// ms: 150000 ticks is 15 ms.
         /// </summary>
         public void Do_Interval() {
-            long new_ticks = m_Last_Time.Ticks;
-            long last_ticks = System.DateTime.Now.Ticks;
-            long diff_ticks = (last_ticks - new_ticks) / 10000;
+            long last_ticks = m_Last_Time.Ticks;
+            long new_ticks = System.DateTime.Now.Ticks;
+            long diff_ticks = (new_ticks - last_ticks) / 10000;
             nActualInterval.Text = diff_ticks.ToString() + " ms";
             m_Last_Time = System.DateTime.Now;
         }
