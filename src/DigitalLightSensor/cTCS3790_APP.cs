@@ -1176,13 +1176,12 @@ namespace DigitalLightSensor
         private void Write_AUX_Mask(ref s_draderex_Color_Prox_Chip Chip, byte mask, byte data)
         {
             byte reg;
-            reg = Chip.Device.AUX;
+            reg = HAL_Dev_Get_rConfig_A1(ref Chip.Device);
             reg &= (byte)~mask;
             data &= mask;
             reg |= data;
-            // The merged byte is handed to HAL_Dev_Set_Enable, the same call the enable-register
-            // helpers use.
-            HAL_Dev_Set_Enable(ref Chip.Device, reg);
+            // The merged byte is written back to the AUX register (0xA1) the getters read.
+            HAL_Dev_Set_rConfig_A1(ref Chip.Device, reg);
             return;
         }
 

@@ -170,6 +170,18 @@ namespace DigitalLightSensor.Tests.TCS
         }
 
         [Fact]
+        public void AuxCheckBoxWritesTheAuxRegisterNotEnable()
+        {
+            using (cTCS3790_FORM form = Open(Part, tests: true))
+            {
+                byte enable = Chip.Regs[0x80];
+                Show<CheckBox>(form, "cbAuxTemp").Checked = true;
+                Assert.Equal(0x04, Chip.Regs[0xA1] & 0x04);
+                Assert.Equal(enable, Chip.Regs[0x80]);
+            }
+        }
+
+        [Fact]
         public void EepromTabReadsAndClearsTheAccessCodes()
         {
             using (cTCS3790_FORM form = Open(Part, tests: true))
