@@ -991,8 +991,8 @@ namespace DigitalLightSensor
         }
 
         /// <summary>
-        /// Ladder 1, 8, 16, 120, then back to 1 with false. Unlike Inc_ALS_xGain it includes 8, and
-        /// values in between join at the next step up.
+        /// Ladder 1, 8, 16, 120 (cached as 111), then back to 1 with false. Unlike Inc_ALS_xGain it
+        /// includes 8, and values in between join at the next step up.
         /// </summary>
         public bool Next_AGain(ref s_draderex_ALS_Chip Chip, bool reset)
         {
@@ -1003,17 +1003,17 @@ namespace DigitalLightSensor
                 }
 
             byte current = Chip.Device.ALS_xGain;
-            if (current <= 2)
+            if (current <= 7)
             {
                 HAL_Dev_Set_ALS_xGain(ref Chip.Device, 8);
                 return true;
             }
-            if (current <= 5)
+            if (current <= 15)
             {
                 HAL_Dev_Set_ALS_xGain(ref Chip.Device, 16);
                 return true;
             }
-            if (current <= 12)
+            if (current <= 110)
             {
                 HAL_Dev_Set_ALS_xGain(ref Chip.Device, 120);
                 return true;

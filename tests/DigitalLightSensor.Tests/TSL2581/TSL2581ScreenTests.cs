@@ -172,6 +172,22 @@ namespace DigitalLightSensor.Tests
             }
         }
 
+        /// <summary>The all-states gain ladder takes every step, 1, 8, 16 and 120 (cached as 111),
+        /// before it wraps to 1.</summary>
+        [Fact]
+        public void AllStatesGainTakesEveryStepBeforeTheWrap()
+        {
+            using (cTSL2581_FORM form = Open(true))
+            {
+                cTSL2581_APP app = Screens.Get<cTSL2581_APP>(form, "mTSL2581_Sensor");
+                app.Next_AGain(ref form.Chip, true);
+                var gains = new System.Collections.Generic.List<byte> { form.Chip.Device.ALS_xGain };
+                while (app.Next_AGain(ref form.Chip, false)) gains.Add(form.Chip.Device.ALS_xGain);
+                Assert.Equal(new byte[] { 1, 8, 16, 111 }, gains);
+                Assert.Equal(1, form.Chip.Device.ALS_xGain);
+            }
+        }
+
         /// <summary>CT821 only (the emulated TSL2581 stands in for its registers): a script runs against
         /// the part with its reads traced, the trace is saved, and the hardware reset restores the defaults.</summary>
         [Fact]
