@@ -1693,15 +1693,15 @@ namespace DigitalLightSensor
         public bool Next_AGain(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             byte gain = Chip.Device.ALS_xGain;
-            // Any gain above 16 forces a reset to 1, so the sweep runs 1, 8, 16, 120 and back to
-            // 1.
+            // Any gain above 16 forces a reset to 1, so the sweep runs 1, 4, 16, 60 (the HAL's
+            // steps for the 8, 16 and 120 asked for) and back to 1.
             if (gain > 16) reset = true;
             if (reset)
             {
                 HAL_Dev_Set_Color_xGain(ref Chip.Device, 1);
                 return true;
             }
-            if (gain <= 4) HAL_Dev_Set_Color_xGain(ref Chip.Device, 8);
+            if (gain < 4) HAL_Dev_Set_Color_xGain(ref Chip.Device, 8);
             else if (gain <= 9) HAL_Dev_Set_Color_xGain(ref Chip.Device, 16);
             else HAL_Dev_Set_Color_xGain(ref Chip.Device, 120);
             return false;

@@ -2062,15 +2062,15 @@ namespace DigitalLightSensor
         public bool Next_AGain(ref s_draderex_Color_Prox_Chip Chip, bool reset)
         {
             byte gain = Chip.Device.ALS_xGain;
-            // A gain above 16 always resets to 1. Going up, the steps are up to 4 to 8, up to 9 to
-            // 16, and otherwise to 120.
+            // A gain above 16 always resets to 1. Going up, the steps are below 4 to 8 (4x here),
+            // up to 9 to 16, and otherwise to 120 (64x here).
             if (gain > 16) reset = true;
             if (reset)
             {
                 HAL_Dev_Set_Color_xGain(ref Chip.Device, 1);
                 return true;
             }
-            if (gain <= 4) HAL_Dev_Set_Color_xGain(ref Chip.Device, 8);
+            if (gain < 4) HAL_Dev_Set_Color_xGain(ref Chip.Device, 8);
             else if (gain <= 9) HAL_Dev_Set_Color_xGain(ref Chip.Device, 16);
             else HAL_Dev_Set_Color_xGain(ref Chip.Device, 120);
             return false;

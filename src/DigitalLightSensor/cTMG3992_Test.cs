@@ -598,8 +598,9 @@ namespace DigitalLightSensor
             return false;
         }
         /// <summary>
-        /// Steps colour gain 1 -&gt; 8 -&gt; 16 -&gt; 120 and then back to 1. Any gain above 16
-        /// forces the reset, so the next call after 120 returns true with gain 1.
+        /// Steps colour gain 1 -&gt; 4 -&gt; 16 -&gt; 64 (the HAL's steps for the 8 and 120 asked
+        /// for) and then back to 1. Any gain above 16 forces the reset, so the next call after 64
+        /// returns true with gain 1.
         /// </summary>
         public bool Next_AGain(ref APIStructures.s_draderex_Color_Prox_Gesture_Chip Chip, bool reset)
         {
@@ -612,7 +613,7 @@ namespace DigitalLightSensor
                 return true;
             }
             //
-            if (gain <= 4) { HAL_Dev_Set_Color_xGain(ref Chip.Device, 8); }
+            if (gain < 4) { HAL_Dev_Set_Color_xGain(ref Chip.Device, 8); }
             else if (gain <= 9) { HAL_Dev_Set_Color_xGain(ref Chip.Device, 16); }
             else { HAL_Dev_Set_Color_xGain(ref Chip.Device, 120); }
             //
