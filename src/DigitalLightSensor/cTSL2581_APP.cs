@@ -157,11 +157,11 @@ namespace DigitalLightSensor
             // 1 us is below one step, so Conv_us_xTime gives 1 step, i.e. 2720 us.
             Set_ALS_Time_us(ref Chip, 1); // Set Integration time to almost 0 as default
 
-            // With power and ALS enabled and one step this is (2720 + 2720) / 1000 = 5.44 ms; with
-            // power off it is 1.
-            m_TotalTime = Get_Total_Time(ref Chip);  //in ms: used to delay between reads and in timeout calc
-
             Enable_All(ref Chip);
+
+            // Taken after Enable_All: with power and ALS enabled and one step this is (2720 + 2720)
+            // / 1000 = 5.44 ms.
+            m_TotalTime = Get_Total_Time(ref Chip);  //in ms: used to delay between reads and in timeout calc
 
             return HAL_I2C_Get_Last_I2C_Status();
         }

@@ -188,6 +188,15 @@ namespace DigitalLightSensor.Tests
             }
         }
 
+        /// <summary>The init takes the cycle time with the part powered: one 2.72 ms step plus the
+        /// 2.72 ms minimum, not the 1 ms of a part powered off.</summary>
+        [Fact]
+        public void InitTakesTheCycleTimeOfThePoweredPart()
+        {
+            using (cTSL2581_FORM form = Open())
+                Assert.Equal(5.44, Screens.Get<cTSL2581_APP>(form, "mTSL2581_Sensor").m_TotalTime);
+        }
+
         /// <summary>CT821 only (the emulated TSL2581 stands in for its registers): a script runs against
         /// the part with its reads traced, the trace is saved, and the hardware reset restores the defaults.</summary>
         [Fact]
