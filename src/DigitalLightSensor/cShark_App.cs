@@ -165,10 +165,10 @@ namespace DigitalLightSensor
             Set_ALS_Interrupt_EnableB(false);
             Set_ALS_Time_ms(1);
 
-            // Taken before Enable_All_On, so it reflects the Enable value cached at that moment.
-            m_TotalTime = Get_Total_Time();
-
             Enable_All_On();
+
+            // Taken after Enable_All_On, since it is 1 while the power bit is clear.
+            m_TotalTime = Get_Total_Time();
         }
 
         /// <summary>

@@ -164,6 +164,14 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void Shark_InitTakesTheCycleTimeOfThePoweredPart()
+        {
+            cShark_APP app = Open(new cShark_APP(), "2=TSL2591@29;lux=250", 2, 0);
+            app.Init_Sensor_Min();
+            Assert.Equal(100.0, app.m_TotalTime);
+        }
+
+        [Fact]
         public void TCS3414_FoundByTheScanReadsColourAndLogsRows()
         {
             cTCS3414_APP app = Open(new cTCS3414_APP(), "1=TCS3414@39;lux=250", 1, 0);
