@@ -346,7 +346,9 @@ namespace DigitalLightSensor
         public void Abort_Gesture( ref lanvoVel.APIStructures.s_draderex_Color_Prox_Gesture_Chip Chip, String txt)
         {
             mRawDataArray.Long_Count = 0;
-            mRawDataArray.Next_Long_Time = 0;
+            // Out of reach, so Check_Long_Gesture fires no more for this gesture; tEntry sets the
+            // first threshold again.
+            mRawDataArray.Next_Long_Time = int.MaxValue;
             Print_Data_Activity(Chip, "Aborting Gesture");
             // Post-increment: visible data mode is set on the fourth abort, and the counter then
             // resets to 0.

@@ -356,5 +356,33 @@ namespace DigitalLightSensor.Tests
                 }
             }
         }
+
+        [Fact]
+        public void LongGesturePastItsMaxCountEndsAsANormalGesture()
+        {
+            // The gesture debug output sits on a proprietary test tab.
+            using (cTMG3992_FORM form = Open("1=TMG3992@39;lux=250;distance=40;gesture=N", proprietary: true))
+            {
+                // At 39.2 ms a sample counts about 40 ms, so a pass (8 samples) pushes at 100 ms,
+                // exceeds the max count at 200 ms and aborts.
+                Select(form, "cbMaxLongGestureCount", "1");
+                Select(form, "cbFirstLongGestureTime", "100");
+                Select(form, "cbLongGestureTime", "100");
+                Select(form, "cmboBox_gesture_gwtime", "39.2 ms");
+                TextBox debug = Get<TextBox>(form, "tbGestureDebugOutput");
+                Func<string> gesture = () =>
+                {
+                    int abort = debug.Text.IndexOf("Long - Max Count Exceeded");
+                    int start = abort < 0 ? -1 : debug.Text.LastIndexOf("Gesture Started", abort);
+                    int end = abort < 0 ? -1 : debug.Text.IndexOf(" Count - ", abort);
+                    return end < 0 ? null : debug.Text.Substring(start, end - start);
+                };
+                Pump(8000, () => gesture() != null);
+                string text = gesture();
+                Assert.NotNull(text);
+                Assert.Single(text.Split('\n'), l => l == "Long Pushed");
+                Assert.EndsWith("Normal Gesture", text);
+            }
+        }
     }
 }
