@@ -366,6 +366,10 @@ namespace DigitalLightSensor
                 mGesture_Test_Log.Add(str);
                 mGTestData_Body = "";
             }
+            // The table is appended after the message lines in the file chosen at the start. An
+            // empty log means no run was started (e.g. a disconnect while homing).
+            if (mGesture_Test_Log.Count > 0)
+                ctools.File_writeAppend(mGTestFileName, mGesture_Test_Log);
             mGesture_Test_Log.Clear();
         }
         private void LogGestureTest(string str)

@@ -374,6 +374,7 @@ namespace DigitalLightSensor
             if (sf.ShowDialog() == DialogResult.OK)
             {
                 mGTestLog = new System.IO.StreamWriter(sf.FileName);
+                mGTestFileName = sf.FileName;
 				// Gesture messages are routed into this run's log until StopGestureTest removes
 				// the handler.
 				cMessageEventDisplay.GestureTestLogger = new cGestureMessageEventDisplay.LogAction(LogGestureTest);

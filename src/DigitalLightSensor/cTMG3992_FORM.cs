@@ -166,6 +166,7 @@ namespace DigitalLightSensor
         /// away are lost.
         /// </summary>
         private System.IO.StreamWriter mGTestLog;
+        private string mGTestFileName;
         /// <summary>
         /// Stays null until assigned, so any code that indexes it must check for null first.
         /// </summary>

@@ -305,6 +305,29 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void GestureRobotTestSavesItsResultsTable()
+        {
+            using (cTMG3992_FORM form = Open(proprietary: true))
+            {
+                ComboBox port = Show<ComboBox>(form, "cbGTComPort");
+                port.SelectedIndex = port.Items.Add(StartSCX11("COMGT"));
+                Click(form, "bGTConnect");
+                Get<TextBox>(form, "tbDistances").Text = "15";
+                Get<NumericUpDown>(form, "nudGestureCount").Value = 1;
+                string csv = Path.Combine(dir, "robot.csv");
+                AnswerFileDialog(csv);
+                Click(form, "bTesterStart");
+                Label status = Get<Label>(form, "lTesterStatus");
+                Pump(15000, () => status.Text == "Done");
+                // The results table follows the message lines in the chosen file.
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Contains(lines, l => l.StartsWith("Count, Distance(mm), GestureType, Orientations, "));
+                Assert.Contains(lines, l => l.StartsWith("1,15,CW,0,"));
+                Click(form, "bGTDisconnect");
+            }
+        }
+
+        [Fact]
         public void DisconnectDuringTheRobotTestEndsIt()
         {
             using (cTMG3992_FORM form = Open(proprietary: true))
