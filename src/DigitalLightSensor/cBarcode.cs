@@ -1282,14 +1282,13 @@ namespace DigitalLightSensor
             if (addQuietZone) graphBitstream_base2 += quiteZoneBitpattern_UPC_A("LEFT", invertForIRbeam);
 
             //Add left side Guard Bars
-            graphBitstream_base2 += guardBarsBitpattern_UPC_A(invertForIRbeam);
+            graphBitstream_base2 += guardBarsBitpattern_UPC_E(true, invertForIRbeam);
 
-            // The UPC-E generator has the same 11/12-digit rule as UPC-A and emits the UPC-A bar
-            // layout with guards, center bars and left/right tables. The UPC-E parity and
-            // conversion helpers are not called from this method.
-            if (digits.Length < 11)
+            // 7 or 8 digits are a UPC-E code (number system, six digits, check digit). 11 or 12
+            // digits are a UPC-A code, which is converted to its UPC-E form before drawing.
+            if (digits.Length < 7)
             {
-                MessageBox.Show("Invalid barcode length. Length must be 11 or 12 digits long.");
+                MessageBox.Show("Invalid barcode length. Length must be 7, 8, 11 or 12 digits long.");
                 return null;
             }
 
@@ -1316,20 +1315,19 @@ namespace DigitalLightSensor
             }
             else if (digits.Length == 7)
             {
-                checkDigit_base10 = this.calculate_12thDigit_UCP_A(digits); //assume 11 digits are valid and the check digit is all that is needed 0 calculate barcode
+                checkDigit_base10 = this.calculate_8thDigit_UCP_E(expandUPC_E_toElevenDigits(digits)); //assume 7 digits are valid and the check digit is all that is needed 0 calculate barcode
                 digits += checkDigit_base10;
                 message = "Added check digit to barcode.";
             }
             else if (digits.Length == 8)
             {
-                //get the digit at the 12th position
-                int lastDigit_base10 = this.returnInt32_fromStringposition(digits, 12);
-                string lastDigit_base10_s = lastDigit_base10.ToString();
-                checkDigit_base10 = this.calculate_12thDigit_UCP_A(digits);
+                //get the digit at the 8th position
+                string lastDigit_base10_s = digits.Substring(7, 1);
+                checkDigit_base10 = this.calculate_8thDigit_UCP_E(expandUPC_E_toElevenDigits(digits));
                 if (checkDigit_base10 != lastDigit_base10_s)
                 {
                     IsValid = false;
-                    message = "Invalid UPC-A barcode.  Check Digit is incorrect. The digit should be: " + checkDigit_base10.ToString();
+                    message = "Invalid UPC-E barcode.  Check Digit is incorrect. The digit should be: " + checkDigit_base10.ToString();
                     return null;
                 }
             }
@@ -1340,29 +1338,32 @@ namespace DigitalLightSensor
                 return null;
             }
 
+            //convert the 12-digit UPC-A code into the 8-digit UPC-E code
+            if (digits.Length == 12)
+            {
+                digits = this.convert_UPCA_to_UPCE(digits, ref IsValid, ref message);
+                if (!IsValid) return null;
+            }
+
+            //the check digit and number system pick the odd/even parity of the six digits
+            string parity = UPC_E_Parity(digits.Substring(7, 1), digits.Substring(0, 1));
+            if (parity == "")
+            {
+                IsValid = false;
+                message = "Invalid UPC-E barcode. Number system must be 0 or 1.";
+                return null;
+            }
+
             //lets add the barcode
             string digitString_b10 = "";
-            for (int digitNumber = 0; digitNumber < 6; digitNumber++)
+            for (int digitNumber = 1; digitNumber < 7; digitNumber++)
             {
                 digitString_b10 = digits.Substring(digitNumber, 1);
-                graphBitstream_base2 += returnpatternForDigit_UPC_A(digitString_b10, "LEFT", invertForIRbeam);
+                graphBitstream_base2 += returnpatternForDigit_UPC_E(digitString_b10, parity.Substring(digitNumber - 1, 1), invertForIRbeam);
             }
-
-            //Add center gaurd bars
-            graphBitstream_base2 += centerBarsBitpattern(invertForIRbeam);
-
-            //lets add the barcode pattern to the graph
-            for (int digitNumber = 6; digitNumber < 11; digitNumber++)
-            {
-                digitString_b10 = digits.Substring(digitNumber, 1);
-                graphBitstream_base2 += returnpatternForDigit_UPC_A(digitString_b10, "RIGHT", invertForIRbeam);
-            }
-
-            //Add check digit
-            graphBitstream_base2 += checkDigitpattern_UPC_A(digits, invertForIRbeam);
 
             //Add right side Guard Bars
-            graphBitstream_base2 += guardBarsBitpattern_UPC_A(invertForIRbeam);
+            graphBitstream_base2 += guardBarsBitpattern_UPC_E(false, invertForIRbeam);
 
             //end  with right quiet zone sp the bar focde stops high if not inverted for IR beam
             if (addQuietZone) graphBitstream_base2 += quiteZoneBitpattern_UPC_A("RIGHT", invertForIRbeam);
@@ -1479,12 +1480,13 @@ namespace DigitalLightSensor
         }
 
         /// <summary>
-        /// This returns a fixed 24 for every input; the digits argument is not read.
+        /// This returns a fixed 13 for every input; the digits argument is not read. Every UPC-E
+        /// pattern without quiet zones is 51 bits, padded to 7 bytes: 14 nibbles, less one.
         /// </summary>
         public int getISLENfromCode_codeUPC_E(string digits)
         {
             int returnINT = 0;
-            returnINT = 24;
+            returnINT = 13;
 
             return returnINT;
         }

@@ -219,6 +219,20 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void UpcEGeneratorDrawsAnEightDigitCodeAsUpcEBars()
+        {
+            // 0 123456 5: start guard 101, the digits 1-6 in the parity EOOEEO of check digit 5,
+            // end guard 010101, then padding to 7 bytes.
+            bool valid = true;
+            string message = "";
+            string[] ram = new cBarcode().generate__Scorpion4_RegisterBitPattern_UPC_E_fromNumericalDigits("01234565", false, false, true, ref valid, ref message);
+
+            Assert.NotNull(ram);
+            string bits = string.Concat(ram.Select(b => Convert.ToString(Convert.ToByte(b, 16), 2).PadLeft(8, '0')));
+            Assert.Equal("101" + "0110011" + "0010011" + "0111101" + "0011101" + "0111001" + "0101111" + "010101" + "00000", bits);
+        }
+
+        [Fact]
         public void DistanceTestStepsTheLinearActuatorAndLogsTheProx()
         {
             using (cTMD2972_FORM form = Open(Part + ";distance=100"))
