@@ -1452,7 +1452,7 @@ namespace DigitalLightSensor
             int[] numArray = new int[8];
             for (int i = 0; i < numArray.Length - 1; i++)
             {
-                digits += rand.Next(10);
+                digits += rand.Next(i == 0 ? 2 : 10); //the number system of a UPC-E code is 0 or 1
             }
 
             //Add check digit
@@ -1735,25 +1735,25 @@ namespace DigitalLightSensor
             // The rules are tried in order, so a code that fits more than one takes the first. For
             // example, manufacturer "12000" with product "00345" matches the first rule and
             // becomes "12" + "345" + "0".
-            if ((ctools.getSubString_fromString(input, 2, 3) == "000" || ctools.getSubString_fromString(input, 2, 3) == "100" || ctools.getSubString_fromString(input, 2, 3) == "200") && (productCode >= 0 && productCode <= 999))
+            if ((ctools.getSubString_fromString(input, 3, 3) == "000" || ctools.getSubString_fromString(input, 3, 3) == "100" || ctools.getSubString_fromString(input, 3, 3) == "200") && (productCode >= 0 && productCode <= 999))
             {
                 returnValue = ctools.getSubString_fromString(dataSubset, 0, 2) + ctools.getSubString_fromString(dataSubset_d31thru35, 2, 3) + ctools.getSubString_fromString(dataSubset, 2, 1);
                 IsValid = true;
             }
-            else if (ctools.getSubString_fromString(input, 3, 2) == "00" && (productCode >= 0 && productCode <= 99))
+            else if (ctools.getSubString_fromString(input, 4, 2) == "00" && (productCode >= 0 && productCode <= 99))
             {
 
                 // The last digit "3" records that three manufacturer digits were kept.
                 returnValue = ctools.getSubString_fromString(dataSubset, 0, 3) + ctools.getSubString_fromString(dataSubset_d31thru35, 3, 2) + "3";
                 IsValid = true;
             }
-            else if (ctools.getSubString_fromString(input, 4, 1) == "0" && (productCode >= 0 && productCode <= 9))
+            else if (ctools.getSubString_fromString(input, 5, 1) == "0" && (productCode >= 0 && productCode <= 9))
             {
                 // The last digit "4" records that four manufacturer digits were kept.
                 returnValue = ctools.getSubString_fromString(dataSubset, 0, 4) + ctools.getSubString_fromString(dataSubset_d31thru35, 4, 1) + "4";
                 IsValid = true;
             }
-            else if (ctools.getSubString_fromString(input, 4, 1) != "0" && (productCode >= 5 && productCode <= 9))
+            else if (ctools.getSubString_fromString(input, 5, 1) != "0" && (productCode >= 5 && productCode <= 9))
             {
                 // The product digit 5–9 itself becomes the last digit, which keeps it apart from
                 // the 0–4 markers above.

@@ -233,6 +233,19 @@ namespace DigitalLightSensor.Tests
         }
 
         [Fact]
+        public void UpcEGeneratorDrawsAUpcACodeAndRandomCodesInTheirUpcEForm()
+        {
+            // 0 10200 00345 9 is 0 103452 9 in UPC-E (manufacturer digits 3-5 are 200).
+            cBarcode barcode = new cBarcode();
+            bool valid = true;
+            string message = "";
+            Assert.Equal(barcode.generate__Scorpion4_RegisterBitPattern_UPC_E_fromNumericalDigits("01034529", false, false, true, ref valid, ref message),
+                barcode.generate__Scorpion4_RegisterBitPattern_UPC_E_fromNumericalDigits("010200003459", false, false, true, ref valid, ref message));
+            for (int i = 0; i < 20; i++)
+                Assert.NotNull(barcode.generate__Scorpion4_RegisterBitPattern_UPC_E_fromNumericalDigits(barcode.generateRandomUPC_EBarcode(), false, true, true, ref valid, ref message));
+        }
+
+        [Fact]
         public void DistanceTestStepsTheLinearActuatorAndLogsTheProx()
         {
             using (cTMD2972_FORM form = Open(Part + ";distance=100"))
