@@ -50,6 +50,21 @@ namespace DigitalLightSensor.Tests.TCS
             }
         }
 
+        /// <summary>The all-states gain sweep passes 4x (the HAL's step for the 8 asked for) and
+        /// wraps, so the sweep can end.</summary>
+        [Fact]
+        public void AllStatesGainSweepPasses4xAndWraps()
+        {
+            using (cTCS3772_FORM form = Open())
+            {
+                cTCS3772_APP app = Get<cTCS3772_APP>(form, "mTCS3772_Sensor");
+                app.Next_AGain(ref form.Chip, true);
+                var gains = new System.Collections.Generic.List<byte> { form.Chip.Device.ALS_xGain };
+                for (int i = 0; i < 8 && !app.Next_AGain(ref form.Chip, false); i++) gains.Add(form.Chip.Device.ALS_xGain);
+                Assert.Equal(new byte[] { 1, 4, 16, 60 }, gains);
+            }
+        }
+
         [Fact]
         public void RegisterAndFunctionalTabsWriteThePart()
         {
