@@ -300,29 +300,9 @@ namespace DigitalLightSensor.Tests
                 string[] lines = File.ReadAllLines(csv);
                 Assert.Contains(lines, l => l.StartsWith("Starting Gesture: 1, 15mm, CW, 0"));
                 Assert.Contains(lines, l => l.StartsWith("Starting Gesture: 2, 15mm, CCW, 0"));
-                Click(form, "bGTDisconnect");
-            }
-        }
-
-        [Fact]
-        public void GestureRobotTestSavesItsResultsTable()
-        {
-            using (cTMG3992_FORM form = Open(proprietary: true))
-            {
-                ComboBox port = Show<ComboBox>(form, "cbGTComPort");
-                port.SelectedIndex = port.Items.Add(StartSCX11("COMGT"));
-                Click(form, "bGTConnect");
-                Get<TextBox>(form, "tbDistances").Text = "15";
-                Get<NumericUpDown>(form, "nudGestureCount").Value = 1;
-                string csv = Path.Combine(dir, "robot.csv");
-                AnswerFileDialog(csv);
-                Click(form, "bTesterStart");
-                Label status = Get<Label>(form, "lTesterStatus");
-                Pump(15000, () => status.Text == "Done");
-                // The results table follows the message lines in the chosen file.
-                string[] lines = File.ReadAllLines(csv);
+                // The results table follows the message lines.
                 Assert.Contains(lines, l => l.StartsWith("Count, Distance(mm), GestureType, Orientations, "));
-                Assert.Contains(lines, l => l.StartsWith("1,15,CW,0,"));
+                Assert.Contains(lines, l => l.StartsWith("2,15,CCW,0,"));
                 Click(form, "bGTDisconnect");
             }
         }
